@@ -1,5 +1,3 @@
-using JalbeTix.Classes;
-using JalbeTix.Relatorios;
 using BancodeDados;
 using BancodeDados.Persistencia;
 using System;

@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Classes.Entidades;
-using Classes.Negocios;
 using BancodeDados;
 using BancodeDados.Persistencia;
 

@@ -64,7 +64,7 @@ namespace JalbeTix
                     if (coluna.Visible)
                     {
                         cell = new PdfPCell(new Phrase(coluna.HeaderText, fontTinyBold));
-                        cell.BackgroundColor = new iTextSharp.text.Color(240, 240, 240);
+                        cell.BackgroundColor = new iTextSharp.text.BaseColor(240, 240, 240);
                         dataTable.AddCell(cell);
                     }
                 }
@@ -175,7 +175,7 @@ namespace JalbeTix
                     if (coluna.Visible)
                     {
                         cell = new PdfPCell(new Phrase(coluna.HeaderText, fontTinyBold));
-                        cell.BackgroundColor = new iTextSharp.text.Color(240, 240, 240);
+                        cell.BackgroundColor = new iTextSharp.text.BaseColor(240, 240, 240);
                         dataTable.AddCell(cell);
                     }
                 }
@@ -297,7 +297,7 @@ namespace JalbeTix
                     if (coluna.Visible)
                     {
                         PdfPCell cell = new PdfPCell(new Phrase(coluna.HeaderText, fontTinyBold));
-                        cell.BackgroundColor = new iTextSharp.text.Color(240, 240, 240);
+                        cell.BackgroundColor = new iTextSharp.text.BaseColor(240, 240, 240);
                         dataTable.AddCell(cell);
                     }
                 }
@@ -494,7 +494,7 @@ namespace JalbeTix
                     if (coluna.Visible)
                     {
                         PdfPCell cell = new PdfPCell(new Phrase(coluna.HeaderText, fontTinyBold));
-                        cell.BackgroundColor = new iTextSharp.text.Color(240, 240, 240);
+                        cell.BackgroundColor = new iTextSharp.text.BaseColor(240, 240, 240);
                         dataTableP.AddCell(cell);
                     }
                 }
@@ -746,7 +746,7 @@ namespace JalbeTix
                     if (coluna.Visible)
                     {
                         cell = new PdfPCell(new Phrase(coluna.HeaderText, fontTinyBold));
-                        cell.BackgroundColor = new iTextSharp.text.Color(240, 240, 240);
+                        cell.BackgroundColor = new iTextSharp.text.BaseColor(240, 240, 240);
                         dataTable.AddCell(cell);
                     }
                 }
@@ -865,7 +865,7 @@ namespace JalbeTix
                 {
                    
                         cell = new PdfPCell(new Phrase(coluna.HeaderText, fontTinyBold));
-                        cell.BackgroundColor = new iTextSharp.text.Color(240, 240, 240);
+                        cell.BackgroundColor = new iTextSharp.text.BaseColor(240, 240, 240);
                         dataTable.AddCell(cell);
                     
                 }
@@ -1179,7 +1179,7 @@ namespace JalbeTix
                     if (coluna.Visible)
                     {
                         cell = new PdfPCell(new Phrase(coluna.HeaderText, fontTinyBold));
-                        cell.BackgroundColor = new iTextSharp.text.Color(240, 240, 240);
+                        cell.BackgroundColor = new iTextSharp.text.BaseColor(240, 240, 240);
                         dataTable.AddCell(cell);
                     }
                 }

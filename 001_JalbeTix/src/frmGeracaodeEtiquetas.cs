@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace JalbeTix
+{
+    public class frmGeracaodeEtiquetas : Form
+    {
+        public frmGeracaodeEtiquetas()
+        {
+            this.Text = "Etiquetas";
+        }
+    }
+}
