@@ -35,6 +35,9 @@ namespace JalbeTix
             this.cadastroDeProprietáriosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.cadastroDeFuncionáriosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.cadastroDePrestadoresDeServiçosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.cadastroDeLotesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.cadastroDeServiçosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.cadastroDeHistóricoDeProprietáriosDoLoteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.financeiroToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.receberCondomínioToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.cadastroDeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -72,7 +75,10 @@ namespace JalbeTix
             this.cadastroDeUsuáriosToolStripMenuItem,
             this.cadastroDeProprietáriosToolStripMenuItem,
             this.cadastroDeFuncionáriosToolStripMenuItem,
-            this.cadastroDePrestadoresDeServiçosToolStripMenuItem});
+            this.cadastroDePrestadoresDeServiçosToolStripMenuItem,
+            this.cadastroDeLotesToolStripMenuItem,
+            this.cadastroDeServiçosToolStripMenuItem,
+            this.cadastroDeHistóricoDeProprietáriosDoLoteToolStripMenuItem});
             this.cadasToolStripMenuItem.Name = "cadasToolStripMenuItem";
             this.cadasToolStripMenuItem.Size = new System.Drawing.Size(68, 20);
             this.cadasToolStripMenuItem.Text = "Cadastros";
@@ -104,6 +110,27 @@ namespace JalbeTix
             this.cadastroDePrestadoresDeServiçosToolStripMenuItem.Size = new System.Drawing.Size(251, 22);
             this.cadastroDePrestadoresDeServiçosToolStripMenuItem.Text = "Cadastro de prestadores de serviços";
             this.cadastroDePrestadoresDeServiçosToolStripMenuItem.Click += new System.EventHandler(this.cadastroDePrestadoresDeServiçosToolStripMenuItem_Click);
+            // 
+            // cadastroDeLotesToolStripMenuItem
+            // 
+            this.cadastroDeLotesToolStripMenuItem.Name = "cadastroDeLotesToolStripMenuItem";
+            this.cadastroDeLotesToolStripMenuItem.Size = new System.Drawing.Size(251, 22);
+            this.cadastroDeLotesToolStripMenuItem.Text = "Cadastro de lotes";
+            this.cadastroDeLotesToolStripMenuItem.Click += new System.EventHandler(this.cadastroDeLotesToolStripMenuItem_Click);
+            // 
+            // cadastroDeServiçosToolStripMenuItem
+            // 
+            this.cadastroDeServiçosToolStripMenuItem.Name = "cadastroDeServiçosToolStripMenuItem";
+            this.cadastroDeServiçosToolStripMenuItem.Size = new System.Drawing.Size(251, 22);
+            this.cadastroDeServiçosToolStripMenuItem.Text = "Cadastro de serviços";
+            this.cadastroDeServiçosToolStripMenuItem.Click += new System.EventHandler(this.cadastroDeServiçosToolStripMenuItem_Click);
+            // 
+            // cadastroDeHistóricoDeProprietáriosDoLoteToolStripMenuItem
+            // 
+            this.cadastroDeHistóricoDeProprietáriosDoLoteToolStripMenuItem.Name = "cadastroDeHistóricoDeProprietáriosDoLoteToolStripMenuItem";
+            this.cadastroDeHistóricoDeProprietáriosDoLoteToolStripMenuItem.Size = new System.Drawing.Size(251, 22);
+            this.cadastroDeHistóricoDeProprietáriosDoLoteToolStripMenuItem.Text = "Histórico de proprietários do lote";
+            this.cadastroDeHistóricoDeProprietáriosDoLoteToolStripMenuItem.Click += new System.EventHandler(this.cadastroDeHistóricoDeProprietáriosDoLoteToolStripMenuItem_Click);
             // 
             // financeiroToolStripMenuItem
             // 
@@ -257,6 +284,9 @@ namespace JalbeTix
         private System.Windows.Forms.ToolStripMenuItem cadastroDeProprietáriosToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem cadastroDeFuncionáriosToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem cadastroDePrestadoresDeServiçosToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem cadastroDeLotesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem cadastroDeServiçosToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem cadastroDeHistóricoDeProprietáriosDoLoteToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem financeiroToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem receberCondomínioToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem cadastroDeToolStripMenuItem;

@@ -52,9 +52,6 @@ namespace JalbeTix
             frmFuncionariosLista.Dispose();
         }
 
-        /// <summary>
-        /// Likewise, no menu item in the designer is bound to this handler.
-        /// </summary>
         private void cadastroDeLotesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             frmLoteLista frmLoteLista = new frmLoteLista();
@@ -69,9 +66,6 @@ namespace JalbeTix
             frmPrestadordeServicosLista.Dispose();
         }
 
-        /// <summary>
-        /// Likewise, no menu item in the designer is bound to this handler.
-        /// </summary>
         private void cadastroDeServiçosToolStripMenuItem_Click(object sender, EventArgs e)
         {
             frmServicoLista frmServicoLista = new frmServicoLista();
@@ -158,10 +152,6 @@ namespace JalbeTix
             frmGeracaodeEtiquetas.Dispose();
         }
 
-        /// <summary>
-        /// No menu item in the designer is bound to this handler, so it is not reachable from the
-        /// menus as laid out.
-        /// </summary>
         private void cadastroDeHistóricoDeProprietáriosDoLoteToolStripMenuItem_Click(object sender, EventArgs e)
         {
             frmHistoricoLista frmHistoricoLista = new frmHistoricoLista();

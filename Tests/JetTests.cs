@@ -1,0 +1,32 @@
+using System;
+using BancodeDados.Persistencia;
+using Xunit;
+
+namespace JalbeTix.Tests
+{
+    /// <summary>What the given SQL relies on from Jet, through Execute as the bdX classes call it.</summary>
+    public class JetTests : TestBase
+    {
+        [Fact]
+        public void DataEmTextoPtBrEComparadaEOrdenadaComoData()
+        {
+            Execute.inserir("INSERT INTO T_PAGAMENTO(LoteID, Valor, DataVencimento, DataPagamentoEfetuado) VALUES (1, '150,5', '13/12/2026 00:00:00', '')");
+            Execute.inserir("INSERT INTO T_PAGAMENTO(LoteID, Valor, DataVencimento, DataPagamentoEfetuado) VALUES (2, '20', '02/01/2027', '05/01/2027')");
+            var dt = Execute.selecionarDataTable("SELECT LoteID, Valor, DataVencimento FROM T_PAGAMENTO WHERE DataVencimento BETWEEN #12/1/2026# AND #1/31/2027# AND DataPagamentoEfetuado IS NULL ORDER BY DataVencimento DESC");
+            Assert.Single(dt.Rows);
+            Assert.Equal("150,5", dt.Rows[0]["Valor"].ToString());
+            Assert.Equal("13/12/2026 00:00:00", dt.Rows[0]["DataVencimento"].ToString());
+            dt = Execute.selecionarDataTable("SELECT LoteID FROM T_PAGAMENTO ORDER BY DataVencimento DESC");
+            Assert.Equal("2", dt.Rows[0][0].ToString());
+        }
+
+        [Fact]
+        public void ParametrosPorPosicaoEDataInexistenteFalha()
+        {
+            Execute.inserir("INSERT INTO T_AGENDA(NomeContato, DDD, Telefone, OBS) VALUES (?, ?, ?, ?)", "Ana", "21", "5555", "obs");
+            var dt = Execute.selecionarDataTable("SELECT NomeContato, DDD, Telefone, OBS FROM T_AGENDA WHERE NomeContato = ?", "Ana");
+            Assert.Equal(new object[] { "Ana", "21", "5555", "obs" }, dt.Rows[0].ItemArray);
+            Assert.Empty(Execute.selecionarDataTable("SELECT * FROM T_AGENDA WHERE #2/30/2024# > #1/1/2024#").Rows);
+        }
+    }
+}
