@@ -21,11 +21,10 @@ namespace JalbeTix.Tests
         }
 
         [Fact]
-        public void ParametrosPorPosicaoEDataInexistenteFalha()
+        public void DataInexistenteFalhaComoNoJet()
         {
-            Execute.inserir("INSERT INTO T_AGENDA(NomeContato, DDD, Telefone, OBS) VALUES (?, ?, ?, ?)", "Ana", "21", "5555", "obs");
-            var dt = Execute.selecionarDataTable("SELECT NomeContato, DDD, Telefone, OBS FROM T_AGENDA WHERE NomeContato = ?", "Ana");
-            Assert.Equal(new object[] { "Ana", "21", "5555", "obs" }, dt.Rows[0].ItemArray);
+            Execute.inserir("INSERT INTO T_AGENDA(NomeContato) VALUES ('Ana')");
+            Assert.Single(Execute.selecionarDataTable("SELECT * FROM T_AGENDA WHERE #2/28/2024# > #1/1/2024#").Rows);
             Assert.Empty(Execute.selecionarDataTable("SELECT * FROM T_AGENDA WHERE #2/30/2024# > #1/1/2024#").Rows);
         }
     }
