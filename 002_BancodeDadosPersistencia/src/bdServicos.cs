@@ -24,7 +24,7 @@ namespace BancodeDados.Persistencia
             "INSERT INTO T_SERVICOS(PrestadordeServicosID, LoteID, DataServico, DataTermino)" +
              " VALUES (" + _servicos.PrestadordeServicosID + ", " +
                 _servicos.LoteID + ", '" + _servicos.DataServico + "', '" +
-                _servicos.DataTermino + "')";
+                (_servicos.DataTermino == DateTime.MinValue ? "" : _servicos.DataTermino.ToString()) + "')";
 
             Execute.inserir(_insertSql);
         }
@@ -50,7 +50,7 @@ namespace BancodeDados.Persistencia
             " SET " +
             " PrestadordeServicosID = " + _servicos.PrestadordeServicosID +
             ", LoteID = " + _servicos.LoteID +
-            ", DataTermino = '" + _servicos.DataTermino + "'" +
+            ", DataTermino = '" + (_servicos.DataTermino == DateTime.MinValue ? "" : _servicos.DataTermino.ToString()) + "'" +
             ", DataServico = '" + _servicos.DataServico + "'" +
             " WHERE ServicoID = " + _servicos.ServicoID;
             Execute.alterar(_updateSql);
