@@ -31,11 +31,11 @@ namespace BancodeDados.Persistencia
         {
 
             // The dates are concatenated with the current culture's DateTime.ToString. The stored
-            // value therefore depends on the machine's regional settings, and an unset date is
-            // written as DateTime.MinValue, not NULL.
+            // value therefore depends on the machine's regional settings; an unset payment date
+            // (DateTime.MinValue) is written as empty text, stored as NULL.
             string strSQL = "INSERT INTO T_Pagamento(LoteID,  Valor, DataVencimento, DataPagamentoEfetuado, DescricaoPagamento, FormaPagamento) VALUES (" +
                             "" + _Pagamento.LoteID + ", '" + Global.escaparTexto(_Pagamento.Valor)
-                            + "', '" + _Pagamento.DataVencimento + "', '" + _Pagamento.DataPagamentoEfetuado + "', '" + Global.escaparTexto(_Pagamento.DescricaoPagamento) +
+                            + "', '" + _Pagamento.DataVencimento + "', '" + (_Pagamento.DataPagamentoEfetuado == DateTime.MinValue ? "" : _Pagamento.DataPagamentoEfetuado.ToString()) + "', '" + Global.escaparTexto(_Pagamento.DescricaoPagamento) +
                             "', '" + Global.escaparTexto(_Pagamento.FormaPagamento) + "')";
 
             Execute.inserir(strSQL);
