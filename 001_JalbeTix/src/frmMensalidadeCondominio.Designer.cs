@@ -97,6 +97,7 @@ namespace JalbeTix
             // 
             this.grid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.grid.Location = new System.Drawing.Point(9, 170);
+            this.grid.AutoGenerateColumns = false;
             this.grid.Name = "grid";
             this.grid.RowTemplate.Height = 24;
             this.grid.Size = new System.Drawing.Size(734, 500);

@@ -111,7 +111,7 @@ namespace JalbeTix
         {
             try
             {
-                gerarPDF.exportarPDF(grid, nomePDF, nomeRelatorio);
+                gerarPDF.exportarPDF(grid, nomePDF.Replace('/', ' '), nomeRelatorio);
                 gerarExcel.gerarRelatorio(grid, "MensalidadesRecebidas.xls");
             }
             catch (Exception p)
@@ -137,7 +137,8 @@ namespace JalbeTix
                 {
                     dtbl = bdMensalidadeCondominio.retornarMensalidadeCondominioPorLotePagasIntervalo(txtLote.Text);
                     // The PDF name carries today's date as day/month name/year, e.g.
-                    // "5/Março/2015", built with retornaMes.
+                    // "5/Março/2015", built with retornaMes; Imprimir writes the '/' as spaces,
+                    // since in a file name it would be a folder separator.
                     nomePDF = "Relatorio de mensalidades recebidas do lote(s) " + txtLote.Text + " - " + DateTime.Now.Date.Day + "/" + retornaMes(DateTime.Now.Date.Month) + "/" + DateTime.Now.Date.Year;
                     nomeRelatorio = "Relatório de mensalidades recebidas do lote(s) " + txtLote.Text;
                 }

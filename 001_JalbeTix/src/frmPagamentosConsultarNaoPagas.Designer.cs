@@ -103,6 +103,7 @@ namespace JalbeTix
             // 
             this.grid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.grid.Location = new System.Drawing.Point(9, 102);
+            this.grid.AutoGenerateColumns = false;
             this.grid.Name = "grid";
             this.grid.RowTemplate.Height = 24;
             this.grid.Size = new System.Drawing.Size(734, 553);

@@ -204,6 +204,9 @@ namespace JalbeTix
             this.Controls.Add(this.label2);
             this.Controls.Add(this.btnGerar);
             this.Controls.Add(this.label1);
+            this.lblTotais.AutoSize = true;
+            this.lblTotais.Location = new System.Drawing.Point(6, 676);
+            this.Controls.Add(this.lblTotais);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "frmReceitas";
             this.Text = "Geração de relatórios das receitas";

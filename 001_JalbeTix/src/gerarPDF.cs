@@ -147,8 +147,8 @@ namespace JalbeTix
         }
 
          /// <summary>
-         /// Generic grid export. The table has one column per grid column, including hidden ones,
-         /// while headers are written only for visible columns.
+         /// Generic grid export. The table has one column per visible grid column, with its header
+         /// and the visible cells of each row.
          /// </summary>
          public static void exportarPDF(System.Windows.Forms.DataGridView grid, String nomePDF, String nomeRelatorio)
         {
@@ -160,7 +160,7 @@ namespace JalbeTix
                 Title.Font = new iTextSharp.text.Font(1, 12);
                 Paragraph _temp;
 
-                PdfPTable dataTable = new PdfPTable(grid.ColumnCount);
+                PdfPTable dataTable = new PdfPTable(grid.Columns.Cast<DataGridViewColumn>().Count(c => c.Visible));
                 dataTable.DefaultCell.Padding = 3;
                 dataTable.WidthPercentage = 100;
                 dataTable.HorizontalAlignment = Element.ALIGN_LEFT;
@@ -181,12 +181,11 @@ namespace JalbeTix
                 }
                 String linhaPDF = String.Empty;
 
-                // Hidden cells are exported too, because only null is checked here.
                 foreach (DataGridViewRow row in grid.Rows)
                 {
                     foreach (DataGridViewCell cell2 in row.Cells)
                     {
-                        if (cell2.Value != null)
+                        if (cell2.Value != null && cell2.Visible)
                         {
                             linhaPDF = cell2.Value.ToString();
                             if (cell2.Value.ToString().Contains("00:00:00"))
@@ -1134,7 +1133,7 @@ namespace JalbeTix
           /// </summary>
           private static void inserirImagem(iTextSharp.text.Document doc)
           {
-              iTextSharp.text.Image logo = iTextSharp.text.Image.GetInstance("C:/Relatorios/logo.jpg");
+              iTextSharp.text.Image logo = iTextSharp.text.Image.GetInstance(File.ReadAllBytes("C:/Relatorios/logo.jpg"));
               logo.ScaleToFit(180, 180);
               logo.SpacingBefore = 10;
               logo.SpacingAfter = 1;

@@ -245,13 +245,12 @@ namespace BancodeDados.Persistencia
 
         public static DataTable retornarMensalidadeCondominioTodasNaoPagasPorPeriodo(string MesInicial, string AnoInicial, string MesFinal, string AnoFinal)
         {
-            // The period runs from day 1 of the first month to day 30 of the last month, for
-            // example 3/2024 to 2/2024 gives #3/01/2024# to #2/30/2024#. Day 30 does not exist in
-            // February, and day 31 of long months falls outside the range.
+            // The period runs from day 1 of the first month to the last day of the last month, for
+            // example 1/2024 to 2/2024 gives #1/01/2024# to #2/29/2024#.
             string SQL = "SELECT M.MensalidadeCondominioID, M.LoteID, M.DataVencimento, M.DataPagamentoEfetuado, M.Valor, M.CotaExtra, M.Fundo13" +
                         " FROM T_MENSALIDADE_CONDOMINIO M" +
                         " where M.DataPagamentoEfetuado is null" +
-                        " AND M.DataVencimento BETWEEN #" + numeroInteiro(MesInicial) + "/01/" + numeroInteiro(AnoInicial) + "# AND #" + numeroInteiro(MesFinal) + "/30/" + numeroInteiro(AnoFinal) + "# order by M.DataVencimento desc, LoteID";
+                        " AND M.DataVencimento BETWEEN #" + numeroInteiro(MesInicial) + "/01/" + numeroInteiro(AnoInicial) + "# AND #" + numeroInteiro(MesFinal) + "/" + DateTime.DaysInMonth(int.Parse(AnoFinal), int.Parse(MesFinal)) + "/" + numeroInteiro(AnoFinal) + "# order by M.DataVencimento desc, LoteID";
 
             DataTable tabela = new DataTable();
             tabela = Execute.selecionarDataTable(SQL);
@@ -263,7 +262,7 @@ namespace BancodeDados.Persistencia
             string SQL = "SELECT M.MensalidadeCondominioID, M.LoteID, M.DataVencimento, M.DataPagamentoEfetuado, M.Valor, M.CotaExtra, M.Fundo13" +
                         " FROM T_MENSALIDADE_CONDOMINIO M" +
                         " where M.DataPagamentoEfetuado is null AND M.LOTEID = " + numeroInteiro(loteid) +
-                        "  AND M.DataVencimento BETWEEN #" + numeroInteiro(MesInicial) + "/01/" + numeroInteiro(AnoInicial) + "# AND #" + numeroInteiro(MesFinal) + "/30/" + numeroInteiro(AnoFinal) + "# order by M.DataVencimento desc, LoteID";
+                        "  AND M.DataVencimento BETWEEN #" + numeroInteiro(MesInicial) + "/01/" + numeroInteiro(AnoInicial) + "# AND #" + numeroInteiro(MesFinal) + "/" + DateTime.DaysInMonth(int.Parse(AnoFinal), int.Parse(MesFinal)) + "/" + numeroInteiro(AnoFinal) + "# order by M.DataVencimento desc, LoteID";
 
             DataTable tabela = new DataTable();
             tabela = Execute.selecionarDataTable(SQL);
@@ -272,10 +271,10 @@ namespace BancodeDados.Persistencia
 
         public static DataTable retornarMensalidadeCondominioTodasPagasPorPeriodo(string MesInicial, string AnoInicial, string MesFinal, string AnoFinal)
         {
-            string SQL = "SELECT M.MensalidadeCondominioID, M.LoteID, M.DataVencimento, M.DataPagamentoEfetuado, M.Valor, M.CotaExtra, M.Fundo13" +
+            string SQL = "SELECT M.MensalidadeCondominioID, M.LoteID, M.DataVencimento, M.DataPagamentoEfetuado, M.Valor, M.CotaExtra, M.Fundo13, M.VALORPAGO" +
                         " FROM T_MENSALIDADE_CONDOMINIO M" +
                         " where M.DataPagamentoEfetuado is not null" +
-                        " AND M.DataVencimento BETWEEN #" + numeroInteiro(MesInicial) + "/01/" + numeroInteiro(AnoInicial) + "# AND #" + numeroInteiro(MesFinal) + "/30/" + numeroInteiro(AnoFinal) + "# order by M.DataVencimento desc, LoteID";
+                        " AND M.DataVencimento BETWEEN #" + numeroInteiro(MesInicial) + "/01/" + numeroInteiro(AnoInicial) + "# AND #" + numeroInteiro(MesFinal) + "/" + DateTime.DaysInMonth(int.Parse(AnoFinal), int.Parse(MesFinal)) + "/" + numeroInteiro(AnoFinal) + "# order by M.DataVencimento desc, LoteID";
 
             DataTable tabela = new DataTable();
             tabela = Execute.selecionarDataTable(SQL);
@@ -284,10 +283,10 @@ namespace BancodeDados.Persistencia
 
         public static DataTable retornarMensalidadeCondominioPorLotePagasPorPeriodo(string MesInicial, string AnoInicial, string MesFinal, string AnoFinal, string loteid)
         {
-            string SQL = "SELECT M.MensalidadeCondominioID, M.LoteID, M.DataVencimento, M.DataPagamentoEfetuado, M.Valor, M.CotaExtra, M.Fundo13" +
+            string SQL = "SELECT M.MensalidadeCondominioID, M.LoteID, M.DataVencimento, M.DataPagamentoEfetuado, M.Valor, M.CotaExtra, M.Fundo13, M.VALORPAGO" +
                         " FROM T_MENSALIDADE_CONDOMINIO M" +
                         " where M.DataPagamentoEfetuado is not null AND M.LOTEID = " + numeroInteiro(loteid) +
-                        " AND M.DataVencimento BETWEEN #" + numeroInteiro(MesInicial) + "/01/" + numeroInteiro(AnoInicial) + "# AND #" + numeroInteiro(MesFinal) + "/30/" + numeroInteiro(AnoFinal) + "# order by M.DataVencimento desc, LoteID";
+                        " AND M.DataVencimento BETWEEN #" + numeroInteiro(MesInicial) + "/01/" + numeroInteiro(AnoInicial) + "# AND #" + numeroInteiro(MesFinal) + "/" + DateTime.DaysInMonth(int.Parse(AnoFinal), int.Parse(MesFinal)) + "/" + numeroInteiro(AnoFinal) + "# order by M.DataVencimento desc, LoteID";
 
             DataTable tabela = new DataTable();
             tabela = Execute.selecionarDataTable(SQL);
@@ -296,10 +295,10 @@ namespace BancodeDados.Persistencia
 
         public static DataTable retornarMensalidadeCondominioPorIntervaloPagasPorPeriodo(string MesInicial, string AnoInicial, string MesFinal, string AnoFinal, string lotes)
         {
-            string SQL = "SELECT M.MensalidadeCondominioID, M.LoteID, M.DataVencimento, M.DataPagamentoEfetuado, M.Valor, M.CotaExtra, M.Fundo13" +
+            string SQL = "SELECT M.MensalidadeCondominioID, M.LoteID, M.DataVencimento, M.DataPagamentoEfetuado, M.Valor, M.CotaExtra, M.Fundo13, M.VALORPAGO" +
                         " FROM T_MENSALIDADE_CONDOMINIO M" +
                         " where M.DataPagamentoEfetuado is not null AND M.LOTEID in (" + listaDeInteiros(lotes) + ")" +
-                        " AND M.DataVencimento BETWEEN #" + numeroInteiro(MesInicial) + "/01/" + numeroInteiro(AnoInicial) + "# AND #" + numeroInteiro(MesFinal) + "/30/" + numeroInteiro(AnoFinal) + "# order by M.DataVencimento desc, LoteID";
+                        " AND M.DataVencimento BETWEEN #" + numeroInteiro(MesInicial) + "/01/" + numeroInteiro(AnoInicial) + "# AND #" + numeroInteiro(MesFinal) + "/" + DateTime.DaysInMonth(int.Parse(AnoFinal), int.Parse(MesFinal)) + "/" + numeroInteiro(AnoFinal) + "# order by M.DataVencimento desc, LoteID";
 
             DataTable tabela = new DataTable();
             tabela = Execute.selecionarDataTable(SQL);
@@ -311,7 +310,7 @@ namespace BancodeDados.Persistencia
             string SQL = "SELECT M.MensalidadeCondominioID, M.LoteID, M.DataVencimento, M.DataPagamentoEfetuado, M.Valor, M.CotaExtra, M.Fundo13" +
                         " FROM T_MENSALIDADE_CONDOMINIO M" +
                         " where M.DataPagamentoEfetuado is null AND M.LOTEID in (" + listaDeInteiros(lotes) + ")" +
-                        " AND M.DataVencimento BETWEEN #" + numeroInteiro(MesInicial) + "/01/" + numeroInteiro(AnoInicial) + "# AND #" + numeroInteiro(MesFinal) + "/30/" + numeroInteiro(AnoFinal) + "# order by M.DataVencimento desc, LoteID";
+                        " AND M.DataVencimento BETWEEN #" + numeroInteiro(MesInicial) + "/01/" + numeroInteiro(AnoInicial) + "# AND #" + numeroInteiro(MesFinal) + "/" + DateTime.DaysInMonth(int.Parse(AnoFinal), int.Parse(MesFinal)) + "/" + numeroInteiro(AnoFinal) + "# order by M.DataVencimento desc, LoteID";
 
             DataTable tabela = new DataTable();
             tabela = Execute.selecionarDataTable(SQL);
