@@ -1134,7 +1134,7 @@ namespace JalbeTix
           /// </summary>
           private static void inserirImagem(iTextSharp.text.Document doc)
           {
-              iTextSharp.text.Image logo = iTextSharp.text.Image.GetInstance("C:/Relatorios/logo.jpg");
+              iTextSharp.text.Image logo = iTextSharp.text.Image.GetInstance(File.ReadAllBytes("C:/Relatorios/logo.jpg"));
               logo.ScaleToFit(180, 180);
               logo.SpacingBefore = 10;
               logo.SpacingAfter = 1;

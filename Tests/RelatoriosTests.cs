@@ -1,0 +1,126 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using BancodeDados.Persistencia;
+using Classes.Entidades;
+using iTextSharp.text.pdf;
+using NPOI.HSSF.UserModel;
+using Xunit;
+
+namespace JalbeTix.Tests
+{
+    static class Dados
+    {
+        public static int Proprietario(string nome, string endereco = null, string cidade = null)
+        {
+            bdCondomino.inserirCondomino(new eCondomino { NomeProprietario = nome, EnderecoCorrespondencia = endereco, BairroCorrespondencia = "Centro", CidadeCorrespondencia = cidade, EstadoCorrespondencia = "RJ", CEPCorrespondencia = "25600-000" });
+            return bdLotes.retornarNovoProprietarioLoteID(nome, 0);
+        }
+
+        public static void Lote(int lote, int condomino)
+        {
+            bdLotes.incluirLote(new eLotes { LoteID = lote, CondominoID = condomino });
+        }
+
+        /// <summary>Text drawn on the PDF's pages (plain Helvetica strings sit literally in the content).</summary>
+        public static string TextoPdf(string arquivo)
+        {
+            var leitor = new PdfReader(arquivo);
+            var texto = new StringBuilder();
+            for (int p = 1; p <= leitor.NumberOfPages; p++)
+                texto.Append(Encoding.GetEncoding(1252).GetString(leitor.GetPageContent(p)));
+            return texto.ToString();
+        }
+    }
+
+    public class HistoricoProprietarioLoteTests : TestBase
+    {
+        [Fact]
+        public void LoteComDoisProprietariosMostraAmbosEGravaOPdf()
+        {
+            int ana = Dados.Proprietario("Ana Lima"), bruno = Dados.Proprietario("Bruno Rocha");
+            Dados.Lote(7, ana);
+            bdHistoricoProprietarioLote.incluirHistoricoPriprietarioLote(7, ana, new DateTime(2020, 2, 1));
+            bdHistoricoProprietarioLote.alterarHistoricoPriprietarioLote(7, ana, new DateTime(2022, 3, 15));
+            bdHistoricoProprietarioLote.incluirHistoricoPriprietarioLote(7, bruno, new DateTime(2022, 3, 15));
+            string pdf = "C:\\Relatorios\\Relatorio de historico de proprietarios do lote 7.pdf";
+            File.Delete(pdf);
+
+            var form = new frmHistoricoProprietarioLote();
+            Campo<TextBox>(form, "txtLote").Text = "7";
+            Clicar(form, "btnGerar");
+            Assert.Equal(new object[] { "Ana Lima", "Bruno Rocha" }, new[] { form.grid.Rows[0].Cells[2].Value, form.grid.Rows[1].Cells[2].Value });
+            Clicar(form, "btnImprimir");
+
+            string texto = Dados.TextoPdf(pdf);
+            foreach (string s in new[] { "Ana Lima", "01/02/2020", "15/03/2022", "Bruno Rocha", "Nome do propriet" })
+                Assert.Contains(s, texto);
+        }
+
+        [Fact]
+        public void LoteQueNaoENumeroDaMensagem()
+        {
+            var form = new frmHistoricoProprietarioLote();
+            Campo<TextBox>(form, "txtLote").Text = "sete";
+            Clicar(form, "btnGerar");
+            Campo<TextBox>(form, "txtLote").Text = "3, x";
+            Clicar(form, "btnGerar");
+            Assert.Equal(new[] { "Por favor! Informe um lote válido", "Por favor! Informe um lote válido" }, Mensagens);
+            Assert.False(form.grid.Visible);
+        }
+    }
+
+    public class EtiquetasTests : TestBase
+    {
+        [Fact]
+        public void EtiquetasDosLotesInformadosTrazemNomeEEndereco()
+        {
+            Dados.Lote(3, Dados.Proprietario("Carla Dias", "Rua das Flores 10", "Petropolis"));
+            Dados.Lote(12, Dados.Proprietario("Davi Costa", "Av. Central 200", "Teresopolis"));
+            Dados.Lote(5, Dados.Proprietario("Eva Nunes", "Rua Sete 7", "Mage"));
+            File.Delete("C:\\PDFs\\Print.pdf");
+
+            var form = new frmGeracaodeEtiquetas();
+            Campo<TextBox>(form, "txtLote").Text = "3, 12";
+            Clicar(form, "btnGerar");
+
+            string texto = Dados.TextoPdf("C:\\PDFs\\Print.pdf");
+            foreach (string s in new[] { "Carla Dias", "Rua das Flores 10", "Centro - Petropolis - RJ", "CEP: 25600-000", "Davi Costa", "Av. Central 200" })
+                Assert.Contains(s, texto);
+            Assert.DoesNotContain("Eva Nunes", texto);
+        }
+
+        [Fact]
+        public void LoteQueNaoENumeroDaMensagem()
+        {
+            var form = new frmGeracaodeEtiquetas();
+            Campo<TextBox>(form, "txtLote").Text = "3, doze";
+            Clicar(form, "btnGerar");
+            Assert.Equal(new[] { "Por favor! Informe um lote válido" }, Mensagens);
+        }
+    }
+
+    public class GerarExcelTests : TestBase
+    {
+        [Fact]
+        public void ReceitasGravaPlanilhaComOsValoresDoGrid()
+        {
+            bdMensalidadeCondominio.incluirMensalidadeCondominio(new eMensalidadeCondominio { LoteID = 4, Valor = 150.5, DataVencimento = new DateTime(2026, 1, 10) });
+            bdMensalidadeCondominio.efetuarPagamentoMensalidadeCondominio(Convert.ToInt32(Consultar("SELECT MensalidadeCondominioID FROM T_MENSALIDADE_CONDOMINIO").Rows[0][0]), "15/01/2026", "150,50");
+            string xls = "C:\\Relatorios\\ReceitasDebitosePgtos.xls";
+            File.Delete(xls);
+
+            var form = new frmReceitas();
+            Clicar(form, "btnImprimir");
+
+            var folha = new HSSFWorkbook(File.OpenRead(xls)).GetSheetAt(0);
+            Assert.Equal(new[] { "LoteID", "Valor", "Data do vencimento", "Data do pagamento", "Tipo" },
+                new[] { 0, 1, 2, 3, 4 }.Select(i => folha.GetRow(0).GetCell(i).StringCellValue));
+            Assert.Equal(new[] { "4", "150,5", "10/01/2026 ", "15/01/2026 ", "Mensalidade paga" },
+                new[] { 0, 1, 2, 3, 4 }.Select(i => folha.GetRow(1).GetCell(i).StringCellValue));
+            Assert.Null(folha.GetRow(2));
+        }
+    }
+}
