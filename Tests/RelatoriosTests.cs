@@ -122,5 +122,22 @@ namespace JalbeTix.Tests
                 new[] { 0, 1, 2, 3, 4 }.Select(i => folha.GetRow(1).GetCell(i).StringCellValue));
             Assert.Null(folha.GetRow(2));
         }
+
+        [Fact]
+        public void RenegociacaoGravaPdfComValorInicialEPlanilha()
+        {
+            bdIndiceTJRJ.incluirIndiceTJRJ(new eIndiceTJRJ { IndiceTJRJ = "1,5", Data = "01/" + DateTime.Now.ToString("MM/yyyy") });
+            bdMensalidadeCondominio.incluirMensalidadeCondominio(new eMensalidadeCondominio { LoteID = 12, Valor = 150.5, DataVencimento = DateTime.Now.Date.AddMonths(-2) });
+            File.Delete("C:\\Relatorios\\RelatorioRenegociacaoAcordoLote12.pdf");
+
+            var form = new frmAcordoRenegociacao();
+            Campo<TextBox>(form, "txtLote").Text = "12";
+            Clicar(form, "btnGerarPorPeriodo");
+            Clicar(form, "btnRelatorio");
+
+            Assert.Contains("Valor Inicial: R$ 150,50", Dados.TextoPdf("C:\\Relatorios\\RelatorioRenegociacaoAcordoLote12.pdf"));
+            var linha = new HSSFWorkbook(File.OpenRead("C:\\Relatorios\\MensalidadesaReceber.xls")).GetSheetAt(0).GetRow(1);
+            Assert.Equal(new[] { "12", "R$ 150,50", "Mensalidade" }, new[] { 0, 3, 4 }.Select(i => linha.GetCell(i).StringCellValue));
+        }
     }
 }

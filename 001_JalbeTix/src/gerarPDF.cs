@@ -318,7 +318,7 @@ namespace JalbeTix
                 double multaTotal = 0;
                 double honorarioTotal = 0;
 
-                // Column indices here are grid positions, not visible order. Column 2 holds the
+                // Column indices here are grid positions, not visible order. Column 5 holds the
                 // initial value, column 8 the corrected value, columns 10, 12 and 14 hold
                 // interest, fine and fee amounts, column 15 holds the total owed, and columns 9,
                 // 11 and 13 hold their rates.
@@ -330,7 +330,7 @@ namespace JalbeTix
                         {
                             if (cell.Visible == true)
                             {
-                                if (cell.ColumnIndex == 2)
+                                if (cell.ColumnIndex == 5)
                                 { 
                                     if (cell.Value.ToString().Contains("R$ "))
                                     {
