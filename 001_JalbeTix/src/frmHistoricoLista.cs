@@ -13,6 +13,7 @@ namespace JalbeTix
     {
         private System.Windows.Forms.Button btnSair;
         private System.Windows.Forms.Button btnAlterar;
+        private System.Windows.Forms.Button btnIncluir;
         public System.Windows.Forms.DataGridView grid;
         /// <summary>
         /// Kept at form level so btnAlterar_Click can hand the loaded table to
@@ -268,6 +269,9 @@ namespace JalbeTix
         this.ClientSize = new System.Drawing.Size(1008, 730);
         this.Controls.Add(this.btnSair);
         this.Controls.Add(this.btnAlterar);
+        this.btnIncluir = new System.Windows.Forms.Button { Location = new System.Drawing.Point(325, 624), Name = "btnIncluir", Size = new System.Drawing.Size(75, 23), TabIndex = 47, Text = "Incluir", UseVisualStyleBackColor = true };
+        this.btnIncluir.Click += new System.EventHandler(this.btnIncluir_Click);
+        this.Controls.Add(this.btnIncluir);
         this.Controls.Add(this.grid);
         this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
         this.Name = "frmHistoricoLista";
