@@ -11,6 +11,12 @@ namespace System.Data.OleDb
         private readonly string arquivo;
         internal SqliteConnection sqlite;
 
+        // Registered once: every registration is bound again to each connection opened after it.
+        static OleDbConnection()
+        {
+            SqliteFunction.RegisterFunction(typeof(JetValor));
+        }
+
         public OleDbConnection(string connectionString)
         {
             foreach (string parte in connectionString.Split(';'))
@@ -26,7 +32,6 @@ namespace System.Data.OleDb
             bool novo = !File.Exists(arquivo);
             if (novo && Path.GetDirectoryName(arquivo) != "")
                 Directory.CreateDirectory(Path.GetDirectoryName(arquivo));
-            SqliteFunction.RegisterFunction(typeof(JetValor));
             sqlite = new SqliteConnection("Data Source=" + arquivo);
             sqlite.Open();
             if (novo)
