@@ -145,11 +145,10 @@ namespace JalbeTix
                 {
                     if (!String.IsNullOrEmpty(txtValorTotal.Text))
                     {
-                        // The total box holds the currency text written by the constructor, so the
-                        // first three characters ("R$ ") are cut before parsing. For example, a
-                        // total of "R$ 1500,00" and an agreement of "1200,00" give a discount of
-                        // 300.
-                        double descontos = (double.Parse(txtValorTotal.Text.Remove(0, 3)) - double.Parse(txtValorAcordo.Text));
+                        // The create constructor writes the total as currency ("R$ 1500,00"), the
+                        // edit one as the stored number ("1500"), so only the "R$ " prefix is cut.
+                        // A total of 1500 and an agreement of "1200,00" give a discount of 300.
+                        double descontos = (double.Parse(txtValorTotal.Text.Replace("R$ ", "")) - double.Parse(txtValorAcordo.Text));
                         txtDescontos.Text = descontos.ToString();
                     }
                 }

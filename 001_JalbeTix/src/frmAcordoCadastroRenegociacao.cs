@@ -65,7 +65,8 @@ namespace JalbeTix
             this.AutoScroll = true;
             grid = dgDebitosReceber;
             // This grid has the lot in column 1. Column 15 holds the updated debt value, and
-            // column 14 of the paid grid holds the paid amount.
+            // column 14 of the paid grid holds the paid amount; the report (Relatório) rewrites
+            // both as currency ("R$ 117,63"), so the "R$ " prefix is cut before parsing.
             lblLote.Text = "Lote: " + grid.CurrentRow.Cells[1].Value.ToString();
             txtDataAcordo.Text = DateTime.Now.Date.ToString("dd/MM/yyyy");
             this.juros = _juros;
@@ -76,7 +77,7 @@ namespace JalbeTix
 
             foreach (DataGridViewRow dr in grid.Rows)
             {
-                valor = dr.Cells[15].Value.ToString(); //vlr atualizado do débito
+                valor = dr.Cells[15].Value.ToString().Replace("R$ ", ""); //vlr atualizado do débito
                 valorDivida += Convert.ToDouble(valor);
             }
             txtValorTotal.Text = valorDivida.ToString("c");
@@ -87,7 +88,7 @@ namespace JalbeTix
             listaMensalidadesID = MensalIDs;
             foreach (DataGridViewRow dr in dgPagas.Rows)
             {
-                pago = dr.Cells[14].Value.ToString();
+                pago = dr.Cells[14].Value.ToString().Replace("R$ ", "");
                 pagas += Convert.ToDouble(pago);
             }
 

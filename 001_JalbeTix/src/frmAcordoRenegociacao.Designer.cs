@@ -211,6 +211,7 @@ namespace JalbeTix
             // 
             // gridPagas
             // 
+            this.gridPagas.AllowUserToAddRows = false;
             this.gridPagas.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.gridPagas.Location = new System.Drawing.Point(5, 395);
             this.gridPagas.Name = "gridPagas";

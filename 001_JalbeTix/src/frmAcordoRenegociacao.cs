@@ -34,10 +34,11 @@ namespace JalbeTix
         string hon = "0";
         /// <summary>
         /// Comma-terminated ID lists, e.g. "12,15,". They are built while the values are
-        /// recalculated and handed to the registration form.
+        /// recalculated and handed to the registration form; with no overdue fee the fee list
+        /// stays empty (not null), which bdMensalidadeCondominio.darBaixaMensalidadeAcordo takes.
         /// </summary>
         string listaParcelasIDs;
-        string listaMensalidadesIDs;
+        string listaMensalidadesIDs = string.Empty;
 
         /// <summary>
         /// The calculation controls and the export buttons stay hidden or disabled until a search
@@ -373,11 +374,11 @@ namespace JalbeTix
             DataTable dtParcelas = bdParcela.retornarParcelasNaoPagasLote(txtLote.Text);
             DataTable dtAcordoFinalizado;
 
-            // Installments not yet due are dropped, so only overdue ones count as broken. Column 3
-            // is taken as the due date.
+            // Installments not yet due are dropped, so only overdue ones count as broken. Column 4
+            // (P.DataVencimento) is the due date; column 3 is the empty DataPagamento.
             foreach (DataRow linha in dtParcelas.Rows)
             {
-                if (Convert.ToDateTime(linha.ItemArray[3].ToString()) > DateTime.Now.Date)
+                if (Convert.ToDateTime(linha.ItemArray[4].ToString()) > DateTime.Now.Date)
                 {
                     // Delete only marks Unchanged rows, so the enumeration is not disturbed.
                     // AcceptChanges below is what actually removes them.
@@ -827,10 +828,11 @@ namespace JalbeTix
                 parcela = new eParcela();
                 parcela.ParcelaID = int.Parse(dr.ItemArray[0].ToString());
                 parcela.AcordoID = int.Parse(dr.ItemArray[1].ToString());
-                parcela.DataPagamento = dr.ItemArray[2].ToString();
-                parcela.DataVencimento = dr.ItemArray[3].ToString();
-                parcela.Valor = dr.ItemArray[4].ToString();
-                parcela.ParcelaID = int.Parse(dr.ItemArray[5].ToString());
+                // retornarParcelasPagasLote has A.LoteID in column 2, so the parcel's fields are 3 to 6.
+                parcela.DataPagamento = dr.ItemArray[3].ToString();
+                parcela.DataVencimento = dr.ItemArray[4].ToString();
+                parcela.Valor = dr.ItemArray[5].ToString();
+                parcela.ParcelaNumero = int.Parse(dr.ItemArray[6].ToString());
                 ListaPagas.Add(parcela);
             }
 

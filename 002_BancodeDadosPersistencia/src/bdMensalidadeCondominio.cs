@@ -37,13 +37,13 @@ namespace BancodeDados.Persistencia
         }
 
         /// <summary>
-        /// Turns a comma-separated id list into a list of plain integers, for example " 3, 12,5"
-        /// becomes "3,12,5". An empty item such as a trailing comma makes int.Parse throw, so an
-        /// empty string fails rather than producing "IN ()".
+        /// Turns a comma-separated id list into a list of plain integers, for example " 3, 12,5,"
+        /// becomes "3,12,5": the empty item after the trailing comma the agreement screens leave
+        /// is skipped.
         /// </summary>
         private static string listaDeInteiros(string valores)
         {
-            string[] partes = valores.Split(',');
+            string[] partes = valores.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             for (int i = 0; i < partes.Length; i++)
             {
                 partes[i] = numeroInteiro(partes[i]);

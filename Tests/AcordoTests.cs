@@ -1,0 +1,238 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BancodeDados.Persistencia;
+using Classes.Entidades;
+using Xunit;
+
+namespace JalbeTix.Tests
+{
+    /// <summary>
+    /// Lote 12 com índice TJ/RJ de 2% no mês atual; juros 1%, multa 2% e honorários 10% onde se calcula.
+    /// </summary>
+    public class AcordoTests : TestBase
+    {
+        public AcordoTests()
+        {
+            Execute.inserir("INSERT INTO T_LOTE(LoteID, CondominoID) VALUES (12, 1)");
+            bdIndiceTJRJ.incluirIndiceTJRJ(new eIndiceTJRJ { IndiceTJRJ = "2", Data = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).ToString("dd/MM/yyyy") });
+        }
+
+        private static string Dia(int dias)
+        {
+            return DateTime.Now.Date.AddDays(dias).ToString("dd/MM/yyyy");
+        }
+
+        private static void Mensalidade(int dias)
+        {
+            bdMensalidadeCondominio.incluirMensalidadeCondominio(new eMensalidadeCondominio { LoteID = 12, DataVencimento = DateTime.Now.Date.AddDays(dias), Valor = 100 });
+        }
+
+        private static int Acordo(int lote, int diasData, string valor, params string[] parcelas)
+        {
+            bdAcordo.incluirAcordo(new eAcordo { LoteID = lote, DataAcordo = Dia(diasData), DescricaoDivida = "Dívida", FormaPagamentoAcordo = "Boleto", ValorTotal = valor, ValorAcordo = valor, NumeroParcelas = parcelas.Length.ToString() });
+            int id = int.Parse(bdAcordo.selecionarAcordoInserido());
+            for (int i = 0; i < parcelas.Length; i++)
+            {
+                string[] p = parcelas[i].Split(';');
+                bdParcela.incluirParcela(new eParcelaAcordo { AcordoID = id, ParcelaNumero = (i + 1).ToString(), Valor = p[0], DataVencimento = p[1] });
+            }
+            return id;
+        }
+
+        private Exception erro;
+
+        /// <summary>
+        /// O temporizador que responde aos diálogos não dispara dentro de si mesmo: o que abre outro
+        /// diálogo roda depois, no laço do diálogo aberto; uma falha fecha o diálogo e fica em erro.
+        /// </summary>
+        private void Ao(Action<Form> acao)
+        {
+            AoAbrir.Enqueue(f => f.BeginInvoke((Action)(() =>
+            {
+                try { acao(f); }
+                catch (Exception e) { erro = erro ?? e; f.Close(); }
+            })));
+        }
+
+        private static void Marcar(Form f, string caixa, string campo, string valor)
+        {
+            Campo<CheckBox>(f, caixa).Checked = true;
+            Campo<TextBox>(f, campo).Text = valor;
+        }
+
+        private static void Taxas(Form f)
+        {
+            Marcar(f, "ckbJuros", "txtPercentualJuros", "1");
+            Marcar(f, "ckbMulta", "txtPercentualMulta", "2");
+            Marcar(f, "ckbHonorarios", "txtValorHonorarios", "10");
+            Clicar(f, "btnAtualizar");
+        }
+
+        [Fact]
+        public void NovoAcordoGravaParcelasEBaixaAsMensalidadesEscolhidas()
+        {
+            Mensalidade(-40);
+            Mensalidade(-70);
+            Mensalidade(-100);
+            var lista = new frmAcordoLista();
+            int antesDaSomaCerta = -1;
+            Ao(novo =>
+            {
+                Campo<TextBox>(novo, "txtLote").Text = "12";
+                Clicar(novo, "btnGerarPorPeriodo");
+                var grid = ((frmAcordoNovo)novo).grid;
+                grid.Rows[0].Selected = grid.Rows[1].Selected = true;
+                Clicar(novo, "btnImprimir");
+                novo.Close();
+            });
+            Ao(geracao =>
+            {
+                Taxas(geracao);
+                Clicar(geracao, "btnAcordo");
+                geracao.Close();
+            });
+            Ao(cadastro =>
+            {
+                Campo<TextBox>(cadastro, "txtValorAcordo").Text = "220";
+                Campo<TextBox>(cadastro, "txtParcela").Text = "2";
+                Clicar(cadastro, "btnSalvar");
+                var painel = Campo<Panel>(cadastro, "panelParcelas").Controls;
+                painel["txtDataParcela1"].Text = Dia(20);
+                painel["txtDataParcela2"].Text = Dia(50);
+                painel["ParcelaAcordo2"].Text = "100";
+                Clicar(cadastro, "btnFinalizar");
+                antesDaSomaCerta = Consultar("SELECT * FROM T_ACORDO").Rows.Count;
+                painel["ParcelaAcordo2"].Text = "110";
+                Clicar(cadastro, "btnFinalizar");
+            });
+            Clicar(lista, "btnNovo");
+            Assert.Null(erro);
+            Assert.Equal(0, antesDaSomaCerta);
+
+            // 100 corrigido a 102 + juros de 1 e 2 meses + multa 2,04 + honorários 10 sobre 100: 115,06 + 116,08.
+            Assert.Equal(new object[] { 12L, 231.14m, 220m, 11.14m, 1.0, 2.0, 10.0, 2L, 0L },
+                Consultar("SELECT LoteID, ValorTotal, ValorAcordo, Desconto, Juros, Multa, Honorarios, NumeroParcelas, AcordoQuitado FROM T_ACORDO").Rows[0].ItemArray);
+            var parcelas = Consultar("SELECT ParcelaNumero, Valor, DataVencimento FROM T_PARCELA_ACORDO ORDER BY ParcelaNumero").Rows;
+            Assert.Equal(new object[] { 2L, 110m, DateTime.Now.Date.AddDays(50) }, parcelas[1].ItemArray);
+            Assert.Equal(2, parcelas.Count);
+            var baixadas = Consultar("SELECT DataVencimento, DataPagamentoEfetuado FROM T_MENSALIDADE_CONDOMINIO WHERE Renegociada = 'SIM' ORDER BY DataVencimento").Rows;
+            var hoje = DateTime.Now.Date;
+            Assert.Equal(new object[] { hoje.AddDays(-70), hoje, hoje.AddDays(-40), hoje }, baixadas.Cast<System.Data.DataRow>().SelectMany(r => r.ItemArray));
+            Assert.Single(bdMensalidadeCondominio.retornarMensalidadeCondominioPorLoteNaoPagas("12").Rows);
+            Assert.Contains("Acordo cadastrado com sucesso", Mensagens);
+            Assert.Equal("12", lista.grid.Rows[0].Cells[1].Value.ToString());
+        }
+
+        [Fact]
+        public void AlterarImprimirEExcluirPelaLista()
+        {
+            int id = Acordo(12, -5, "300", "150;" + Dia(10), "150;" + Dia(40));
+            Acordo(7, -5, "90", "90;" + Dia(10));
+            var lista = new frmAcordoLista();
+            Campo<TextBox>(lista, "txtLote").Text = "12";
+            Clicar(lista, "btnBuscar");
+            Assert.Equal(1, lista.grid.Rows.Count);
+            Assert.Equal(2, Campo<DataGridView>(lista, "gridParcelas").Rows.Count);
+
+            string total = null, descontos = null;
+            Ao(f =>
+            {
+                total = Campo<TextBox>(f, "txtValorTotal").Text;
+                Campo<TextBox>(f, "txtFormaPagamento").Text = "PIX";
+                Campo<TextBox>(f, "txtValorAcordo").Text = "280";
+                Clicar(f, "btnSalvar");
+                descontos = Campo<TextBox>(f, "txtDescontos").Text;
+            });
+            Clicar(lista, "btnAlterar");
+            Assert.Null(erro);
+            Assert.Equal(new[] { "300", "20" }, new[] { total, descontos });
+            Assert.Equal(new object[] { "PIX", 300m, 280m }, Consultar("SELECT FormaPagamentoAcordo, ValorTotal, ValorAcordo FROM T_ACORDO WHERE AcordoID = " + id).Rows[0].ItemArray);
+            Assert.False(lista.grid.Columns[0].Visible);
+            Assert.Equal("AcordoID", lista.grid.Columns[0].DataPropertyName);
+
+            File.Delete("C:\\Relatorios\\AcordoLote12.pdf");
+            lista.grid.CurrentCell = lista.grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == id.ToString()).Cells[1];
+            Clicar(lista, "btnImprimir");
+            Assert.Contains("(Lote: 12)", Dados.TextoPdf("C:\\Relatorios\\AcordoLote12.pdf"));
+
+            Clicar(lista, "btnExcluir");
+            Assert.Empty(Consultar("SELECT * FROM T_ACORDO WHERE AcordoID = " + id).Rows);
+            Assert.Empty(Consultar("SELECT * FROM T_PARCELA_ACORDO WHERE AcordoID = " + id).Rows);
+            Assert.Single(Consultar("SELECT * FROM T_PARCELA_ACORDO").Rows);
+            Assert.Equal(0, lista.grid.Rows.Count);
+        }
+
+        [Fact]
+        public void GeracaoCorrigePeloTJRJECobraJurosPorMesMultaEHonorarios()
+        {
+            Mensalidade(-10);
+            Mensalidade(-61);
+            var geracao = new frmAcordoReceberGeracao(bdMensalidadeCondominio.retornarMensalidadeCondominioPorLoteNaoPagas("12"), "1,2,");
+            Taxas(geracao);
+            var linhas = ((List<eMensalidadeReceber>)geracao.grid.DataSource).Select(m => new[] { m.ValorCorrigido, m.JurosMonetarios, m.MultaMonetaria, m.HonorariosMonetario, m.TOTAL });
+            // 10 dias contam 1 mês, 61 dias 2 meses; honorários sobre o valor inicial.
+            Assert.Equal(new[] { new[] { "102", "1,02", "2,04", "10", "115,06" }, new[] { "102", "2,04", "2,04", "10", "116,08" } }, linhas);
+        }
+
+        [Fact]
+        public void RenegociacaoSomaDebitosDescontaPagasCriaAcordoEGravaRelatorio()
+        {
+            Mensalidade(-61);
+            int antigo = Acordo(12, -45, "300", "150;" + Dia(-40), "150;" + Dia(-15));
+            Execute.alterar("UPDATE T_PARCELA_ACORDO SET DataPagamento = '" + Dia(-35) + "' WHERE ParcelaNumero = 1");
+            var reneg = new frmAcordoRenegociacao();
+            Campo<TextBox>(reneg, "txtLote").Text = "12";
+            Clicar(reneg, "btnGerarPorPeriodo");
+            Taxas(reneg);
+            // Acordo (data do acordo há 45 dias): 306 + 3,06 + 6,12 + 30; mensalidade: 116,08; parcela paga (juros desde o pagamento): 153 + 1,53 + 3,06 + 15.
+            Assert.Equal(new[] { "345,18", "116,08" }, reneg.grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[15].Value.ToString()));
+            Assert.Equal("172,59", Campo<DataGridView>(reneg, "gridPagas").Rows[0].Cells[14].Value.ToString());
+
+            File.Delete("C:\\Relatorios\\RelatorioRenegociacaoAcordoLote12.pdf");
+            Clicar(reneg, "btnRelatorio");
+            Assert.Contains("Total devido: R$ 461,26", Dados.TextoPdf("C:\\Relatorios\\RelatorioRenegociacaoAcordoLote12.pdf"));
+            string total = null;
+            Ao(f =>
+            {
+                total = Campo<TextBox>(f, "txtValorTotal").Text;
+                Campo<TextBox>(f, "txtParcela").Text = "2";
+                Clicar(f, "btnSalvar");
+                var painel = Campo<Panel>(f, "panelParcelas").Controls;
+                painel["txtDataParcela1"].Text = Dia(30);
+                painel["txtDataParcela2"].Text = Dia(60);
+                Clicar(f, "btnFinalizar");
+            });
+            Clicar(reneg, "btnImprimir");
+            Assert.Null(erro);
+            Assert.Equal("R$ 461,26", total);
+
+            var novo = Consultar("SELECT AcordoID, ValorTotal, ValorAcordo, NumeroParcelas FROM T_ACORDO WHERE AcordoID <> " + antigo).Rows[0].ItemArray;
+            Assert.Equal(new object[] { 461.26m, 288.67m, 2L }, novo.Skip(1));
+            Assert.Equal(new object[] { 144.335m, 144.335m }, Consultar("SELECT Valor FROM T_PARCELA_ACORDO WHERE AcordoID = " + novo[0]).Rows.Cast<System.Data.DataRow>().Select(r => r[0]));
+            Assert.Equal("SIM", Consultar("SELECT Renegociada FROM T_MENSALIDADE_CONDOMINIO").Rows[0][0]);
+        }
+
+        [Fact]
+        public void RenegociacaoDeAcordoSemMensalidadesNemParcelasPagas()
+        {
+            Acordo(12, -45, "300", "300;" + Dia(-15));
+            var reneg = new frmAcordoRenegociacao();
+            Campo<TextBox>(reneg, "txtLote").Text = "12";
+            Clicar(reneg, "btnGerarPorPeriodo");
+            Ao(f =>
+            {
+                Clicar(f, "btnSalvar");
+                Campo<Panel>(f, "panelParcelas").Controls["txtDataParcela1"].Text = Dia(30);
+                Clicar(f, "btnFinalizar");
+            });
+            Clicar(reneg, "btnImprimir");
+            Assert.Null(erro);
+            var novo = Consultar("SELECT AcordoID, ValorTotal, ValorAcordo FROM T_ACORDO ORDER BY AcordoID").Rows[1].ItemArray;
+            Assert.Equal(new object[] { 306m, 306m }, novo.Skip(1));
+            Assert.Equal(306m, Consultar("SELECT Valor FROM T_PARCELA_ACORDO WHERE AcordoID = " + novo[0]).Rows[0][0]);
+        }
+    }
+}
