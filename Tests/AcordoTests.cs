@@ -178,6 +178,15 @@ namespace JalbeTix.Tests
         }
 
         [Fact]
+        public void GeracaoSemIndiceDoMesNaoCorrigeOValor()
+        {
+            Execute.excluir("DELETE FROM T_INDICE_TJRJ");
+            Mensalidade(-10);
+            var geracao = new frmAcordoReceberGeracao(bdMensalidadeCondominio.retornarMensalidadeCondominioPorLoteNaoPagas("12"), "1,");
+            Assert.Equal("100", ((List<eMensalidadeReceber>)geracao.grid.DataSource).Single().ValorCorrigido);
+        }
+
+        [Fact]
         public void RenegociacaoSomaDebitosDescontaPagasCriaAcordoEGravaRelatorio()
         {
             Mensalidade(-61);

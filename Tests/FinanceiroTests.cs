@@ -87,7 +87,7 @@ namespace JalbeTix.Tests
             mes.SelectedItem = DateTime.Now.Month % 12 + 1;
             Campo<TextBox>(form, "txtIndice").Text = "1,2";
             Clicar(form, "btnIncluir");
-            Assert.Equal("", bdIndiceTJRJ.selecionarIndiceTJRJdoMesAno(""));
+            Assert.Null(bdIndiceTJRJ.selecionarIndiceTJRJdoMesAno(""));
             Campo<TextBox>(form, "txtIndice").Text = "abc";
             Clicar(form, "btnIncluir");
             Assert.Equal("Por favor! Informe um índice válido", Mensagens.Last());

@@ -113,9 +113,9 @@ namespace BancodeDados.Persistencia
 
             System.Data.DataTable tabela = new System.Data.DataTable();
             tabela = Execute.selecionarDataTable(sql);
-            string retorno = string.Empty;
-            // Returns an empty string when no index is registered for the current month, so
-            // callers must handle that case.
+            string retorno = null;
+            // Returns null when no index is registered for the current month; the callers then
+            // leave the value uncorrected.
             if (tabela.Rows.Count > 0)
             {
                 retorno = tabela.Rows[0].ItemArray[0].ToString();
