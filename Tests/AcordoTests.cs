@@ -42,21 +42,6 @@ namespace JalbeTix.Tests
             return id;
         }
 
-        private Exception erro;
-
-        /// <summary>
-        /// O temporizador que responde aos diálogos não dispara dentro de si mesmo: o que abre outro
-        /// diálogo roda depois, no laço do diálogo aberto; uma falha fecha o diálogo e fica em erro.
-        /// </summary>
-        private void Ao(Action<Form> acao)
-        {
-            AoAbrir.Enqueue(f => f.BeginInvoke((Action)(() =>
-            {
-                try { acao(f); }
-                catch (Exception e) { erro = erro ?? e; f.Close(); }
-            })));
-        }
-
         private static void Marcar(Form f, string caixa, string campo, string valor)
         {
             Campo<CheckBox>(f, caixa).Checked = true;
@@ -79,7 +64,7 @@ namespace JalbeTix.Tests
             Mensalidade(-100);
             var lista = new frmAcordoLista();
             int antesDaSomaCerta = -1;
-            Ao(novo =>
+            AoAbrir.Enqueue(novo =>
             {
                 Campo<TextBox>(novo, "txtLote").Text = "12";
                 Clicar(novo, "btnGerarPorPeriodo");
@@ -88,13 +73,13 @@ namespace JalbeTix.Tests
                 Clicar(novo, "btnImprimir");
                 novo.Close();
             });
-            Ao(geracao =>
+            AoAbrir.Enqueue(geracao =>
             {
                 Taxas(geracao);
                 Clicar(geracao, "btnAcordo");
                 geracao.Close();
             });
-            Ao(cadastro =>
+            AoAbrir.Enqueue(cadastro =>
             {
                 Campo<TextBox>(cadastro, "txtValorAcordo").Text = "220";
                 Campo<TextBox>(cadastro, "txtParcela").Text = "2";
@@ -109,7 +94,6 @@ namespace JalbeTix.Tests
                 Clicar(cadastro, "btnFinalizar");
             });
             Clicar(lista, "btnNovo");
-            Assert.Null(erro);
             Assert.Equal(0, antesDaSomaCerta);
 
             // 100 corrigido a 102 + juros de 1 e 2 meses + multa 2,04 + honorários 10 sobre 100: 115,06 + 116,08.
@@ -138,7 +122,7 @@ namespace JalbeTix.Tests
             Assert.Equal(2, Campo<DataGridView>(lista, "gridParcelas").Rows.Count);
 
             string total = null, descontos = null;
-            Ao(f =>
+            AoAbrir.Enqueue(f =>
             {
                 total = Campo<TextBox>(f, "txtValorTotal").Text;
                 Campo<TextBox>(f, "txtFormaPagamento").Text = "PIX";
@@ -147,7 +131,6 @@ namespace JalbeTix.Tests
                 descontos = Campo<TextBox>(f, "txtDescontos").Text;
             });
             Clicar(lista, "btnAlterar");
-            Assert.Null(erro);
             Assert.Equal(new[] { "300", "20" }, new[] { total, descontos });
             Assert.Equal(new object[] { "PIX", 300m, 280m }, Consultar("SELECT FormaPagamentoAcordo, ValorTotal, ValorAcordo FROM T_ACORDO WHERE AcordoID = " + id).Rows[0].ItemArray);
             Assert.False(lista.grid.Columns[0].Visible);
@@ -204,7 +187,7 @@ namespace JalbeTix.Tests
             Clicar(reneg, "btnRelatorio");
             Assert.Contains("Total devido: R$ 461,26", Dados.TextoPdf("C:\\Relatorios\\RelatorioRenegociacaoAcordoLote12.pdf"));
             string total = null;
-            Ao(f =>
+            AoAbrir.Enqueue(f =>
             {
                 total = Campo<TextBox>(f, "txtValorTotal").Text;
                 Campo<TextBox>(f, "txtParcela").Text = "2";
@@ -215,7 +198,6 @@ namespace JalbeTix.Tests
                 Clicar(f, "btnFinalizar");
             });
             Clicar(reneg, "btnImprimir");
-            Assert.Null(erro);
             Assert.Equal("R$ 461,26", total);
 
             var novo = Consultar("SELECT AcordoID, ValorTotal, ValorAcordo, NumeroParcelas FROM T_ACORDO WHERE AcordoID <> " + antigo).Rows[0].ItemArray;
@@ -231,14 +213,13 @@ namespace JalbeTix.Tests
             var reneg = new frmAcordoRenegociacao();
             Campo<TextBox>(reneg, "txtLote").Text = "12";
             Clicar(reneg, "btnGerarPorPeriodo");
-            Ao(f =>
+            AoAbrir.Enqueue(f =>
             {
                 Clicar(f, "btnSalvar");
                 Campo<Panel>(f, "panelParcelas").Controls["txtDataParcela1"].Text = Dia(30);
                 Clicar(f, "btnFinalizar");
             });
             Clicar(reneg, "btnImprimir");
-            Assert.Null(erro);
             var novo = Consultar("SELECT AcordoID, ValorTotal, ValorAcordo FROM T_ACORDO ORDER BY AcordoID").Rows[1].ItemArray;
             Assert.Equal(new object[] { 306m, 306m }, novo.Skip(1));
             Assert.Equal(306m, Consultar("SELECT Valor FROM T_PARCELA_ACORDO WHERE AcordoID = " + novo[0]).Rows[0][0]);

@@ -148,13 +148,13 @@ namespace JalbeTix.Tests
             var lista = new frmHistoricoLista("7");
             Assert.Equal(new[] { "Ana Souza", "Bruno Lima" }, Nomes(lista.grid));
             string fim = null;
-            AoAbrir.Enqueue(f => f.BeginInvoke((Action)delegate
+            AoAbrir.Enqueue(f =>
             {
                 fim = Campo<TextBox>(f, "txtDataFim").Text;
                 Campo<TextBox>(f, "txtRegistroAnterior").Text = "Matrícula 123";
                 Campo<TextBox>(f, "txtEscrituraDefinitiva").Text = "Livro 2";
                 Clicar(f, "btnSalvar");
-            }));
+            });
             Clicar(lista, "btnAlterar");
             Assert.NotEqual(string.Empty, fim);
             DataTable h = Consultar("SELECT RegistroAnterior, EscrituraDefinitiva, DataFim FROM T_HISTORICO_PROPRIETARIO_LOTE ORDER BY HistoricoProprietarioLoteID");
@@ -168,14 +168,14 @@ namespace JalbeTix.Tests
         {
             var lista = new frmHistoricoLista();
             string dono = null;
-            AoAbrir.Enqueue(f => f.BeginInvoke((Action)delegate
+            AoAbrir.Enqueue(f =>
             {
                 Campo<TextBox>(f, "txtLote").Text = "7";
                 Clicar(f, "btnBuscar");
                 dono = Campo<TextBox>(f, "txtProprietario").Text;
                 Campo<TextBox>(f, "txtPromessaCompraeVenda").Text = "Promessa 55";
                 Clicar(f, "btnSalvar");
-            }));
+            });
             Clicar(lista, "btnIncluir");
             Assert.Equal("Bruno Lima", dono);
             Assert.Equal("Promessa 55", Consultar("SELECT PromessaCompraeVenda FROM T_HISTORICO_PROPRIETARIO_LOTE WHERE DataFim IS NULL").Rows[0][0]);
@@ -190,13 +190,13 @@ namespace JalbeTix.Tests
         {
             new frmHistoricoLista("x").Dispose();
             var lista = new frmHistoricoLista();
-            AoAbrir.Enqueue(f => f.BeginInvoke((Action)delegate
+            AoAbrir.Enqueue(f =>
             {
                 Campo<TextBox>(f, "txtLote").Text = "8";
                 Clicar(f, "btnBuscar");
                 Clicar(f, "btnSalvar");
                 f.Close();
-            }));
+            });
             Clicar(lista, "btnIncluir");
             Assert.Equal(new[] { "Por favor! Informe um lote válido", "Nenhum proprietário atual encontrado para o lote informado",
                 "Por favor! Informe o lote e clique em Buscar" }, Mensagens);

@@ -213,7 +213,8 @@ namespace JalbeTix.Tests
                 Clicar(f, "btnAtualizar");
                 totais = Grade(f).Rows.Cast<DataGridViewRow>().Select(r => (eMensalidadeReceber)r.DataBoundItem)
                     .Select(m => string.Join(" ", m.LoteID, m.ValorCorrigido, m.JurosMonetarios, m.MultaMonetaria, m.HonorariosMonetario, m.TOTAL)).ToArray();
-                f.BeginInvoke(new Action(() => { Clicar(f, "btnGerarRelatorio"); f.Close(); }));
+                Clicar(f, "btnGerarRelatorio");
+                f.Close();
             });
             Clicar(form, "btnTodos");
             Assert.Equal(new[] { "10", "20" }, Coluna(form.grid, 1));

@@ -25,6 +25,7 @@ namespace JalbeTix.Tests
         protected readonly Queue<Action<Form>> AoAbrir = new Queue<Action<Form>>();
         private readonly Timer timer = new Timer { Interval = 50 };
         private readonly List<Form> abertos = new List<Form>();
+        private Exception erro;
 
         static TestBase()
         {
@@ -55,7 +56,14 @@ namespace JalbeTix.Tests
             else
             {
                 Assert.True(AoAbrir.Count > 0, "diálogo inesperado: " + topo.Text);
-                AoAbrir.Dequeue()(topo);
+                // Run later in the dialog's own loop, where the timer can answer what it opens;
+                // a failure closes the dialog and fails the test.
+                Action<Form> acao = AoAbrir.Dequeue();
+                topo.BeginInvoke((Action)(() =>
+                {
+                    try { acao(topo); }
+                    catch (Exception e) { erro = erro ?? e; topo.Close(); }
+                }));
             }
         }
 
@@ -82,6 +90,7 @@ namespace JalbeTix.Tests
             timer.Stop();
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 f.Dispose();
+            Assert.Null(erro);
         }
     }
 }
