@@ -185,7 +185,10 @@ namespace JalbeTix.Tests
 
             File.Delete("C:\\Relatorios\\RelatorioRenegociacaoAcordoLote12.pdf");
             Clicar(reneg, "btnRelatorio");
-            Assert.Contains("Total devido: R$ 461,26", Dados.TextoPdf("C:\\Relatorios\\RelatorioRenegociacaoAcordoLote12.pdf"));
+            string pdf = Dados.TextoPdf("C:\\Relatorios\\RelatorioRenegociacaoAcordoLote12.pdf");
+            Assert.Contains("Valor Inicial: R$ 400,00", pdf);
+            Assert.Contains("Total devido: R$ 461,26", pdf);
+            Assert.Equal("12|R$ 300,00|Acordo", string.Join("|", new[] { 0, 3, 4 }.Select(i => Dados.Planilha("C:\\Relatorios\\MensalidadesaReceber.xls")[1].Split('|')[i])));
             string total = null;
             AoAbrir.Enqueue(f =>
             {

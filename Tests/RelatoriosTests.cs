@@ -33,6 +33,13 @@ namespace JalbeTix.Tests
                 texto.Append(Encoding.GetEncoding(1252).GetString(leitor.GetPageContent(p)));
             return texto.ToString();
         }
+
+        /// <summary>The sheet's rows, each as its cells joined by '|'.</summary>
+        public static string[] Planilha(string arquivo)
+        {
+            var folha = new HSSFWorkbook(File.OpenRead(arquivo)).GetSheetAt(0);
+            return Enumerable.Range(0, folha.LastRowNum + 1).Select(i => string.Join("|", folha.GetRow(i).Cells.Select(c => c.ToString()))).ToArray();
+        }
     }
 
     public class HistoricoProprietarioLoteTests : TestBase
@@ -99,45 +106,6 @@ namespace JalbeTix.Tests
             Campo<TextBox>(form, "txtLote").Text = "3, doze";
             Clicar(form, "btnGerar");
             Assert.Equal(new[] { "Por favor! Informe um lote válido" }, Mensagens);
-        }
-    }
-
-    public class GerarExcelTests : TestBase
-    {
-        [Fact]
-        public void ReceitasGravaPlanilhaComOsValoresDoGrid()
-        {
-            bdMensalidadeCondominio.incluirMensalidadeCondominio(new eMensalidadeCondominio { LoteID = 4, Valor = 150.5, DataVencimento = new DateTime(2026, 1, 10) });
-            bdMensalidadeCondominio.efetuarPagamentoMensalidadeCondominio(Convert.ToInt32(Consultar("SELECT MensalidadeCondominioID FROM T_MENSALIDADE_CONDOMINIO").Rows[0][0]), "15/01/2026", "150,50");
-            string xls = "C:\\Relatorios\\ReceitasDebitosePgtos.xls";
-            File.Delete(xls);
-
-            var form = new frmReceitas();
-            Clicar(form, "btnImprimir");
-
-            var folha = new HSSFWorkbook(File.OpenRead(xls)).GetSheetAt(0);
-            Assert.Equal(new[] { "LoteID", "Valor", "Data do vencimento", "Data do pagamento", "Tipo" },
-                new[] { 0, 1, 2, 3, 4 }.Select(i => folha.GetRow(0).GetCell(i).StringCellValue));
-            Assert.Equal(new[] { "4", "150,5", "10/01/2026 ", "15/01/2026 ", "Mensalidade paga" },
-                new[] { 0, 1, 2, 3, 4 }.Select(i => folha.GetRow(1).GetCell(i).StringCellValue));
-            Assert.Null(folha.GetRow(2));
-        }
-
-        [Fact]
-        public void RenegociacaoGravaPdfComValorInicialEPlanilha()
-        {
-            bdIndiceTJRJ.incluirIndiceTJRJ(new eIndiceTJRJ { IndiceTJRJ = "1,5", Data = "01/" + DateTime.Now.ToString("MM/yyyy") });
-            bdMensalidadeCondominio.incluirMensalidadeCondominio(new eMensalidadeCondominio { LoteID = 12, Valor = 150.5, DataVencimento = DateTime.Now.Date.AddMonths(-2) });
-            File.Delete("C:\\Relatorios\\RelatorioRenegociacaoAcordoLote12.pdf");
-
-            var form = new frmAcordoRenegociacao();
-            Campo<TextBox>(form, "txtLote").Text = "12";
-            Clicar(form, "btnGerarPorPeriodo");
-            Clicar(form, "btnRelatorio");
-
-            Assert.Contains("Valor Inicial: R$ 150,50", Dados.TextoPdf("C:\\Relatorios\\RelatorioRenegociacaoAcordoLote12.pdf"));
-            var linha = new HSSFWorkbook(File.OpenRead("C:\\Relatorios\\MensalidadesaReceber.xls")).GetSheetAt(0).GetRow(1);
-            Assert.Equal(new[] { "12", "R$ 150,50", "Mensalidade" }, new[] { 0, 3, 4 }.Select(i => linha.GetCell(i).StringCellValue));
         }
     }
 }

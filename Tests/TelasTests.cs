@@ -40,12 +40,6 @@ namespace JalbeTix.Tests
             return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells[coluna].Value)).ToArray();
         }
 
-        protected static string[] Planilha(string arquivo)
-        {
-            var folha = new HSSFWorkbook(File.OpenRead(arquivo)).GetSheetAt(0);
-            return Enumerable.Range(0, folha.LastRowNum + 1).Select(i => string.Join("|", folha.GetRow(i).Cells.Select(c => c.ToString()))).ToArray();
-        }
-
         protected static DataGridView Grade(Form form)
         {
             return Campo<DataGridView>(form, "grid");
@@ -143,12 +137,6 @@ namespace JalbeTix.Tests
 
     public class MensalidadesRecebidasTests : TelasBase
     {
-        private static string TextoPdf(string arquivo)
-        {
-            var leitor = new PdfReader(arquivo);
-            return Encoding.GetEncoding(1252).GetString(leitor.GetPageContent(1));
-        }
-
         [Fact]
         public void TodasAsPagasVaoParaGridPdfEPlanilha()
         {
@@ -162,13 +150,13 @@ namespace JalbeTix.Tests
             Clicar(form, "btnTodos");
             Assert.Equal(new[] { "10", "20" }, Coluna(Grade(form), 1));
             Clicar(form, "btnImprimir");
-            string texto = TextoPdf(pdf);
+            string texto = Dados.TextoPdf(pdf);
             foreach (string s in new[] { "(10/09/2026)", "(12/09/2026)", "(10/10/2026)", "(15/10/2026)", "(Valor pago)" })
                 Assert.Contains(s, texto);
             Assert.DoesNotContain("10/11/2026", texto);
             Assert.Equal(new[] { "Lote|Data do vencimento|Data do pagamento|Valor|Cota extra|Fundo 13º|Valor pago",
                 "10|10/09/2026 00:00:00|12/09/2026 00:00:00|150|0|0|150", "20|10/10/2026 00:00:00|15/10/2026 00:00:00|200|0|0|200" },
-                Planilha("C:\\Relatorios\\MensalidadesRecebidas.xls"));
+                Dados.Planilha("C:\\Relatorios\\MensalidadesRecebidas.xls"));
         }
 
         [Fact]
@@ -220,7 +208,7 @@ namespace JalbeTix.Tests
             Assert.Equal(new[] { "10", "20" }, Coluna(form.grid, 1));
             Clicar(form, "btnImprimir");
             Assert.Equal(new[] { "10 203 4,06 4,06 20 231,12", "20 152,25 1,5225 3,045 15 171,8175" }, totais);
-            string[] planilha = Planilha("C:\\Relatorios\\MensalidadesaReceber.xls");
+            string[] planilha = Dados.Planilha("C:\\Relatorios\\MensalidadesaReceber.xls");
             Assert.Equal("Lote|Data de Venc|Valor inicial|Ind TJ/RJ|Valor corrigido|Juros %|Juros R$|Multa %|Multa R$|Honor %|Honor R$|Total R$", planilha[0]);
             Assert.EndsWith("|200|1,5|203|1|4,06|2|4,06|10|20|231,12", planilha[1]);
             Assert.Equal(3, planilha.Length);
@@ -265,7 +253,7 @@ namespace JalbeTix.Tests
             Assert.Equal("Total: R$ 395,50", Campo<Label>(form, "lblTotais").Text);
             Assert.Same(form, Campo<Label>(form, "lblTotais").Parent);
             Clicar(form, "btnImprimir");
-            Assert.Equal("10|45,5|" + hoje.AddDays(-10).ToString("dd/MM/yyyy") + " ||Pagamento não efetuado", Planilha("C:\\Relatorios\\ReceitasDebitosePgtos.xls")[3]);
+            Assert.Equal("10|45,5|" + hoje.AddDays(-10).ToString("dd/MM/yyyy") + " ||Pagamento não efetuado", Dados.Planilha("C:\\Relatorios\\ReceitasDebitosePgtos.xls")[3]);
         }
 
         [Fact]
