@@ -32,6 +32,21 @@ namespace JalbeTix
             return confirmar("Lote: " + lote + " - Vencimento: " + dataVencimento + "\n" + texto);
         }
 
+        /// <summary>
+        /// Coluna somente leitura de um grid; a coluna "Código" é ocultada depois de entrar no grid,
+        /// para que o grid já ligado aos dados mantenha a linha atual.
+        /// </summary>
+        public static void adicionarColuna(DataGridView grid, string titulo, string campo, int largura)
+        {
+            DataGridViewTextBoxColumn coluna = new DataGridViewTextBoxColumn();
+            coluna.HeaderText = titulo;
+            coluna.DataPropertyName = campo;
+            coluna.Width = largura;
+            coluna.ReadOnly = true;
+            grid.Columns.Add(coluna);
+            coluna.Visible = !titulo.Equals("Código");
+        }
+
         private static bool confirmar(string texto)
         {
             return MessageBox.Show(texto, "Confirmação", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;

@@ -103,32 +103,21 @@ namespace JalbeTix
         private void configurarEstiloDataGrid()
         {
             grid.Columns.Clear();
-            adicionarColuna(grid, "Código", "AcordoID", 70);
-            adicionarColuna(grid, "Lote", "LoteID", 50);
-            adicionarColuna(grid, "Data", "DataAcordo", 80);
-            adicionarColuna(grid, "Valor", "ValorTotal", 100);
-            adicionarColuna(grid, "Forma de Pgto", "FormaPagamentoAcordo", 200);
-            adicionarColuna(grid, "Descrição da Divida", "DescricaoDivida", 200);
+            UTIL.adicionarColuna(grid, "Código", "AcordoID", 70);
+            UTIL.adicionarColuna(grid, "Lote", "LoteID", 50);
+            UTIL.adicionarColuna(grid, "Data", "DataAcordo", 80);
+            UTIL.adicionarColuna(grid, "Valor", "ValorTotal", 100);
+            UTIL.adicionarColuna(grid, "Forma de Pgto", "FormaPagamentoAcordo", 200);
+            UTIL.adicionarColuna(grid, "Descrição da Divida", "DescricaoDivida", 200);
         }
 
         private void configurarEstiloDataGridParcelas()
         {
             gridParcelas.Columns.Clear();
-            adicionarColuna(gridParcelas, "Parcela", "ParcelaNumero", 70);
-            adicionarColuna(gridParcelas, "Vencimento", "DataVencimento", 150);
-            adicionarColuna(gridParcelas, "Valor", "Valor", 100);
-            adicionarColuna(gridParcelas, "Pagamento", "DataPagamento", 150);
-        }
-
-        private static void adicionarColuna(DataGridView dg, string titulo, string propriedade, int largura)
-        {
-            DataGridViewTextBoxColumn coluna = new DataGridViewTextBoxColumn();
-            coluna.HeaderText = titulo;
-            coluna.DataPropertyName = propriedade;
-            coluna.Width = largura;
-            coluna.ReadOnly = true;
-            coluna.Visible = !titulo.Equals("Código");
-            dg.Columns.Add(coluna);
+            UTIL.adicionarColuna(gridParcelas, "Parcela", "ParcelaNumero", 70);
+            UTIL.adicionarColuna(gridParcelas, "Vencimento", "DataVencimento", 150);
+            UTIL.adicionarColuna(gridParcelas, "Valor", "Valor", 100);
+            UTIL.adicionarColuna(gridParcelas, "Pagamento", "DataPagamento", 150);
         }
     }
 }

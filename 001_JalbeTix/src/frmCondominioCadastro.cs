@@ -25,26 +25,11 @@ namespace JalbeTix
         private void configurarEstiloDataGrid()
         {
             grid.Columns.Clear();
-            adicionarColuna("Código", "MensalidadeCondominioID", 60);
-            adicionarColuna("Data de vencimento", "DataVencimento", 150);
-            adicionarColuna("Valor", "Valor", 100);
-            adicionarColuna("Cota extra", "CotaExtra", 100);
-            adicionarColuna("Fundo 13º", "Fundo13", 100);
-            for (int i = 0; i < grid.Columns.Count; i++)
-            {
-                grid.Columns[i].ReadOnly = true;
-                if (grid.Columns[i].HeaderText.Equals("Código"))
-                    grid.Columns[i].Visible = false;
-            }
-        }
-
-        private void adicionarColuna(string titulo, string campo, int largura)
-        {
-            DataGridViewTextBoxColumn coluna = new DataGridViewTextBoxColumn();
-            coluna.HeaderText = titulo;
-            coluna.DataPropertyName = campo;
-            coluna.Width = largura;
-            grid.Columns.Add(coluna);
+            UTIL.adicionarColuna(grid, "Código", "MensalidadeCondominioID", 60);
+            UTIL.adicionarColuna(grid, "Data de vencimento", "DataVencimento", 150);
+            UTIL.adicionarColuna(grid, "Valor", "Valor", 100);
+            UTIL.adicionarColuna(grid, "Cota extra", "CotaExtra", 100);
+            UTIL.adicionarColuna(grid, "Fundo 13º", "Fundo13", 100);
         }
 
         private eMensalidadeCondominio lerMensalidade()

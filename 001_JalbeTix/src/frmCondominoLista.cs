@@ -53,23 +53,19 @@ namespace JalbeTix
         }
 
         #region Configurações data grid
-        private static void adicionarColuna(DataGridView dg, string titulo, string campo, int largura)
-        {
-            dg.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = titulo, DataPropertyName = campo, Width = largura, ReadOnly = true, Visible = titulo != "Código" });
-        }
 
         private void configurarEstiloDataGrid()
         {
             grid.AutoGenerateColumns = gridDependentes.AutoGenerateColumns = false;
-            adicionarColuna(grid, "Código", "CondominoID", 50);
-            adicionarColuna(grid, "Lote", "LoteID", 50);
-            adicionarColuna(grid, "Nome do proprietário", "NomeProprietario", 220);
-            adicionarColuna(grid, "Telefone", "Telefone", 80);
-            adicionarColuna(grid, "CPF ou CGC", "CPFouCGC", 100);
-            adicionarColuna(gridDependentes, "Código", "DependenteID", 50);
-            adicionarColuna(gridDependentes, "Lote", "LoteID", 50);
-            adicionarColuna(gridDependentes, "Nome do dependente", "NomeDependente", 250);
-            adicionarColuna(gridDependentes, "Parentesco", "Parentesco", 130);
+            UTIL.adicionarColuna(grid, "Código", "CondominoID", 50);
+            UTIL.adicionarColuna(grid, "Lote", "LoteID", 50);
+            UTIL.adicionarColuna(grid, "Nome do proprietário", "NomeProprietario", 220);
+            UTIL.adicionarColuna(grid, "Telefone", "Telefone", 80);
+            UTIL.adicionarColuna(grid, "CPF ou CGC", "CPFouCGC", 100);
+            UTIL.adicionarColuna(gridDependentes, "Código", "DependenteID", 50);
+            UTIL.adicionarColuna(gridDependentes, "Lote", "LoteID", 50);
+            UTIL.adicionarColuna(gridDependentes, "Nome do dependente", "NomeDependente", 250);
+            UTIL.adicionarColuna(gridDependentes, "Parentesco", "Parentesco", 130);
         }
         #endregion
 

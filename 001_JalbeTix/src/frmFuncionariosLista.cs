@@ -31,26 +31,15 @@ namespace JalbeTix
         private void configurarEstiloDataGrid()
         {
             grid.AutoGenerateColumns = false;
-            adicionarColuna("Código", "FuncionarioID", 50);
-            adicionarColuna("Nome", "NomeFuncionario", 220);
-            adicionarColuna("Cargo", "Cargo", 120);
-            adicionarColuna("Admissão", "DataAdmissao", 75);
-            adicionarColuna("Demissão", "DataDemissao", 75);
-            adicionarColuna("RG", "RG", 80);
-            adicionarColuna("CPF", "CPF", 100);
-            adicionarColuna("Agência", "Agencia", 50);
-            adicionarColuna("Conta", "Conta", 70);
-            grid.Columns[0].Visible = false;
-        }
-
-        private void adicionarColuna(string titulo, string propriedade, int largura)
-        {
-            DataGridViewTextBoxColumn coluna = new DataGridViewTextBoxColumn();
-            coluna.HeaderText = titulo;
-            coluna.DataPropertyName = propriedade;
-            coluna.Width = largura;
-            coluna.ReadOnly = true;
-            grid.Columns.Add(coluna);
+            UTIL.adicionarColuna(grid, "Código", "FuncionarioID", 50);
+            UTIL.adicionarColuna(grid, "Nome", "NomeFuncionario", 220);
+            UTIL.adicionarColuna(grid, "Cargo", "Cargo", 120);
+            UTIL.adicionarColuna(grid, "Admissão", "DataAdmissao", 75);
+            UTIL.adicionarColuna(grid, "Demissão", "DataDemissao", 75);
+            UTIL.adicionarColuna(grid, "RG", "RG", 80);
+            UTIL.adicionarColuna(grid, "CPF", "CPF", 100);
+            UTIL.adicionarColuna(grid, "Agência", "Agencia", 50);
+            UTIL.adicionarColuna(grid, "Conta", "Conta", 70);
         }
 
         private void grid_SelectionChanged(object sender, EventArgs e)

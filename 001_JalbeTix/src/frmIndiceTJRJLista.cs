@@ -31,24 +31,9 @@ namespace JalbeTix
         private void configurarEstiloDataGrid()
         {
             grid.Columns.Clear();
-            adicionarColuna("Código", "IndiceID", 50);
-            adicionarColuna("Data", "Data", 150);
-            adicionarColuna("Índice", "IndiceTJRJ", 150);
-            for (int i = 0; i < grid.Columns.Count; i++)
-            {
-                grid.Columns[i].ReadOnly = true;
-                if (grid.Columns[i].HeaderText.Equals("Código"))
-                    grid.Columns[i].Visible = false;
-            }
-        }
-
-        private void adicionarColuna(string titulo, string campo, int largura)
-        {
-            DataGridViewTextBoxColumn coluna = new DataGridViewTextBoxColumn();
-            coluna.HeaderText = titulo;
-            coluna.DataPropertyName = campo;
-            coluna.Width = largura;
-            grid.Columns.Add(coluna);
+            UTIL.adicionarColuna(grid, "Código", "IndiceID", 50);
+            UTIL.adicionarColuna(grid, "Data", "Data", 150);
+            UTIL.adicionarColuna(grid, "Índice", "IndiceTJRJ", 150);
         }
 
         /// <summary>

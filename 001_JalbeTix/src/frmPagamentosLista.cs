@@ -34,29 +34,14 @@ namespace JalbeTix
         {
             // Colunas por posição: 0 código, 1 lote, 2 vencimento, 3 valor, 4 descrição, 5 forma.
             grid.Columns.Clear();
-            adicionarColuna("Código", "PagamentoID", 50);
-            adicionarColuna("Lote", "LoteID", 40);
-            adicionarColuna("Data Venc", "DataVencimento", 75);
-            adicionarColuna("Valor", "Valor", 70);
-            adicionarColuna("Descrição do Pgto", "DescricaoPagamento", 250);
-            adicionarColuna("Forma de pagamento", "FormaPagamento", 120);
-            adicionarColuna("Data Pgto", "DataPagamentoEfetuado", 75);
-            adicionarColuna("Valor Pago", "ValorPago", 70);
-            for (int i = 0; i < grid.Columns.Count; i++)
-            {
-                grid.Columns[i].ReadOnly = true;
-                if (grid.Columns[i].HeaderText.Equals("Código"))
-                    grid.Columns[i].Visible = false;
-            }
-        }
-
-        private void adicionarColuna(string titulo, string campo, int largura)
-        {
-            DataGridViewTextBoxColumn coluna = new DataGridViewTextBoxColumn();
-            coluna.HeaderText = titulo;
-            coluna.DataPropertyName = campo;
-            coluna.Width = largura;
-            grid.Columns.Add(coluna);
+            UTIL.adicionarColuna(grid, "Código", "PagamentoID", 50);
+            UTIL.adicionarColuna(grid, "Lote", "LoteID", 40);
+            UTIL.adicionarColuna(grid, "Data Venc", "DataVencimento", 75);
+            UTIL.adicionarColuna(grid, "Valor", "Valor", 70);
+            UTIL.adicionarColuna(grid, "Descrição do Pgto", "DescricaoPagamento", 250);
+            UTIL.adicionarColuna(grid, "Forma de pagamento", "FormaPagamento", 120);
+            UTIL.adicionarColuna(grid, "Data Pgto", "DataPagamentoEfetuado", 75);
+            UTIL.adicionarColuna(grid, "Valor Pago", "ValorPago", 70);
         }
 
         private bool lerPagamento(ePagamento pagamento)

@@ -32,24 +32,13 @@ namespace JalbeTix
         private void configurarEstiloDataGrid()
         {
             grid.AutoGenerateColumns = false;
-            adicionarColuna("Código", "PrestadordeServicosID", 50);
-            adicionarColuna("Nome", "NomePrestadordeServicos", 220);
-            adicionarColuna("Telefone", "Telefone", 90);
-            adicionarColuna("Cidade", "Cidade", 100);
-            adicionarColuna("CPF ou CNPJ", "CPF", 120);
-            adicionarColuna("RG", "RG", 80);
-            adicionarColuna("Proibido", "ProibidoAcesso", 60);
-            grid.Columns[0].Visible = false;
-        }
-
-        private void adicionarColuna(string titulo, string propriedade, int largura)
-        {
-            DataGridViewTextBoxColumn coluna = new DataGridViewTextBoxColumn();
-            coluna.HeaderText = titulo;
-            coluna.DataPropertyName = propriedade;
-            coluna.Width = largura;
-            coluna.ReadOnly = true;
-            grid.Columns.Add(coluna);
+            UTIL.adicionarColuna(grid, "Código", "PrestadordeServicosID", 50);
+            UTIL.adicionarColuna(grid, "Nome", "NomePrestadordeServicos", 220);
+            UTIL.adicionarColuna(grid, "Telefone", "Telefone", 90);
+            UTIL.adicionarColuna(grid, "Cidade", "Cidade", 100);
+            UTIL.adicionarColuna(grid, "CPF ou CNPJ", "CPF", 120);
+            UTIL.adicionarColuna(grid, "RG", "RG", 80);
+            UTIL.adicionarColuna(grid, "Proibido", "ProibidoAcesso", 60);
         }
 
         private void grid_SelectionChanged(object sender, EventArgs e)

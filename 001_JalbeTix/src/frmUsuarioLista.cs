@@ -29,20 +29,9 @@ namespace JalbeTix
         private void configurarEstiloDataGrid()
         {
             grid.AutoGenerateColumns = false;
-            adicionarColuna("Código", "UsuarioID", 50);
-            adicionarColuna("Nome", "NomeUsuario", 250);
-            adicionarColuna("Login", "Login", 150);
-            grid.Columns[0].Visible = false;
-        }
-
-        private void adicionarColuna(string titulo, string propriedade, int largura)
-        {
-            DataGridViewTextBoxColumn coluna = new DataGridViewTextBoxColumn();
-            coluna.HeaderText = titulo;
-            coluna.DataPropertyName = propriedade;
-            coluna.Width = largura;
-            coluna.ReadOnly = true;
-            grid.Columns.Add(coluna);
+            UTIL.adicionarColuna(grid, "Código", "UsuarioID", 50);
+            UTIL.adicionarColuna(grid, "Nome", "NomeUsuario", 250);
+            UTIL.adicionarColuna(grid, "Login", "Login", 150);
         }
 
         private void grid_SelectionChanged(object sender, EventArgs e)
