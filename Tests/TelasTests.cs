@@ -137,14 +137,20 @@ namespace JalbeTix.Tests
 
     public class MensalidadesRecebidasTests : TelasBase
     {
+        /// <summary>The end of the PDF's name: " - " and today as day, month name and year.</summary>
+        private static string Hoje()
+        {
+            string mes = CultureInfo.GetCultureInfo("pt-BR").DateTimeFormat.GetMonthName(DateTime.Now.Month);
+            return " - " + DateTime.Now.Day + " " + char.ToUpper(mes[0]) + mes.Substring(1) + " " + DateTime.Now.Year + ".pdf";
+        }
+
         [Fact]
         public void TodasAsPagasVaoParaGridPdfEPlanilha()
         {
             Mensalidade(10, new DateTime(2026, 9, 10), 150, "12/09/2026");
             Mensalidade(20, new DateTime(2026, 10, 10), 200, "15/10/2026");
             Mensalidade(20, new DateTime(2026, 11, 10), 200);
-            string mes = CultureInfo.GetCultureInfo("pt-BR").DateTimeFormat.GetMonthName(DateTime.Now.Month);
-            string pdf = "C:\\Relatorios\\Relatorio de mensalidades recebidas - " + DateTime.Now.Day + " " + char.ToUpper(mes[0]) + mes.Substring(1) + " " + DateTime.Now.Year + ".pdf";
+            string pdf = "C:\\Relatorios\\Relatorio de mensalidades recebidas" + Hoje();
             File.Delete(pdf);
             var form = new frmMensalidadesRecebidas();
             Clicar(form, "btnTodos");
@@ -174,9 +180,16 @@ namespace JalbeTix.Tests
             Clicar(form, "btnGerarPorPeriodo");
             Assert.Equal(new[] { "29/02/2024 00:00:00", "31/01/2024 00:00:00" }, Coluna(Grade(form), 2));
             Assert.Equal(new[] { "150", "150" }, Coluna(Grade(form), 7));
+            string pdf = "C:\\Relatorios\\Relatorio de mensalidades recebidas do lote 10" + Hoje();
+            File.Delete(pdf);
+            Clicar(form, "btnImprimir");
+            Assert.Contains("(Relat\u00f3rio de mensalidades recebidas do lote 10)", Dados.TextoPdf(pdf));
             Clicar(form, "btnGerarPorPeriodo");
             Assert.Equal(new[] { "29/02/2024 00:00:00", "10/02/2024 00:00:00", "31/01/2024 00:00:00" }, Coluna(Grade(form), 2));
-            Assert.Empty(Mensagens);
+            File.Delete(pdf = "C:\\Relatorios\\Relatorio de mensalidades recebidas" + Hoje());
+            Clicar(form, "btnImprimir");
+            Assert.Contains("(Relat\u00f3rio de mensalidades recebidas )", Dados.TextoPdf(pdf));
+            Assert.DoesNotContain("Nenhum resultado encontrado", Mensagens);
         }
     }
 

@@ -367,22 +367,22 @@ namespace JalbeTix
                 if (txtLote.Text.Contains(","))
                 {
                     dtbl = bdMensalidadeCondominio.retornarMensalidadeCondominioPorIntervaloPagasPorPeriodo(MesInicial, AnoInicial, MesFinal, AnoFinal, txtLote.Text);
-                    nomePDF = "Relatorio de mensalidades a receber dos lotes " + txtLote.Text + " - " + DateTime.Now.Date.Day + "/" + retornaMes(DateTime.Now.Date.Month) + "/" + DateTime.Now.Date.Year;
-                    nomeRelatorio = "Relatório de mensalidades a receber do lotes " + txtLote.Text;
+                    nomePDF = "Relatorio de mensalidades recebidas dos lotes " + txtLote.Text + " - " + DateTime.Now.Date.Day + "/" + retornaMes(DateTime.Now.Date.Month) + "/" + DateTime.Now.Date.Year;
+                    nomeRelatorio = "Relatório de mensalidades recebidas do lotes " + txtLote.Text;
                 }
                 else
                 {
                     dtbl = bdMensalidadeCondominio.retornarMensalidadeCondominioPorLotePagasPorPeriodo(MesInicial, AnoInicial, MesFinal, AnoFinal, txtLote.Text);
-                    nomePDF = "Relatorio de mensalidades a receber do lote " + txtLote.Text + " - " + DateTime.Now.Date.Day + "/" + retornaMes(DateTime.Now.Date.Month) + "/" + DateTime.Now.Date.Year;
-                    nomeRelatorio = "Relatório de mensalidades a receber do lote " + txtLote.Text;
+                    nomePDF = "Relatorio de mensalidades recebidas do lote " + txtLote.Text + " - " + DateTime.Now.Date.Day + "/" + retornaMes(DateTime.Now.Date.Month) + "/" + DateTime.Now.Date.Year;
+                    nomeRelatorio = "Relatório de mensalidades recebidas do lote " + txtLote.Text;
                 }
                 txtLote.Text = String.Empty;
             }
             else
             {
                 dtbl = bdMensalidadeCondominio.retornarMensalidadeCondominioTodasPagasPorPeriodo(MesInicial, AnoInicial, MesFinal, AnoFinal);
-                nomePDF = "Relatorio de mensalidades a receber - " + DateTime.Now.Date.Day + "/" + retornaMes(DateTime.Now.Date.Month) + "/" + DateTime.Now.Date.Year;
-                nomeRelatorio = "Relatório de mensalidades a receber ";
+                nomePDF = "Relatorio de mensalidades recebidas - " + DateTime.Now.Date.Day + "/" + retornaMes(DateTime.Now.Date.Month) + "/" + DateTime.Now.Date.Year;
+                nomeRelatorio = "Relatório de mensalidades recebidas ";
             }
 
 
