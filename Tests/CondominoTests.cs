@@ -79,6 +79,38 @@ namespace JalbeTix.Tests
         }
 
         [Fact]
+        public void LoteRevendidoFechaSoOPeriodoAbertoDoProprietario()
+        {
+            var f = Salvar(new frmCondominoLista(), "Dora Reis", "31");
+            Action<string> darLote30 = nome =>
+            {
+                f.grid.CurrentCell = f.grid.Rows.Cast<DataGridViewRow>().First(r => nome.Equals(r.Cells[2].Value)).Cells[2];
+                Campo<TextBox>(f, "txtLote").Text = "30";
+                Clicar(f, "btnSalvar");
+            };
+            darLote30("Dora Reis");
+            Salvar(f, "Edu Alves", "30");
+            darLote30("Dora Reis");
+            System.Threading.Thread.Sleep(1100);
+            Salvar(f, "Fabio Melo", "30");
+            DataTable h = Consultar("SELECT DataInicio, DataFim FROM T_HISTORICO_PROPRIETARIO_LOTE WHERE LoteID = 30 ORDER BY HistoricoProprietarioLoteID");
+            Assert.Equal(4, h.Rows.Count);
+            for (int i = 1; i < h.Rows.Count; i++)
+                Assert.Equal(h.Rows[i][0], h.Rows[i - 1][1]);
+            Assert.Equal(DBNull.Value, h.Rows[3][1]);
+        }
+
+        [Fact]
+        public void ProprietarioNovoComNomeRepetidoFicaComOLote()
+        {
+            var f = Salvar(Salvar(new frmCondominoLista(), "Bruno Lima", "20", "555.666.777-88"), "Bruno Lima", "50", "123.123.123-12");
+            string novo = Consultar("SELECT CondominoID FROM T_CONDOMINO WHERE CPFouCGC = '123.123.123-12'").Rows[0][0].ToString();
+            Assert.Equal(novo, Consultar("SELECT CondominoID FROM T_LOTE WHERE LoteID = 50").Rows[0][0].ToString());
+            Assert.Equal(novo, Consultar("SELECT CondominoID FROM T_HISTORICO_PROPRIETARIO_LOTE WHERE LoteID = 50").Rows[0][0].ToString());
+            Assert.Equal(new[] { "Bruno Lima", "Bruno Lima" }, Nomes(f.grid));
+        }
+
+        [Fact]
         public void ProprietarioAlteradoSemNovoHistoricoEExcluidoComDependentes()
         {
             var f = Salvar(new frmCondominoLista(), "Ana Souza", "7");

@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Windows.Forms;
 using BancodeDados.Persistencia;
@@ -39,6 +40,25 @@ namespace JalbeTix.Tests
             Clicar(form, "btnExcluir");
             Assert.Equal("7", ((DataRow)Assert.Single(Consultar("SELECT LoteID FROM T_LOTE").Rows))[0].ToString());
             Assert.Equal(new[] { "Lote incluído com sucesso", "Lote incluído com sucesso", "Lote alterado com sucesso", "Lote excluído com sucesso" }, Mensagens);
+        }
+
+        [Fact]
+        public void TrocaDeProprietarioFechaUmPeriodoEAbreOutroNoHistorico()
+        {
+            proprietario("Ana Souza");
+            proprietario("Bruno Lima");
+            var form = new frmLoteLista();
+            preencher(form, "103", "Ana Souza");
+            Clicar(form, "btnIncluir");
+            preencher(form, "103", "Bruno Lima");
+            Clicar(form, "btnAlterar");
+            Clicar(form, "btnAlterar");
+            var lista = new frmHistoricoLista("103");
+            Assert.Equal(new object[] { "Ana Souza", "Bruno Lima" }, new[] { lista.grid.Rows[0].Cells[2].Value, lista.grid.Rows[1].Cells[2].Value });
+            DataTable h = Consultar("SELECT DataInicio, DataFim FROM T_HISTORICO_PROPRIETARIO_LOTE ORDER BY HistoricoProprietarioLoteID");
+            Assert.Equal(2, h.Rows.Count);
+            Assert.Equal(h.Rows[1][0], h.Rows[0][1]);
+            Assert.Equal(DBNull.Value, h.Rows[1][1]);
         }
 
         [Fact]

@@ -41,7 +41,8 @@ namespace JalbeTix
         }
 
         /// <summary>
-        /// Inclui o lote informado ou troca o seu proprietário; LoteExiste recusa o lote que não é número.
+        /// Inclui o lote informado ou troca o seu proprietário, gravando a troca no histórico do lote;
+        /// LoteExiste recusa o lote que não é número.
         /// </summary>
         private void salvar(bool novo)
         {
@@ -61,10 +62,18 @@ namespace JalbeTix
                         UTIL.exibirMensagemdeErro("Por favor! Informe o nome completo de um proprietário cadastrado");
                         return;
                     }
+                    int antigo = novo ? 0 : bdLotes.selecionarLote(lote.LoteID, null).CondominoID;
                     if (novo)
                         bdLotes.incluirLote(lote);
                     else
                         bdLotes.alterarLotes(lote);
+                    if (antigo != lote.CondominoID)
+                    {
+                        // As in frmCondominoLista: the former owner's period closes and the new one's opens at the same moment.
+                        DateTime agora = DateTime.Now;
+                        bdHistoricoProprietarioLote.alterarHistoricoPriprietarioLote(lote.LoteID, antigo, agora);
+                        bdHistoricoProprietarioLote.incluirHistoricoPriprietarioLote(lote.LoteID, lote.CondominoID, agora);
+                    }
                     UTIL.exibirMensagemdeAlerta(novo ? "Lote incluído com sucesso" : "Lote alterado com sucesso");
                     grid.DataSource = bdLotes.retornarLotesPopularGrid();
                 }

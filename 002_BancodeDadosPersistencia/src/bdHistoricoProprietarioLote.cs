@@ -45,16 +45,16 @@ namespace BancodeDados.Persistencia
         }
 
         /// <summary>
-        /// Closes the period by setting DataFim on every row for this lot and owner, including
-        /// earlier closed periods, since DataFim is not restricted to null. Run it before
-        /// incluirHistoricoPriprietarioLote so only the new owner is left open.
+        /// Closes the open period (DataFim null) of this lot and owner; earlier closed periods keep
+        /// their DataFim. Run it before incluirHistoricoPriprietarioLote so only the new owner is
+        /// left open.
         /// </summary>
         public static void alterarHistoricoPriprietarioLote(int LoteID, int CondominoAntigo, DateTime DataAtual)
         {
             string SQL = "UPDATE T_HISTORICO_PROPRIETARIO_LOTE" +
                         " SET " +
                         " DataFim = " + "'" + DataAtual + "'" +
-                        " WHERE LoteID = " + LoteID + " AND CondominoID = " + CondominoAntigo;
+                        " WHERE LoteID = " + LoteID + " AND CondominoID = " + CondominoAntigo + " AND DataFim is null";
             Execute.alterar(SQL);
 
         }

@@ -217,9 +217,9 @@ namespace BancodeDados.Persistencia
 
         public static int retornarNovoProprietarioLoteID(string nomeCompleto, int loteID)
         {
-            // The match is on the exact full name. If names repeat, the first row returned wins; 0
-            // means no owner was found.
-            string strSQL = "SELECT C.CondominoID FROM T_CONDOMINO C WHERE C.NomeProprietario = '" + Global.escaparTexto(nomeCompleto) + "'";
+            // The match is on the exact full name. If names repeat, the newest owner (highest id)
+            // wins, so an owner just inserted is the one found; 0 means no owner was found.
+            string strSQL = "SELECT C.CondominoID FROM T_CONDOMINO C WHERE C.NomeProprietario = '" + Global.escaparTexto(nomeCompleto) + "' ORDER BY C.CondominoID DESC";
 
             DataTable dt = new DataTable();
             dt = Execute.selecionarDataTable(strSQL);
