@@ -25,9 +25,9 @@ namespace JalbeTix.Tests
             return DateTime.Now.Date.AddDays(dias).ToString("dd/MM/yyyy");
         }
 
-        private static void Mensalidade(int dias)
+        private static void Mensalidade(int dias, int lote = 12)
         {
-            bdMensalidadeCondominio.incluirMensalidadeCondominio(new eMensalidadeCondominio { LoteID = 12, DataVencimento = DateTime.Now.Date.AddDays(dias), Valor = 100 });
+            bdMensalidadeCondominio.incluirMensalidadeCondominio(new eMensalidadeCondominio { LoteID = lote, DataVencimento = DateTime.Now.Date.AddDays(dias), Valor = 100 });
         }
 
         private static int Acordo(int lote, int diasData, string valor, params string[] parcelas)
@@ -54,6 +54,25 @@ namespace JalbeTix.Tests
             Marcar(f, "ckbMulta", "txtPercentualMulta", "2");
             Marcar(f, "ckbHonorarios", "txtValorHonorarios", "10");
             Clicar(f, "btnAtualizar");
+        }
+
+        private static frmAcordoRenegociacao Buscar(frmAcordoRenegociacao reneg, string lote)
+        {
+            Campo<TextBox>(reneg, "txtLote").Text = lote;
+            Clicar(reneg, "btnGerarPorPeriodo");
+            return reneg;
+        }
+
+        /// <summary>Próximo, then the new agreement in one installment due in 30 days.</summary>
+        private void Finalizar(frmAcordoRenegociacao reneg)
+        {
+            AoAbrir.Enqueue(f =>
+            {
+                Clicar(f, "btnSalvar");
+                Campo<Panel>(f, "panelParcelas").Controls["txtDataParcela1"].Text = Dia(30);
+                Clicar(f, "btnFinalizar");
+            });
+            Clicar(reneg, "btnImprimir");
         }
 
         [Fact]
@@ -210,22 +229,51 @@ namespace JalbeTix.Tests
         }
 
         [Fact]
-        public void RenegociacaoDeAcordoSemMensalidadesNemParcelasPagas()
+        public void RenegociacaoSemParcelasPagasAplicaEGravaJurosMultaEHonorarios()
         {
+            Mensalidade(-61);
             Acordo(12, -45, "300", "300;" + Dia(-15));
-            var reneg = new frmAcordoRenegociacao();
-            Campo<TextBox>(reneg, "txtLote").Text = "12";
-            Clicar(reneg, "btnGerarPorPeriodo");
-            AoAbrir.Enqueue(f =>
-            {
-                Clicar(f, "btnSalvar");
-                Campo<Panel>(f, "panelParcelas").Controls["txtDataParcela1"].Text = Dia(30);
-                Clicar(f, "btnFinalizar");
-            });
-            Clicar(reneg, "btnImprimir");
-            var novo = Consultar("SELECT AcordoID, ValorTotal, ValorAcordo FROM T_ACORDO ORDER BY AcordoID").Rows[1].ItemArray;
-            Assert.Equal(new object[] { 306m, 306m }, novo.Skip(1));
-            Assert.Equal(306m, Consultar("SELECT Valor FROM T_PARCELA_ACORDO WHERE AcordoID = " + novo[0]).Rows[0][0]);
+            var reneg = Buscar(new frmAcordoRenegociacao(), "12");
+            Taxas(reneg);
+            Assert.Equal(new[] { "345,18", "116,08" }, reneg.grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[15].Value.ToString()));
+            Assert.True(Campo<CheckBox>(reneg, "ckbJuros").Checked);
+            Assert.Empty(Mensagens);
+            Finalizar(reneg);
+            Assert.Equal(new object[] { 461.26m, 1.0, 2.0, 10.0 }, Consultar("SELECT ValorTotal, Juros, Multa, Honorarios FROM T_ACORDO ORDER BY AcordoID").Rows[1].ItemArray);
+        }
+
+        [Fact]
+        public void RenegociacaoBaixaSoAsMensalidadesDoLoteNaTela()
+        {
+            Mensalidade(-61);
+            Mensalidade(-40, 20);
+            Mensalidade(-70, 20);
+            Finalizar(Buscar(Buscar(new frmAcordoRenegociacao(), "20"), "12"));
+            Assert.Equal(2, bdMensalidadeCondominio.retornarMensalidadeCondominioPorLoteNaoPagas("20").Rows.Count);
+            Assert.Empty(bdMensalidadeCondominio.retornarMensalidadeCondominioPorLoteNaoPagas("12").Rows);
+        }
+
+        [Fact]
+        public void RenegociacaoQuitaOAcordoAnteriorQueNaoVoltaComoDebito()
+        {
+            int antigo = Acordo(12, -45, "300", "300;" + Dia(-15));
+            var reneg = Buscar(new frmAcordoRenegociacao(), "12");
+            Finalizar(reneg);
+            Assert.Equal(1L, Consultar("SELECT AcordoQuitado FROM T_ACORDO WHERE AcordoID = " + antigo).Rows[0][0]);
+            Buscar(reneg, "12");
+            Assert.Equal(new[] { "Nenhum resultado encontrado" }, Mensagens);
+        }
+
+        [Fact]
+        public void BuscaDeLoteSemDebitosSoAvisaELimpaATela()
+        {
+            Mensalidade(-61);
+            var reneg = Buscar(new frmAcordoRenegociacao(), "12");
+            Taxas(reneg);
+            Buscar(reneg, "30");
+            Assert.Equal(new[] { "Nenhum resultado encontrado" }, Mensagens);
+            Assert.False(reneg.grid.Visible || Campo<CheckBox>(reneg, "ckbJuros").Visible);
+            Assert.False(Campo<Button>(reneg, "btnImprimir").Enabled);
         }
     }
 }

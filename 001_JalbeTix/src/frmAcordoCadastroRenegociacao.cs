@@ -23,7 +23,7 @@ namespace JalbeTix
         DataGridView gridDebitos = new DataGridView();
         Button btnAlterarGlobal = new Button();
         Button btnExcluir = new Button();
-        string listaParcelasIDpendentes = string.Empty; //string contendo os ids das parcelas do acordo anterior
+        string listaParcelasIDpendentes = string.Empty; //string contendo os ids do acordo anterior, quitado ao finalizar a renegociação
         string listaMensalidadesID = string.Empty; //string contendo os ids das mensalidades que constam no acordo para a devida atualização do status da divida para 'Acordo'
         string juros = string.Empty, multa = string.Empty, honorarios = string.Empty;
         #endregion
@@ -518,6 +518,9 @@ namespace JalbeTix
 
                         //alterar o status da parcela de 'DEVEDOR' para 'ACORDO' nas mensalidades e debitos relacionados
                         bdMensalidadeCondominio.darBaixaMensalidadeAcordo(listaMensalidadesID, txtDataAcordo.Text);
+                        //quitar o acordo anterior, renegociado por este
+                        foreach (string acordoAnterior in listaParcelasIDpendentes.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                            bdAcordo.QuitarAcordo(Int32.Parse(acordoAnterior));
                     }
 
                 

@@ -33,9 +33,9 @@ namespace JalbeTix
         string multa = "0";
         string hon = "0";
         /// <summary>
-        /// Comma-terminated ID lists, e.g. "12,15,". They are built while the values are
-        /// recalculated and handed to the registration form; with no overdue fee the fee list
-        /// stays empty (not null), which bdMensalidadeCondominio.darBaixaMensalidadeAcordo takes.
+        /// Comma-terminated ID lists, e.g. "12,15,", of the debts on screen. They are rebuilt on
+        /// every recalculation and handed to the registration form; with no overdue fee the fee
+        /// list is empty (not null), which bdMensalidadeCondominio.darBaixaMensalidadeAcordo takes.
         /// </summary>
         string listaParcelasIDs;
         string listaMensalidadesIDs = string.Empty;
@@ -466,15 +466,19 @@ namespace JalbeTix
                 {
                     this.grid.Visible = false;
                     ocultarCalculos();
+                    // Unticking a rate above recalculates and shows the previous lot's rows again;
+                    // they are dropped and hidden here.
+                    Lista = new List<eDebito>();
+                    this.grid.Visible = false;
+                    ocultarCalculos();
                     btnImprimir.Enabled = false;
                     btnRelatorio.Enabled = false;
                     UTIL.exibirMensagemdeAlerta("Nenhum resultado encontrado");
                     this.txtLote.Text = string.Empty;
+                    return;
                 }
             }
 
-            // This runs even when nothing was found. In that case Lista still holds the previous
-            // results.
             atualizarValores();
         }
 
@@ -532,7 +536,9 @@ namespace JalbeTix
         private void btnAtualizar_Click(object sender, EventArgs e)
         {
             atualizarValores();
-            atualizarValoresPagas();
+            // The paid-instalment pass (and its "Nenhum registro processado") only where the lot has some.
+            if (ListaPagas.Count > 0)
+                atualizarValoresPagas();
         }
 
         /// <summary>
@@ -544,6 +550,7 @@ namespace JalbeTix
         private void atualizarValores()
         {
             configurarEstiloDataGrid();
+            this.listaParcelasIDs = this.listaMensalidadesIDs = string.Empty;
             List<eDebito> lista = new List<eDebito>();
             eDebito debito = new eDebito();
             string mesCorrigir = string.Empty;
@@ -819,7 +826,8 @@ namespace JalbeTix
         {
             configurarEstiloDataGridPagas();
 
-            DataTable dtParcelaPagas = bdParcela.retornarParcelasPagasLote(txtLote.Text);
+            // A search that found nothing has emptied the lot box: no paid installments then.
+            DataTable dtParcelaPagas = txtLote.Text == string.Empty ? new DataTable() : bdParcela.retornarParcelasPagasLote(txtLote.Text);
 
             this.ListaPagas = new List<eParcela>();
             eParcela parcela = new eParcela();

@@ -300,7 +300,7 @@ namespace BancodeDados.Persistencia
 
             comandoStringSQL = "SELECT P.ParcelaID, A.AcordoID, A.LoteID, P.DataPagamento, P.DataVencimento, P.Valor, P.ParcelaNumero " +
                 "FROM T_PARCELA_ACORDO P INNER JOIN T_ACORDO A on(P.AcordoID = A.AcordoID) where A.LoteID = " + numero(LoteID) +
-                " AND (P.DataVencimento < #" + System.DateTime.Now.Date.ToString("MM/dd/yyyy") + "#) AND P.DataPagamento IS NULL ORDER BY P.DataVencimento DESC";
+                " AND (P.DataVencimento < #" + System.DateTime.Now.Date.ToString("MM/dd/yyyy") + "#) AND P.DataPagamento IS NULL AND A.AcordoQuitado <> 1 ORDER BY P.DataVencimento DESC";
 
             DataTable elementosretornados = new DataTable();
             elementosretornados = Execute.selecionarDataTable(comandoStringSQL);
