@@ -151,17 +151,18 @@ namespace JalbeTix
                 }
                 else
                     bdCondomino.alterarCondomino(condomino);
-                gravarProprietarioLote(lote);
+                gravarProprietarioLote(lote, codigo);
                 UTIL.exibirMensagemdeAlerta("Proprietário salvo com sucesso!");
                 carregarGrid(bdCondomino.selecionarCondominosGrid());
             }
         }
 
         /// <summary>
-        /// Makes the owner being edited the lot's owner: the former owner's history row is closed
-        /// and a new one opened, both with the current date. A new lot number is created.
+        /// Makes the given owner the lot's owner: the former owner's history row is closed and a
+        /// new one opened, both with the current date. A new lot number is created. Cadastro de
+        /// lotes (frmLoteLista) records its changes through here too.
         /// </summary>
-        private void gravarProprietarioLote(int lote)
+        internal static void gravarProprietarioLote(int lote, int codigo)
         {
             DateTime agora = DateTime.Now;
             if (bdLotes.existeLote(lote, false))

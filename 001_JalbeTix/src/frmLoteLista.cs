@@ -62,18 +62,7 @@ namespace JalbeTix
                         UTIL.exibirMensagemdeErro("Por favor! Informe o nome completo de um proprietário cadastrado");
                         return;
                     }
-                    int antigo = novo ? 0 : bdLotes.selecionarLote(lote.LoteID, null).CondominoID;
-                    if (novo)
-                        bdLotes.incluirLote(lote);
-                    else
-                        bdLotes.alterarLotes(lote);
-                    if (antigo != lote.CondominoID)
-                    {
-                        // As in frmCondominoLista: the former owner's period closes and the new one's opens at the same moment.
-                        DateTime agora = DateTime.Now;
-                        bdHistoricoProprietarioLote.alterarHistoricoPriprietarioLote(lote.LoteID, antigo, agora);
-                        bdHistoricoProprietarioLote.incluirHistoricoPriprietarioLote(lote.LoteID, lote.CondominoID, agora);
-                    }
+                    frmCondominoLista.gravarProprietarioLote(lote.LoteID, lote.CondominoID);
                     UTIL.exibirMensagemdeAlerta(novo ? "Lote incluído com sucesso" : "Lote alterado com sucesso");
                     grid.DataSource = bdLotes.retornarLotesPopularGrid();
                 }
