@@ -265,6 +265,24 @@ namespace JalbeTix.Tests
         }
 
         [Fact]
+        public void ReceitasNaoContamAsParcelasDoAcordoRenegociado()
+        {
+            Acordo(12, -45, "300", "300;" + Dia(-15));
+            Acordo(20, -45, "80", "80;" + Dia(-10));
+            Finalizar(Buscar(new frmAcordoRenegociacao(), "12"));
+            var receitas = new frmReceitas();
+            receitas.Show();
+            Campo<ComboBox>(receitas, "cbxTipo").SelectedItem = "Parcelas de acordo não pagas";
+            Assert.Equal(new[] { 20 }, receitas.Lista.Select(r => r.LoteID));
+            Mensagens.Clear();
+            Campo<TextBox>(receitas, "txtLote").Text = "12";
+            Clicar(receitas, "btnGerar");
+            Assert.Equal(new[] { "Nenhum registro encontrado" }, Mensagens);
+            Clicar(receitas, "btnTodos");
+            Assert.Equal("Total: R$ 80,00", Campo<Label>(receitas, "lblTotais").Text);
+        }
+
+        [Fact]
         public void BuscaDeLoteSemDebitosSoAvisaELimpaATela()
         {
             Mensalidade(-61);

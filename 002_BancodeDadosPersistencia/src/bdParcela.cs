@@ -245,7 +245,7 @@ namespace BancodeDados.Persistencia
             string comandoStringSQL;
 
             comandoStringSQL = "SELECT P.ParcelaID, A.AcordoID, A.LoteID, P.DataPagamento, P.DataVencimento, P.Valor, P.ParcelaNumero " +
-                "FROM T_PARCELA_ACORDO P INNER JOIN T_ACORDO A on(P.AcordoID = A.AcordoID) where P.DataPagamento IS NULL AND  (P.DataVencimento < #"+System.DateTime.Now.Date.ToString("MM/dd/yyyy")+"#)ORDER BY P.DataVencimento DESC";
+                "FROM T_PARCELA_ACORDO P INNER JOIN T_ACORDO A on(P.AcordoID = A.AcordoID) where P.DataPagamento IS NULL AND A.AcordoQuitado <> 1 AND  (P.DataVencimento < #"+System.DateTime.Now.Date.ToString("MM/dd/yyyy")+"#)ORDER BY P.DataVencimento DESC";
 
             DataTable elementosretornados = new DataTable();
             elementosretornados = Execute.selecionarDataTable(comandoStringSQL);
@@ -271,7 +271,7 @@ namespace BancodeDados.Persistencia
             string comandoStringSQL;
 
             comandoStringSQL = "SELECT P.ParcelaID, A.AcordoID, A.LoteID, P.DataPagamento, P.DataVencimento, P.Valor, P.ParcelaNumero " +
-                "FROM T_PARCELA_ACORDO P INNER JOIN T_ACORDO A on(P.AcordoID = A.AcordoID) where P.DataPagamento IS NULL AND A.LoteID = " + numero(loteid) +
+                "FROM T_PARCELA_ACORDO P INNER JOIN T_ACORDO A on(P.AcordoID = A.AcordoID) where P.DataPagamento IS NULL AND A.AcordoQuitado <> 1 AND A.LoteID = " + numero(loteid) +
                 " AND (P.DataVencimento < #" + System.DateTime.Now.Date.ToString("MM/dd/yyyy") + "#) ORDER BY P.DataVencimento DESC";
 
             DataTable elementosretornados = new DataTable();
