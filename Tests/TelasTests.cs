@@ -283,6 +283,9 @@ namespace JalbeTix.Tests
             Campo<ComboBox>(form, "cbxTipo").SelectedItem = "Mensalidades não pagas";
             Assert.Equal(new[] { "10", "20" }, Coluna(form.grid, 0));
             Assert.Equal("Total: R$ 380,50", Campo<Label>(form, "lblTotais").Text);
+            Campo<TextBox>(form, "txtLote").Text = "99";
+            Clicar(form, "btnGerar");
+            Assert.Equal("", Campo<Label>(form, "lblTotais").Text);
         }
     }
 }

@@ -140,6 +140,7 @@ namespace JalbeTix
             {
                 UTIL.exibirMensagemdeAlerta("Nenhum registro encontrado");
                 this.grid.Visible = false;
+                this.lblTotais.Text = string.Empty;
                 this.btnImprimir.Enabled = false;
             }            
         }
@@ -548,6 +549,7 @@ namespace JalbeTix
             {
                 UTIL.exibirMensagemdeAlerta("Nenhum registro encontrado");
                 this.grid.Visible = false;
+                this.lblTotais.Text = string.Empty;
                 this.btnImprimir.Enabled = false;
                 // Only this method clears the lot field when nothing is found. The callers also
                 // clear it after every load, so the next search covers all lots unless a lot is
@@ -674,6 +676,7 @@ namespace JalbeTix
             {
                 UTIL.exibirMensagemdeAlerta("Nenhum registro encontrado");
                 this.grid.Visible = false;
+                this.lblTotais.Text = string.Empty;
                 this.btnImprimir.Enabled = false;
             }
         }
