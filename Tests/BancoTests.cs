@@ -43,5 +43,19 @@ namespace JalbeTix.Tests
             Assert.Equal(new DateTime(2024, 4, 12), sig[1].DataPagamentoEfetuado);
             Assert.Equal(150m, decimal.Parse(sig[1].ValorPago));
         }
+
+        [Fact]
+        public void ParcelasDoAcordoEInadimplenteComSeuProprietario()
+        {
+            bdAcordo.incluirAcordo(new eAcordo { LoteID = 3, DataAcordo = "01/12/2026", ValorTotal = "100", ValorAcordo = "100", NumeroParcelas = "4" });
+            Assert.Equal(4, bdAcordo.selecionarTotalParcelaAcordo(int.Parse(bdAcordo.selecionarAcordoInserido())));
+
+            Execute.inserir("INSERT INTO T_CONDOMINO(CondominoID, NomeProprietario) VALUES (1, 'Ana')");
+            Execute.inserir("INSERT INTO T_CONDOMINO(CondominoID, NomeProprietario) VALUES (2, 'Bruno')");
+            Execute.inserir("INSERT INTO T_LOTE(LoteID, CondominoID) VALUES (3, 2)");
+            bdMensalidadeCondominio.incluirMensalidadeCondominio(new eMensalidadeCondominio { LoteID = 3, DataVencimento = DateTime.Today.AddDays(-10), Valor = 100 });
+            var inadimplente = bdMensalidadeCondominio.retornarMensalidadeCondominioPorLoteeProprietarioNaoPagas("3");
+            Assert.Equal("Bruno", inadimplente.Rows.Cast<System.Data.DataRow>().Single()[0]);
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using BancodeDados.Persistencia;
 using Xunit;
@@ -69,8 +70,10 @@ namespace JalbeTix.Tests
             }
             Execute.inserir("INSERT INTO T_SERVICOS(PrestadordeServicosID, LoteID) VALUES (1, 5)");
             Campo<TextBox>(form, "txtBusca").Text = "111.";
-            Clicar(form, "btnBuscarCPF");
+            Clicar(form, "btnBuscarDocumento");
             var grid = Campo<DataGridView>(form, "grid");
+            Assert.Equal("Bombeiro", grid.Rows.Cast<DataGridViewRow>().Single().Cells[1].Value);
+            Clicar(form, "btnBuscarCPF");
             Assert.Equal(1, grid.Rows.Count);
             grid.CurrentCell = grid.Rows[0].Cells[1];
             Campo<CheckBox>(form, "chkProibidoAcesso").Checked = true;

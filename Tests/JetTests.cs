@@ -25,7 +25,17 @@ namespace JalbeTix.Tests
         {
             Execute.inserir("INSERT INTO T_AGENDA(NomeContato) VALUES ('Ana')");
             Assert.Single(Execute.selecionarDataTable("SELECT * FROM T_AGENDA WHERE #2/28/2024# > #1/1/2024#").Rows);
-            Assert.Empty(Execute.selecionarDataTable("SELECT * FROM T_AGENDA WHERE #2/30/2024# > #1/1/2024#").Rows);
+            Assert.ThrowsAny<Exception>(() => Execute.selecionarDataTable("SELECT * FROM T_AGENDA WHERE #2/30/2024# > #1/1/2024#"));
+        }
+
+        [Fact]
+        public void ComandoQueFalhaChegaAoChamador()
+        {
+            Assert.ThrowsAny<Exception>(() => Execute.inserir("INSERT INTO T_AGENDA(Inexistente) VALUES (1)"));
+            Assert.ThrowsAny<Exception>(() => Execute.inserir("INSERT INTO T_AGENDA(Inexistente) VALUES (?)", 1));
+            Assert.ThrowsAny<Exception>(() => Execute.alterar("UPDATE T_AGENDA SET Inexistente = 1"));
+            Assert.ThrowsAny<Exception>(() => Execute.excluir("DELETE FROM T_INEXISTENTE"));
+            Assert.ThrowsAny<Exception>(() => Execute.selecionarDataTable("SELECT Inexistente FROM T_AGENDA"));
         }
     }
 }

@@ -20,8 +20,7 @@ namespace BancodeDados.Persistencia
         private static DataSet ds = new DataSet();
         private static DataTable dt = new DataTable();
         /// <summary>
-        /// Any exception is swallowed after closing, so callers never learn that a statement
-        /// failed.
+        /// Any exception is thrown again after closing, so callers learn that a statement failed.
         /// </summary>
         public static void inserir(string Query)
         {
@@ -38,8 +37,10 @@ namespace BancodeDados.Persistencia
             }
             catch (Exception)
             {
-                // If the constructor itself threw, con may still point to the previous connection.
-                con.Close();
+                // If the constructor itself threw, con may still point to the previous connection,
+                // or to none on the first call.
+                if (con != null) con.Close();
+                throw;
             }
         }
 
@@ -64,7 +65,8 @@ namespace BancodeDados.Persistencia
             }
             catch (Exception)
             {
-                con.Close();
+                if (con != null) con.Close();
+                throw;
             }
         }
 
@@ -87,7 +89,8 @@ namespace BancodeDados.Persistencia
             }
             catch (Exception)
             {
-                con.Close();
+                if (con != null) con.Close();
+                throw;
             }
         }
 
@@ -104,7 +107,6 @@ namespace BancodeDados.Persistencia
                 cmd.CommandText = Query;
                 cmd.Connection = con;
                 da = new OleDbDataAdapter(cmd);
-                // On failure the partly filled or empty DataSet is still returned.
                 da.Fill(ds);
 
                 con.Open();
@@ -115,7 +117,8 @@ namespace BancodeDados.Persistencia
             }
             catch (Exception)
             {
-                con.Close();
+                if (con != null) con.Close();
+                throw;
             }
 
             return ds;
@@ -125,8 +128,7 @@ namespace BancodeDados.Persistencia
         {
             try
             {
-                // A fresh table each call, so a failed query returns an empty table rather than
-                // the previous result.
+                // A fresh table each call, so no earlier result is returned.
                 dt = new DataTable();
                 con = new OleDbConnection(conexaoSQL);
                 cmd.CommandText = Query;
@@ -140,7 +142,8 @@ namespace BancodeDados.Persistencia
             }
             catch(Exception)
             {
-                con.Close();
+                if (con != null) con.Close();
+                throw;
             }
             return dt;
         }
@@ -167,7 +170,8 @@ namespace BancodeDados.Persistencia
             }
             catch (Exception)
             {
-                con.Close();
+                if (con != null) con.Close();
+                throw;
             }
             finally
             {
@@ -177,7 +181,7 @@ namespace BancodeDados.Persistencia
         }
 
         /// <summary>
-        /// Parameterised path shared by inserir and alterar; errors are swallowed and parameters
+        /// Parameterised path shared by inserir and alterar; errors are thrown again and parameters
         /// cleared in finally.
         /// </summary>
         private static void executarComParametros(string Query, object[] Valores)
@@ -195,7 +199,8 @@ namespace BancodeDados.Persistencia
             }
             catch (Exception)
             {
-                con.Close();
+                if (con != null) con.Close();
+                throw;
             }
             finally
             {
@@ -214,9 +219,9 @@ namespace BancodeDados.Persistencia
             }
             foreach (object valor in Valores)
             {
-                // OLE DB binds by position, so the "?" name is only a placeholder; null becomes an
-                // empty string, never DBNull.
-                cmd.Parameters.AddWithValue("?", valor ?? string.Empty);
+                // OLE DB binds by position, so the "?" name is only a placeholder; null becomes
+                // DBNull.
+                cmd.Parameters.AddWithValue("?", valor ?? DBNull.Value);
             }
         }
     }

@@ -95,7 +95,7 @@ namespace BancodeDados.Persistencia
         public static int selecionarTotalParcelaAcordo(int AcordoID)
         {
 
-            string SQL = "SELECT ParcelaNumero FROM T_ACORDO WHERE AcordoID = " + AcordoID;
+            string SQL = "SELECT NumeroParcelas FROM T_ACORDO WHERE AcordoID = " + AcordoID;
             System.Data.DataTable dt = new System.Data.DataTable();
             dt = Execute.selecionarDataTable(SQL);
             int ret = 0;
@@ -124,13 +124,12 @@ namespace BancodeDados.Persistencia
 
         public static string selecionarAcordoInserido()
         {
-            string SQL = "SELECT AcordoID FROM T_ACORDO";
+            string SQL = "SELECT AcordoID FROM T_ACORDO ORDER BY AcordoID";
 
             System.Data.DataTable dt = new System.Data.DataTable();
             dt = Execute.selecionarDataTable(SQL);
 
-            // Takes the last row of an unordered SELECT, so which AcordoID comes back depends on
-            // the order the provider returns rows; an empty table throws here.
+            // Takes the last row, the highest AcordoID; an empty table throws here.
             return dt.Rows[dt.Rows.Count - 1].ItemArray[0].ToString();
         }
 

@@ -20,20 +20,19 @@ namespace BancodeDados.Persistencia
 
         /// <summary>
         /// Keeps only digits plus the characters in permitidos, e.g. "12, 15a" with ", " gives "12,
-        /// 15". Null input returns null, and with nothing left the result is empty, which leaves
-        /// the SQL incomplete.
+        /// 15". Null input, or nothing left, gives NULL, which matches no lot.
         /// </summary>
         private static string filtrarLote(string lote, string permitidos)
         {
             if (lote == null)
-                return lote;
+                return "NULL";
             StringBuilder sb = new StringBuilder();
             foreach (char c in lote)
             {
                 if (char.IsDigit(c) || permitidos.IndexOf(c) >= 0)
                     sb.Append(c);
             }
-            return sb.ToString();
+            return sb.Length == 0 ? "NULL" : sb.ToString();
         }
 
         public static void inserirCondomino(eCondomino _Condomino)

@@ -32,16 +32,15 @@ namespace BancodeDados.Persistencia
         }
 
         /// <summary>
-        /// Opens an ownership period with no DataFim. The date is written as culture-formatted text
-        /// inside quotes.
+        /// Opens an ownership period with no DataFim. The date is passed as a parameter.
         /// </summary>
         public static void incluirHistoricoPriprietarioLote(int LoteID, int CondominoNovo, DateTime DataAtual)
         {
             string SQL = "INSERT INTO T_HISTORICO_PROPRIETARIO_LOTE" +
                         "(LoteID, CondominoID, DataInicio)" +
                         " VALUES " +
-                        "(" + LoteID + ", " + CondominoNovo + ", '" + DataAtual + "')";
-            Execute.inserir(SQL);
+                        "(" + LoteID + ", " + CondominoNovo + ", ?)";
+            Execute.inserir(SQL, DataAtual);
         }
 
         /// <summary>
@@ -53,9 +52,9 @@ namespace BancodeDados.Persistencia
         {
             string SQL = "UPDATE T_HISTORICO_PROPRIETARIO_LOTE" +
                         " SET " +
-                        " DataFim = " + "'" + DataAtual + "'" +
+                        " DataFim = ?" +
                         " WHERE LoteID = " + LoteID + " AND CondominoID = " + CondominoAntigo + " AND DataFim is null";
-            Execute.alterar(SQL);
+            Execute.alterar(SQL, DataAtual);
 
         }
 

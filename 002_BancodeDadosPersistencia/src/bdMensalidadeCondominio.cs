@@ -54,19 +54,18 @@ namespace BancodeDados.Persistencia
         public static void incluirMensalidadeCondominio(eMensalidadeCondominio _MensalidadeCondominio)
         {
 
-            // Every column value, including dates and numbers, is written inside quotes using the
+            // Every column value but the due date, a parameter, is written inside quotes using the
             // current culture's ToString, so the stored text depends on the machine's culture
             // settings.
             string SQL = "INSERT INTO T_MENSALIDADE_CONDOMINIO" + 
                         "(CotaExtra, LoteID, DataVencimento, Fundo13, Valor)" +
                         " VALUES " +
                         "('" + _MensalidadeCondominio.CotaExtra + "', '" + 
-                        _MensalidadeCondominio.LoteID + "', '" + 
-                        _MensalidadeCondominio.DataVencimento + "', '" + 
+                        _MensalidadeCondominio.LoteID + "', ?, '" + 
                         _MensalidadeCondominio.Fundo13 + "', '" +
                         _MensalidadeCondominio.Valor + "')";
 
-            Execute.inserir(SQL);
+            Execute.inserir(SQL, _MensalidadeCondominio.DataVencimento);
         }
 
         /// <summary>
@@ -78,12 +77,12 @@ namespace BancodeDados.Persistencia
             string SQL = "UPDATE T_MENSALIDADE_CONDOMINIO" +
                         " SET " +
                         " CotaExtra = " + "'" + _cond.CotaExtra + "', " +
-                        " DataVencimento = " + "'" + _cond.DataVencimento + "', " +
+                        " DataVencimento = ?, " +
                         " Fundo13 = " + "'" + _cond.Fundo13 + "', " +
                         " Valor = " + "'" + _cond.Valor + "'" +
                         " WHERE MensalidadeCondominioID = " + _cond.MensalidadeCondominioID;
 
-            Execute.alterar(SQL);
+            Execute.alterar(SQL, _cond.DataVencimento);
         }
 
         public static void excluirMensalidadeCondominio(int MensalidadeCondominioID)
@@ -187,9 +186,8 @@ namespace BancodeDados.Persistencia
 
         public static DataTable retornarMensalidadeCondominioPorLoteeProprietarioNaoPagas(string LoteID)
         {
-            // The two tables are listed without a join condition, so each overdue fee is paired
-            // with every row of T_CONDOMINO, not just the lot's owner.
-            string SQL = "SELECT T_CONDOMINO.NomeProprietario, T_CONDOMINO.Telefone, T_CONDOMINO.CPFouCGC, T_MENSALIDADE_CONDOMINIO.MensalidadeCondominioID, T_MENSALIDADE_CONDOMINIO.LoteID, T_MENSALIDADE_CONDOMINIO.DATAVENCIMENTO FROM T_CONDOMINO, T_MENSALIDADE_CONDOMINIO where (T_MENSALIDADE_CONDOMINIO.LOTEID = " + numeroInteiro(LoteID) + ") AND T_MENSALIDADE_CONDOMINIO.DataPagamentoEfetuado is null AND (T_MENSALIDADE_CONDOMINIO.DataVencimento < #" + DateTime.Now.Date.ToString("MM/dd/yyyy") + "#) order by T_MENSALIDADE_CONDOMINIO.DataVencimento desc, T_MENSALIDADE_CONDOMINIO.LoteID";
+            // Each overdue fee is paired with the lot's owner through T_LOTE.
+            string SQL = "SELECT T_CONDOMINO.NomeProprietario, T_CONDOMINO.Telefone, T_CONDOMINO.CPFouCGC, T_MENSALIDADE_CONDOMINIO.MensalidadeCondominioID, T_MENSALIDADE_CONDOMINIO.LoteID, T_MENSALIDADE_CONDOMINIO.DATAVENCIMENTO FROM T_CONDOMINO, T_MENSALIDADE_CONDOMINIO, T_LOTE where T_LOTE.LoteID = T_MENSALIDADE_CONDOMINIO.LoteID AND T_LOTE.CondominoID = T_CONDOMINO.CondominoID AND (T_MENSALIDADE_CONDOMINIO.LOTEID = " + numeroInteiro(LoteID) + ") AND T_MENSALIDADE_CONDOMINIO.DataPagamentoEfetuado is null AND (T_MENSALIDADE_CONDOMINIO.DataVencimento < #" + DateTime.Now.Date.ToString("MM/dd/yyyy") + "#) order by T_MENSALIDADE_CONDOMINIO.DataVencimento desc, T_MENSALIDADE_CONDOMINIO.LoteID";
 
             DataTable tabela = new DataTable();
             tabela = Execute.selecionarDataTable(SQL);

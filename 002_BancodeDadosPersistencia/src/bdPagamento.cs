@@ -30,15 +30,14 @@ namespace BancodeDados.Persistencia
         public static void incluirPagamento(ePagamento _Pagamento)
         {
 
-            // The dates are concatenated with the current culture's DateTime.ToString. The stored
-            // value therefore depends on the machine's regional settings; an unset payment date
-            // (DateTime.MinValue) is written as empty text, stored as NULL.
+            // The dates are passed as parameters, so the machine's regional settings do not change
+            // them; an unset payment date (DateTime.MinValue) is written as NULL.
             string strSQL = "INSERT INTO T_Pagamento(LoteID,  Valor, DataVencimento, DataPagamentoEfetuado, DescricaoPagamento, FormaPagamento) VALUES (" +
                             "" + _Pagamento.LoteID + ", '" + Global.escaparTexto(_Pagamento.Valor)
-                            + "', '" + _Pagamento.DataVencimento + "', '" + (_Pagamento.DataPagamentoEfetuado == DateTime.MinValue ? "" : _Pagamento.DataPagamentoEfetuado.ToString()) + "', '" + Global.escaparTexto(_Pagamento.DescricaoPagamento) +
+                            + "', ?, ?, '" + Global.escaparTexto(_Pagamento.DescricaoPagamento) +
                             "', '" + Global.escaparTexto(_Pagamento.FormaPagamento) + "')";
 
-            Execute.inserir(strSQL);
+            Execute.inserir(strSQL, _Pagamento.DataVencimento, _Pagamento.DataPagamentoEfetuado == DateTime.MinValue ? null : (object)_Pagamento.DataPagamentoEfetuado);
         }
 
         public static void excluirPagamento(int PagamentoID)
@@ -55,14 +54,14 @@ namespace BancodeDados.Persistencia
             string strSQL = "UPDATE T_Pagamento SET " +
               " LoteID = " + _Pagamento.LoteID +
               ",  Valor = '" + Global.escaparTexto(_Pagamento.Valor) +
-              "',  DataVencimento = '" + _Pagamento.DataVencimento +
-              "',  FormaPagamento = '" + Global.escaparTexto(_Pagamento.FormaPagamento) +
+              "',  DataVencimento = ?" +
+              ",  FormaPagamento = '" + Global.escaparTexto(_Pagamento.FormaPagamento) +
               "',  DescricaoPagamento = '" + Global.escaparTexto(_Pagamento.DescricaoPagamento) +
               "',  valorpago = '" + Global.escaparTexto(_Pagamento.ValorPago) +
               "' " +
                "WHERE PagamentoID = " + _Pagamento.PagamentoID + "";
 
-            Execute.alterar(strSQL);
+            Execute.alterar(strSQL, _Pagamento.DataVencimento);
         }
 
         public static void efetuarPagamento(int id, string dataPgto, string valorPgto)

@@ -62,8 +62,8 @@ namespace BancodeDados.Persistencia
         {
             string comandoStringSQL;
 
-            comandoStringSQL = "UPDATE T_PARCELA_ACORDO SET " + " DataPagamento = '" + escaparTexto(_Parcela.DataPagamento) +
-                "'," + " DataVencimento = '" + escaparTexto(_Parcela.DataVencimento) +
+            comandoStringSQL = "UPDATE T_PARCELA_ACORDO SET " + " DataPagamento = " + (String.IsNullOrEmpty(_Parcela.DataPagamento) ? "NULL" : "'" + escaparTexto(_Parcela.DataPagamento) + "'") +
+                "," + " DataVencimento = '" + escaparTexto(_Parcela.DataVencimento) +
                 "'," + " Valor = '" + escaparTexto(_Parcela.Valor) +
                 "' WHERE ParcelaNumero = " + numero(_Parcela.ParcelaNumero) + " AND AcordoID = " + _Parcela.AcordoID;
 

@@ -279,12 +279,12 @@ namespace BancodeDados.Persistencia
         /// </summary>
         public static List<ePrestadordeServicos> selecionarTodosPrestadoresdeServicosporDocumento(List<ePrestadordeServicos> listadePrestadordeServicos, String documento)
         {
-            // Filters on a Documento column that is not in the selected list or in the insert and
-            // update commands.
+            // Filters on the document columns that the insert and update commands write.
             string _selectSql =
                "SELECT PrestadordeServicosID, NomePrestadordeServicos, Endereco" +
                    ", Telefone, Bairro, Cidade, CPF, RG, CTPS, CertidaoNumero, Filiacao, ProibidoAcesso, Observacao" +
-               " FROM T_PRESTADOR_SERVICOS where Documento like '" + escapar(documento) + "%' order by PrestadordeServicosID";
+               " FROM T_PRESTADOR_SERVICOS where CPF like '" + escapar(documento) + "%' OR RG like '" + escapar(documento) +
+               "%' OR CTPS like '" + escapar(documento) + "%' OR CertidaoNumero like '" + escapar(documento) + "%' order by PrestadordeServicosID";
 
             System.Data.DataTable tabela = new System.Data.DataTable();
             tabela = Execute.selecionarDataTable(_selectSql);

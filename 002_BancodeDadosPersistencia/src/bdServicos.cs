@@ -17,16 +17,14 @@ namespace BancodeDados.Persistencia
         /// </summary>
         public static void gerarServico(eServicos _servicos)
         {
-            // Dates are written with DateTime.ToString under the current culture, so the text the
-            // database receives depends on the machine's regional settings. Values here are not
-            // escaped.
+            // Dates are passed as parameters, so the machine's regional settings do not change
+            // them; an unset DataTermino is written as NULL.
             string _insertSql =
             "INSERT INTO T_SERVICOS(PrestadordeServicosID, LoteID, DataServico, DataTermino)" +
              " VALUES (" + _servicos.PrestadordeServicosID + ", " +
-                _servicos.LoteID + ", '" + _servicos.DataServico + "', '" +
-                (_servicos.DataTermino == DateTime.MinValue ? "" : _servicos.DataTermino.ToString()) + "')";
+                _servicos.LoteID + ", ?, ?)";
 
-            Execute.inserir(_insertSql);
+            Execute.inserir(_insertSql, _servicos.DataServico, _servicos.DataTermino == DateTime.MinValue ? null : (object)_servicos.DataTermino);
         }
 
         /// <summary>
@@ -50,10 +48,10 @@ namespace BancodeDados.Persistencia
             " SET " +
             " PrestadordeServicosID = " + _servicos.PrestadordeServicosID +
             ", LoteID = " + _servicos.LoteID +
-            ", DataTermino = '" + (_servicos.DataTermino == DateTime.MinValue ? "" : _servicos.DataTermino.ToString()) + "'" +
-            ", DataServico = '" + _servicos.DataServico + "'" +
+            ", DataTermino = ?" +
+            ", DataServico = ?" +
             " WHERE ServicoID = " + _servicos.ServicoID;
-            Execute.alterar(_updateSql);
+            Execute.alterar(_updateSql, _servicos.DataTermino == DateTime.MinValue ? null : (object)_servicos.DataTermino, _servicos.DataServico);
         }
 
         /// <summary>
