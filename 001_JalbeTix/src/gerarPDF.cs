@@ -23,8 +23,8 @@ namespace JalbeTix
     public static class gerarPDF
     {
         /// <summary>
-        /// Shared by every report method. One method reassigns these fields, so their sizes depend
-        /// on which reports have already run in the process.
+        /// Shared by every report method. The renegotiation report sets them to 14 pt while it runs
+        /// and puts these sizes back when it ends.
         /// </summary>
         private static iTextSharp.text.Font fontTinyBold = iTextSharp.text.FontFactory.GetFont("Arial", 16, iTextSharp.text.Font.BOLD);
         private static iTextSharp.text.Font fontTinyNormal = iTextSharp.text.FontFactory.GetFont("Arial", 16, iTextSharp.text.Font.NORMAL);
@@ -78,8 +78,8 @@ namespace JalbeTix
                         // the column is visible.
                         if (cell2.ColumnIndex != 0)
                         {
-                            // Null cells add nothing, so the later cells of the row move one
-                            // column left.
+                            // Null cells get an empty cell, so the later cells of the row stay
+                            // under their headers.
                             if (cell2.Value != null)
                             {
                                 linhaPDF = cell2.Value.ToString();
@@ -96,6 +96,11 @@ namespace JalbeTix
                                     _temp = new iTextSharp.text.Paragraph(cell2.Value.ToString(), fontTinyNormal);
                                     dataTable.AddCell(_temp);
                                 }
+                            }
+                            else if (!row.IsNewRow)
+                            {
+                                _temp = new iTextSharp.text.Paragraph("", fontTinyNormal);
+                                dataTable.AddCell(_temp);
                             }
                         }
                       
@@ -202,6 +207,11 @@ namespace JalbeTix
                                 dataTable.AddCell(_temp);
                             }
                         }
+                        else if (cell2.Visible && !row.IsNewRow)
+                        {
+                            _temp = new iTextSharp.text.Paragraph("", fontTinyNormal);
+                            dataTable.AddCell(_temp);
+                        }
                     }
 
                 }
@@ -282,9 +292,8 @@ namespace JalbeTix
 
 
 
-                // These assignments replace the shared static fonts, not local copies. After this
-                // method has run once, every later report in the same process uses 14 pt for
-                // headers, cells and totals instead of the 16/16/12 set in the field initialisers.
+                // These assignments replace the shared static fonts, not local copies. The finally
+                // block below puts back the 16/16/12 of the field initialisers for later reports.
                 fontTinyBold = iTextSharp.text.FontFactory.GetFont("Arial", 14, iTextSharp.text.Font.BOLD);
                 fontTinyNormal = iTextSharp.text.FontFactory.GetFont("Arial", 14, iTextSharp.text.Font.NORMAL);
                 fontTinyTotal = iTextSharp.text.FontFactory.GetFont("Arial", 14, iTextSharp.text.Font.NORMAL);
@@ -633,19 +642,18 @@ namespace JalbeTix
                                  "Valor pago inicial: " + valorCorrigidoP.ToString("c") + " - Valor pago corrigido: " + valorCorrigidoTotalP.ToString("c") + "\r\n";
 
                 // The juros, multa and honor lines of the paid block are shown or hidden by the
-                // rates read from the first grid. The rates printed inside those lines come from
-                // the paid grid.
-                if (Jurostxt != "0")
+                // rates read from the paid grid, as the rates printed inside those lines.
+                if (JurostxtP != "0")
                 {
                     lblPaga.Text = lblPaga.Text +
                                      "Juros(" + JurostxtP + " %): " + jurosTotalP.ToString("c") + "\r\n";
                 }
-                if (Multatxt != "0")
+                if (MultatxtP != "0")
                 {
                     lblPaga.Text = lblPaga.Text +
                                      "Multa(" + MultatxtP + " %): " + multaTotalP.ToString("c") + "\r\n";
                 }
-                if (Honortxt != "0")
+                if (HonortxtP != "0")
                 {
                     lblPaga.Text = lblPaga.Text +
                                      "Honor(" + HonortxtP + " %): " + honorarioTotalP.ToString("c") + "\r\n";
@@ -713,6 +721,12 @@ namespace JalbeTix
             {
                 UTIL.exibirMensagemdeErro(ex.Message.ToString());
             }
+            finally
+            {
+                fontTinyBold = iTextSharp.text.FontFactory.GetFont("Arial", 16, iTextSharp.text.Font.BOLD);
+                fontTinyNormal = iTextSharp.text.FontFactory.GetFont("Arial", 16, iTextSharp.text.Font.NORMAL);
+                fontTinyTotal = iTextSharp.text.FontFactory.GetFont("Arial", 12, iTextSharp.text.Font.NORMAL);
+            }
 
         }
 
@@ -730,7 +744,7 @@ namespace JalbeTix
                 Title.Font = new iTextSharp.text.Font(1, 12);
                 Paragraph _temp;
 
-                PdfPTable dataTable = new PdfPTable(grid.ColumnCount);
+                PdfPTable dataTable = new PdfPTable(grid.Columns.Cast<DataGridViewColumn>().Count(c => c.Visible));
                 dataTable.DefaultCell.Padding = 3;
                 dataTable.WidthPercentage = 100;
                 dataTable.HorizontalAlignment = Element.ALIGN_LEFT;
@@ -757,19 +771,22 @@ namespace JalbeTix
                 {
                     foreach (DataGridViewCell cell2 in row.Cells)
                     {
-                        if (cell2.Value != null)
+                        if (cell2.Value != null && cell2.Visible)
                         {
                             linhaPDF = cell2.Value.ToString();
 
                             if (cell2.ColumnIndex == 1)
                             {
-                                // Column 1 must hold plain numeric text. A value already formatted
-                                // as "R$ …" makes double.Parse throw, because no prefix is
-                                // stripped here.
+                                // Column 1 holds numeric text. A value already formatted as
+                                // "R$ …" by an earlier export loses its prefix before the parse.
+                                if (cell2.Value.ToString().Contains("R$ "))
+                                {
+                                    cell2.Value = cell2.Value.ToString().Remove(0, 3);
+                                }
                                 valor = double.Parse(cell2.Value.ToString());
                                 linhaPDF = valor.ToString("c");
-                                // Writes the formatted value back into the grid cell, so a second
-                                // export of the same grid fails at the parse above.
+                                // Writes the formatted value back into the grid cell; the prefix
+                                // strip above lets a second export parse it again.
                                 cell2.Value = linhaPDF;
                             }
                             if (cell2.Value.ToString().Contains("00:00:00"))
@@ -785,6 +802,11 @@ namespace JalbeTix
                                 _temp = new iTextSharp.text.Paragraph(cell2.Value.ToString(), fontTinyNormal);
                                 dataTable.AddCell(_temp);
                             }
+                        }
+                        else if (cell2.Visible && !row.IsNewRow)
+                        {
+                            _temp = new iTextSharp.text.Paragraph("", fontTinyNormal);
+                            dataTable.AddCell(_temp);
                         }
                     }
                 }
@@ -890,6 +912,11 @@ namespace JalbeTix
                                 _temp = new iTextSharp.text.Paragraph(cell2.Value.ToString(), fontTinyNormal);
                                 dataTable.AddCell(_temp);
                             }
+                        }
+                        else if (!row.IsNewRow)
+                        {
+                            _temp = new iTextSharp.text.Paragraph("", fontTinyNormal);
+                            dataTable.AddCell(_temp);
                         }
                     }
 
@@ -1033,12 +1060,10 @@ namespace JalbeTix
                     Paragraph autorizacao;
                     foreach (String s in lista)
                     {
-                        temp = new Paragraph(s.ToString());
-                        temp.Font = new iTextSharp.text.Font(1, 20);
+                        temp = new Paragraph(s.ToString(), new iTextSharp.text.Font(1, 20));
                         pdfDoc.Add(temp);
 
-                        autorizacao = new Paragraph("\r\n");
-                        autorizacao.Font = new iTextSharp.text.Font(1, 32);
+                        autorizacao = new Paragraph("\r\n", new iTextSharp.text.Font(1, 32));
                         pdfDoc.Add(autorizacao);
                     }
 
@@ -1160,10 +1185,9 @@ namespace JalbeTix
                 Title.Font = new iTextSharp.text.Font(1, 12);
                 Paragraph _temp;
 
-                // One table column per grid column, including hidden ones. Headers are written
-                // only for visible columns, so hidden columns shift the header row against the
-                // data.
-                PdfPTable dataTable = new PdfPTable(grid.ColumnCount);
+                // One table column per visible grid column, with its header and the visible cells
+                // of each row.
+                PdfPTable dataTable = new PdfPTable(grid.Columns.Cast<DataGridViewColumn>().Count(c => c.Visible));
                 dataTable.DefaultCell.Padding = 3;
                 dataTable.WidthPercentage = 100;
                 dataTable.HorizontalAlignment = Element.ALIGN_LEFT;
@@ -1199,7 +1223,7 @@ namespace JalbeTix
                 {
                     foreach (DataGridViewCell cell2 in row.Cells)
                     {
-                        if (cell2.Value != null)
+                        if (cell2.Value != null && cell2.Visible)
                         {
 
                             if (cell2.ColumnIndex == 2)
@@ -1303,10 +1327,9 @@ namespace JalbeTix
                                 _temp = new iTextSharp.text.Paragraph(cell2.Value.ToString(), fontTinyNormal);
                                 dataTable.AddCell(_temp);
                             }
-                        }else{
+                        }else if (cell2.Visible){
                             // A null cell still gets an empty paragraph here. This keeps each grid
-                            // row lined up with the table columns; the other methods skip null
-                            // cells, which shifts the following values one column left.
+                            // row lined up with the table columns.
                             _temp = new iTextSharp.text.Paragraph("", fontTinyNormal);
                             dataTable.AddCell(_temp);
                         
