@@ -220,7 +220,9 @@ namespace JalbeTix.Tests
         [Fact]
         public void LoteSemProprietarioAtualOuInvalidoNaoAbreRegistro()
         {
-            new frmHistoricoLista("x").Dispose();
+            var invalido = new frmHistoricoLista("x");
+            Assert.False(Campo<Button>(invalido, "btnAlterar").Enabled);
+            invalido.Dispose();
             var lista = new frmHistoricoLista();
             AoAbrir.Enqueue(f =>
             {

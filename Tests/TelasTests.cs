@@ -89,10 +89,15 @@ namespace JalbeTix.Tests
             Campo<ComboBox>(form, "cbxAno").Text = "2026";
             Clicar(form, "btnLotes");
             Assert.Equal(new[] { "20", "10" }, Coluna(form.grid, 1));
+            Resposta = DialogResult.No;
+            Clicar(form, "btnSalvar");
+            Assert.Equal("", Pago("T_MENSALIDADE_CONDOMINIO", "MensalidadeCondominioID", a));
+            Resposta = DialogResult.Yes;
             Clicar(form, "btnSalvar");
             string hoje = DateTime.Now.ToString("dd/MM/yyyy");
-            Assert.Equal(new[] { hoje + " 200", hoje + " 200", "", "" }, new[] { a, b, outroMes, outroLote }.Select(id => Pago("T_MENSALIDADE_CONDOMINIO", "MensalidadeCondominioID", id)));
-            Assert.Equal(new[] { "Pagamento das mensalidades efetuado com sucesso!" }, Mensagens);
+            Assert.Equal(new[] { hoje + " 150", hoje + " 200", "", "" }, new[] { a, b, outroMes, outroLote }.Select(id => Pago("T_MENSALIDADE_CONDOMINIO", "MensalidadeCondominioID", id)));
+            string confirmacao = "Lote: 20, 10 - Vencimento: 25/11/2026, 10/11/2026\nConfirma o pagamento das mensalidades selecionadas?";
+            Assert.Equal(new[] { confirmacao, "Ação cancelada pelo usuário", confirmacao, "Pagamento das mensalidades efetuado com sucesso!" }, Mensagens);
         }
     }
 
@@ -115,7 +120,7 @@ namespace JalbeTix.Tests
         }
 
         [Fact]
-        public void VariasContasDosLotesBuscadosSaoPagasSemConfirmacaoERecusaCancelada()
+        public void VariasContasDosLotesBuscadosSaoPagasComSeuValorAposConfirmacaoERecusaCancelada()
         {
             Conta(10, new DateTime(2026, 11, 5), "80", "Taxa de obra");
             Conta(20, new DateTime(2026, 11, 20), "45,5", "Segunda via");
@@ -130,8 +135,13 @@ namespace JalbeTix.Tests
             Selecionar(form.grid, 0, 1);
             Campo<TextBox>(form, "txtValorPago").Text = "100";
             Clicar(form, "btnSalvar");
-            Assert.Equal(new[] { "", "100", "100" }, new[] { 10, 20, 30 }.Select(l => Pago("T_PAGAMENTO", "LoteID", l)).Select(s => s.Split(' ').Last()));
-            Assert.Equal(new[] { "Lote: 10 - Vencimento: 05/11/2026\n", "Ação cancelada pelo usuário", "Pagamento efetuado com sucesso!" }, Mensagens);
+            Assert.Equal("", Pago("T_PAGAMENTO", "LoteID", 30));
+            Resposta = DialogResult.Yes;
+            Selecionar(form.grid, 0, 1);
+            Clicar(form, "btnSalvar");
+            Assert.Equal(new[] { "", "45,5", "120" }, new[] { 10, 20, 30 }.Select(l => Pago("T_PAGAMENTO", "LoteID", l)).Select(s => s.Split(' ').Last()));
+            string confirmacao = "Lote: 30, 20 - Vencimento: 01/12/2026, 20/11/2026\nConfirma o pagamento das contas selecionadas?";
+            Assert.Equal(new[] { "Lote: 10 - Vencimento: 05/11/2026\n", "Ação cancelada pelo usuário", confirmacao, "Ação cancelada pelo usuário", confirmacao, "Pagamento efetuado com sucesso!" }, Mensagens);
         }
     }
 
@@ -273,7 +283,7 @@ namespace JalbeTix.Tests
         public void FiltroPorTipoEPeriodoSomaSoOsVencimentosDoIntervalo()
         {
             Mensalidade(10, new DateTime(2024, 1, 31), 180);
-            Mensalidade(20, new DateTime(2024, 2, 10), 200.5);
+            Mensalidade(20, new DateTime(2024, 2, 29), 200.5);
             Mensalidade(30, new DateTime(2024, 3, 15), 180);
             Mensalidade(40, new DateTime(2024, 2, 5), 90, "05/02/2024");
             var form = new frmReceitas();
@@ -286,6 +296,9 @@ namespace JalbeTix.Tests
             Campo<TextBox>(form, "txtLote").Text = "99";
             Clicar(form, "btnGerar");
             Assert.Equal("", Campo<Label>(form, "lblTotais").Text);
+            Campo<ComboBox>(form, "cbxPeriodoFinal").Text = "";
+            Clicar(form, "btnGerar");
+            Assert.Equal(new[] { "Nenhum registro encontrado", "Por favor! Informe os períodos" }, Mensagens);
         }
     }
 }

@@ -174,8 +174,7 @@ namespace JalbeTix
             try
             {
                 configurarEstiloDataGridLista();
-                // Both a non-numeric lot and a query failure land in the catch below with the same
-                // message.
+                // A non-numeric lot and a query failure land in the catch below.
                 dt = BancodeDados.Persistencia.bdHistoricoProprietarioLote.selecionarHistoricoPriprietariosdoLote(int.Parse(lote));
 
                 if (dt.Rows.Count > 0)
@@ -194,10 +193,11 @@ namespace JalbeTix
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // The exception is discarded; only a fixed message is shown, whatever the cause.
-                UTIL.exibirMensagemdeErro("Por favor! Informe um lote válido");
+                // Nothing was loaded, so viewing stays disabled, as with no rows.
+                btnAlterar.Enabled = false;
+                UTIL.exibirMensagemdeErro(ex is FormatException ? "Por favor! Informe um lote válido" : ex.Message);
             }
 
         }

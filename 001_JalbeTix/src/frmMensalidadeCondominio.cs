@@ -75,7 +75,7 @@ namespace JalbeTix
             {
                 textoConfirmacao = "Confirma o pagamento das mensalidades selecionadas?";
                 // With more than one row selected, each selected fee is paid with the same date
-                // and amount, and no confirmation prompt is shown first.
+                // and its own amount, once the prompt is confirmed.
                 pagarMensalidades(textoConfirmacao);               
                 return;
             }
@@ -99,18 +99,14 @@ namespace JalbeTix
                         string dataValidar = r.Cells[2].Value.ToString();
                         try
                         {
-                            // Cuts the 9 characters after the first 10 (e.g. "05/03/2024 00:00:00"
-                            // becomes "05/03/2024") so only the due date is shown. Strings shorter
-                            // than 19 characters throw here.
-                            dataValidar = dataValidar.Remove(10, 9);
+                            // Only the due date is shown (e.g. "05/03/2024 00:00:00" becomes
+                            // "05/03/2024"), whatever the culture's date and time layout.
+                            dataValidar = Convert.ToDateTime(r.Cells[2].Value).ToString("dd/MM/yyyy");
                         }
                         catch
                         {
-                            // If the due-date cell is too short to trim, the same 10-character cut
-                            // is tried on the lot cell. If that is short too, the exception
-                            // escapes the handler.
-                            dataValidar = r.Cells[1].Value.ToString();
-                            dataValidar = dataValidar.Remove(10, 9);
+                            // A due-date cell that is not a date is shown as it is.
+                            dataValidar = r.Cells[2].Value.ToString();
                         }
 
                         confirmado = UTIL.confirmarPagamentoMensalidade(dataValidar, textoConfirmacao, mensalidade.LoteID.ToString());
@@ -242,8 +238,18 @@ namespace JalbeTix
         }
         private void pagarMensalidades(string textoConfirmacao)
         {
-            // The flag is set to true just above, so the cancel branch below is never reached.
-            bool confirmado = true;
+            // The prompt names the lots and due dates of the selected fees.
+            string lotes = string.Empty;
+            string vencimentos = string.Empty;
+            foreach (DataGridViewRow r in grid.Rows)
+            {
+                if (r.Selected == true && r.Cells[0].Value != null)
+                {
+                    lotes += (lotes == string.Empty ? "" : ", ") + r.Cells[1].Value.ToString();
+                    vencimentos += (vencimentos == string.Empty ? "" : ", ") + Convert.ToDateTime(r.Cells[2].Value).ToString("dd/MM/yyyy");
+                }
+            }
+            bool confirmado = UTIL.confirmarPagamentoMensalidade(vencimentos, textoConfirmacao, lotes);
 
             if (confirmado == true)
             {
@@ -265,7 +271,9 @@ namespace JalbeTix
 
                         int mensalidadeID = int.Parse(r.Cells[0].Value.ToString());
 
-                        bdMensalidadeCondominio.efetuarPagamentoMensalidadeCondominio(mensalidadeID, txtDataPagamento.Text, txtValorPago.Text);
+                        // Each fee is recorded with its own amount from column 3; the value box
+                        // holds only the topmost selected fee's amount.
+                        bdMensalidadeCondominio.efetuarPagamentoMensalidadeCondominio(mensalidadeID, txtDataPagamento.Text, r.Cells[3].Value.ToString());
                     }
                 }
                 UTIL.exibirMensagemdeAlerta("Pagamento das mensalidades efetuado com sucesso!");
@@ -390,8 +398,9 @@ namespace JalbeTix
             this.txtLotesemMassa.Text = string.Empty;
             this.txtValorPago.Text = string.Empty;
 
-            // Selects every loaded row, so pressing Save right after a search pays all of them. It
-            // also fires SelectionChanged, which refills the value box from the first row.
+            // Selects every loaded row, so pressing Save right after a search pays all of them once
+            // confirmed. It also fires SelectionChanged, which refills the value box from the first
+            // row.
             foreach (DataGridViewRow r in grid.Rows)
             {
                 r.Selected = true;
@@ -416,8 +425,8 @@ namespace JalbeTix
                 if (r.Selected == true)
                 {
                     // The value box takes the amount of the first selected row, from the top.
-                    // Staff can overwrite it before saving, and the same amount is then used for
-                    // every selected fee.
+                    // Staff can overwrite it before saving a single fee; several selected fees
+                    // are each paid with their own amount.
                     this.txtValorPago.Text = r.Cells[3].Value.ToString();
                     break;
                 }

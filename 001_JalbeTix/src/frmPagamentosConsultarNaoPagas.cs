@@ -46,8 +46,8 @@ namespace JalbeTix
                     }
                 }
 
-                // Several selected rows go to pagar, which records each one without asking for
-                // confirmation; only a single row goes through the confirmation dialog below.
+                // Several selected rows go to pagar, which asks once and records each one with its
+                // own amount; a single row goes through the confirmation dialog below.
                 if (count > 1)
                 {
                     confirmacao = "Confirma o pagamento das contas selecionadas?";
@@ -69,19 +69,15 @@ namespace JalbeTix
                             var datavenc = linha.Cells[2].Value.ToString();
                             try 
                             {
-                                // The due date cell text is cut to its first 10 characters by
-                                // removing 9 after them, so a 19-character date and time such as
-                                // "05/03/2024 00:00:00" becomes "05/03/2024". Any other length
-                                // makes Remove throw.
-                                datavenc = datavenc.Remove(10, 9);
+                                // Only the due date is shown, so a date and time such as
+                                // "05/03/2024 00:00:00" becomes "05/03/2024", whatever the
+                                // culture's date and time layout.
+                                datavenc = Convert.ToDateTime(linha.Cells[2].Value).ToString("dd/MM/yyyy");
                             }
                             catch
                             {
-                                // If the due date text cannot be cut, the same cut is tried on the
-                                // lot cell; a second failure here is not caught and ends the
-                                // handler.
-                                datavenc = linha.Cells[1].Value.ToString();
-                                datavenc = datavenc.Remove(10, 9);
+                                // A due date cell that is not a date is shown as it is.
+                                datavenc = linha.Cells[2].Value.ToString();
                             }
 
                             // The prompt text is still empty on this path; it is only set when
@@ -220,9 +216,18 @@ namespace JalbeTix
 
         private void pagar(string textoConfirmacao)
         {
-            // result is always true, so the else branch never runs and the prompt text passed in
-            // is not used.
-            bool result = true;
+            // The prompt names the lots and due dates of the selected charges.
+            string lotes = string.Empty;
+            string vencimentos = string.Empty;
+            foreach (DataGridViewRow linha in grid.Rows)
+            {
+                if (linha.Selected == true && linha.Cells[0].Value != null)
+                {
+                    lotes += (lotes == string.Empty ? "" : ", ") + linha.Cells[1].Value.ToString();
+                    vencimentos += (vencimentos == string.Empty ? "" : ", ") + Convert.ToDateTime(linha.Cells[2].Value).ToString("dd/MM/yyyy");
+                }
+            }
+            bool result = UTIL.confirmarPagamentoConta(vencimentos, textoConfirmacao, lotes);
 
             if (result)
             {
@@ -238,9 +243,9 @@ namespace JalbeTix
                     if (linha.Selected == true)
                     {
                         pagamentoID = Int32.Parse(linha.Cells[0].Value.ToString());
-                        // Each selected charge is recorded with the same date and the same amount
-                        // from the text box, not with its own value from column 3.
-                        bdPagamento.efetuarPagamento(pagamentoID, txtDataPagamento.Text, txtValorPago.Text);
+                        // Each selected charge is recorded with the same date and with its own
+                        // value from column 3; the text box holds only the topmost one's amount.
+                        bdPagamento.efetuarPagamento(pagamentoID, txtDataPagamento.Text, linha.Cells[3].Value.ToString());
                     }
                 }
 

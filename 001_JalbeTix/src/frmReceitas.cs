@@ -312,10 +312,16 @@ namespace JalbeTix
             var AnoInicial = 0;
             var mesFinal = 0;
             var AnoFinal = 0;
-            // Only the initial period is tested for being empty. When it is empty, all four values
-            // stay 0, the order check passes, and no date filter is applied later.
+            // When the initial period is empty, all four values stay 0, the order check passes,
+            // and no date filter is applied later. An initial period needs a final one.
             if (this.cbxPeriodoInicial.Text != string.Empty)
             {
+                if (this.cbxPeriodoFinal.Text == string.Empty)
+                {
+                    UTIL.exibirMensagemdeAlerta("Por favor! Informe os períodos");
+                    return;
+                }
+
                 mesInicial = int.Parse(dataInicial[0].ToString());
                 AnoInicial = int.Parse(dataInicial[1].ToString());
 
@@ -521,11 +527,12 @@ namespace JalbeTix
             if(this.cbxPeriodoInicial.Text != string.Empty)
             {
                 // The lower bound is the first day of the initial month. For example, month 3 of
-                // year 2020 builds "01/3/2020".
+                // year 2020 builds "01/3/2020". The upper bound is the first day after the final
+                // month, so the month's last day is kept.
                 Lista = Lista.Where(e => Convert.ToDateTime(e.DataVencimento)
                 >= Convert.ToDateTime("01/" + mesInicial + "/" + AnoInicial)).ToList();
                 Lista = Lista.Where(e => Convert.ToDateTime(e.DataVencimento)
-                <= Convert.ToDateTime("25/" + mesFinal + "/" + AnoFinal)).ToList();
+                < Convert.ToDateTime("01/" + mesFinal + "/" + AnoFinal).AddMonths(1)).ToList();
             }
 
             // The total adds every non-empty Valor with double.Parse under the current culture and
