@@ -79,6 +79,30 @@ namespace JalbeTix.Tests
         }
     }
 
+    /// <summary>Grid reports of gerarPDF that no screen prints today.</summary>
+    public class RelatoriosDeGradeTests : TestBase
+    {
+        [Fact]
+        public void ColunaOcultaFicaForaEAMesmaGradeImprimeDuasVezes()
+        {
+            var grid = new DataGridView();
+            foreach (string c in new[] { "Código", "Valor", "Parcela" })
+                grid.Columns.Add(c, c);
+            grid.Columns[0].Visible = false;
+            grid.Rows.Add("oculto", "150,5", "80");
+            foreach (int vez in new[] { 1, 2 })
+            {
+                File.Delete("C:\\Relatorios\\receitas.pdf");
+                gerarPDF.gerarRelatoriodeReceitasPDF(grid, "receitas", "Receitas", new Label { Text = "Total" });
+                string texto = Dados.TextoPdf("C:\\Relatorios\\receitas.pdf");
+                Assert.Contains("150,50", texto);
+                Assert.DoesNotContain("oculto", texto);
+            }
+            gerarPDF.gerarRelatoriodeAcordoMensalidadesPDF(grid, "parcelas", "Parcelas");
+            Assert.DoesNotContain("oculto", Dados.TextoPdf("C:\\Relatorios\\parcelas.pdf"));
+        }
+    }
+
     public class EtiquetasTests : TestBase
     {
         [Fact]
