@@ -293,5 +293,65 @@ namespace JalbeTix.Tests
             Assert.False(reneg.grid.Visible || Campo<CheckBox>(reneg, "ckbJuros").Visible);
             Assert.False(Campo<Button>(reneg, "btnImprimir").Enabled);
         }
+
+        [Fact]
+        public void RenegociacaoDeAcordoAindaNaoVencidoGravaTaxasZeroEGuardaOsCodigosDasPagas()
+        {
+            // Acordo registrado hoje com parcelas de antes: ele mesmo ainda não está vencido.
+            int antigo = Acordo(12, 0, "300", "150;" + Dia(-10), "150;" + Dia(-5));
+            Execute.alterar("UPDATE T_PARCELA_ACORDO SET DataPagamento = '" + Dia(-10) + "' WHERE ParcelaNumero = 1");
+            var reneg = Buscar(new frmAcordoRenegociacao(), "12");
+            Taxas(reneg);
+            var paga = Campo<DataGridView>(reneg, "gridPagas").Rows[0].Cells;
+            Assert.Equal(Consultar("SELECT ParcelaID, AcordoID FROM T_PARCELA_ACORDO WHERE ParcelaNumero = 1").Rows[0].ItemArray.Select(v => v.ToString()), new[] { paga[0].Value.ToString(), paga[1].Value.ToString() });
+            Finalizar(reneg);
+            // Nada vencido: nenhuma taxa cobrada, e o acordo grava zero, não nulo.
+            Assert.Equal(new object[] { 0.0, 0.0, 0.0 }, Consultar("SELECT Juros, Multa, Honorarios FROM T_ACORDO WHERE AcordoID <> " + antigo).Rows[0].ItemArray);
+        }
+
+        [Fact]
+        public void GeracaoComMensalidadeAVencerPorUltimoAvisaPercentualInvalidoEGravaAsTaxas()
+        {
+            Mensalidade(-10);
+            Mensalidade(5);
+            var geracao = new frmAcordoReceberGeracao(Consultar("SELECT MensalidadeCondominioID, LoteID, DataVencimento, DataPagamentoEfetuado, Valor FROM T_MENSALIDADE_CONDOMINIO ORDER BY DataVencimento"), "");
+            Marcar(geracao, "ckbJuros", "txtPercentualJuros", "x");
+            Clicar(geracao, "btnAtualizar");
+            Assert.Equal(new[] { "Informe somente valores numéricos válidos" }, Mensagens);
+            Taxas(geracao);
+            AoAbrir.Enqueue(cadastro =>
+            {
+                Campo<TextBox>(cadastro, "txtValorAcordo").Text = "200";
+                Campo<TextBox>(cadastro, "txtParcela").Text = "1";
+                Clicar(cadastro, "btnSalvar");
+                Campo<Panel>(cadastro, "panelParcelas").Controls["txtDataParcela1"].Text = Dia(30);
+                Clicar(cadastro, "btnFinalizar");
+            });
+            Clicar(geracao, "btnAcordo");
+            // 115,06 da vencida (como acima) + 100 da que vence em 5 dias, sem correção.
+            Assert.Equal(new object[] { 215.06m, 1.0, 2.0, 10.0 }, Consultar("SELECT ValorTotal, Juros, Multa, Honorarios FROM T_ACORDO").Rows[0].ItemArray);
+        }
+
+        [Fact]
+        public void GeracaoSemMensalidadesAvisaENaoAbre()
+        {
+            var geracao = new frmAcordoReceberGeracao(bdMensalidadeCondominio.retornarMensalidadeCondominioPorLoteNaoPagas("12"), "");
+            geracao.ShowDialog();
+            Assert.Equal(new[] { "Nenhum registro processado" }, Mensagens);
+        }
+
+        [Fact]
+        public void NovoAcordoComPeriodoInvalidoAvisa()
+        {
+            var novo = new frmAcordoNovo();
+            foreach (string periodo in new[] { "032015", "a/2015", "13/2015" })
+            {
+                Campo<TextBox>(novo, "txtLote").Text = "12";
+                Campo<ComboBox>(novo, "cbxPeriodoInicial").Text = periodo;
+                Campo<ComboBox>(novo, "cbxPeriodoFinal").Text = periodo;
+                Clicar(novo, "btnGerarPorPeriodo");
+            }
+            Assert.Equal(Enumerable.Repeat("Informe o período no formato mês/ano", 3), Mensagens);
+        }
     }
 }

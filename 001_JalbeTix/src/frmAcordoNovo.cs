@@ -36,17 +36,19 @@ namespace JalbeTix
             {
                 if (!String.IsNullOrEmpty(cbxPeriodoInicial.Text) && !String.IsNullOrEmpty(cbxPeriodoFinal.Text))
                 {
-                    // A period is expected as "month/year", for example "3/2015". Text without a
-                    // '/' makes the index access fail, and non-numeric text makes Parse throw.
+                    // A period is expected as "month/year", for example "3/2015". Other text is
+                    // reported instead of being searched.
                     String[] mesAnoInicial = cbxPeriodoInicial.Text.Split('/');
                     String[] mesAnoFinal = cbxPeriodoFinal.Text.Split('/');
-                    Int32 mesInicial = Int32.Parse(mesAnoInicial[0].ToString());
-                    Int32 anoInicial = Int32.Parse(mesAnoInicial[1].ToString());
-                    Int32 mesFinal = Int32.Parse(mesAnoFinal[0].ToString());
-                    Int32 anoFinal = Int32.Parse(mesAnoFinal[1].ToString());
+                    Int32 mesInicial, anoInicial, mesFinal, anoFinal;
+                    if (mesAnoInicial.Length != 2 || mesAnoFinal.Length != 2 || !Int32.TryParse(mesAnoInicial[0], out mesInicial) || !Int32.TryParse(mesAnoInicial[1], out anoInicial)
+                        || !Int32.TryParse(mesAnoFinal[0], out mesFinal) || !Int32.TryParse(mesAnoFinal[1], out anoFinal) || mesInicial < 1 || mesInicial > 12 || mesFinal < 1 || mesFinal > 12)
+                    {
+                        UTIL.exibirMensagemdeErro("Informe o período no formato mês/ano");
+                    }
                     // The range is checked by year first and then by month, so 12/2014 to 1/2015
                     // is allowed and 5/2015 to 3/2015 is rejected.
-                    if (anoFinal < anoInicial)
+                    else if (anoFinal < anoInicial)
                     {
                         UTIL.exibirMensagemdeAlerta("O Período final é maior que o período inicial");
                     }

@@ -260,7 +260,8 @@ namespace JalbeTix
                 emensal.DataVencimento = Convert.ToDateTime(dr.ItemArray[2].ToString());
                 emensal.ValorInicial = dr.ItemArray[4].ToString();
                 // Only fees past due today are recalculated; a fee due today or later keeps only
-                // lot, date and initial value, and its corrected value and total stay unset.
+                // lot, date and initial value, its corrected value stays unset and its total is the
+                // initial value.
                 if (DateTime.Now.Date > emensal.DataVencimento)
                 {//calcule juros, multa e honorários
                     m = emensal.DataVencimento.Month.ToString();
@@ -305,12 +306,18 @@ namespace JalbeTix
                     }
                     emensal.TOTAL = calcularTotal(emensal);
                 }
-                // These are overwritten on every row, so the percentages passed to the agreement
-                // form are those of the last row; for a last fee that is not overdue they are
-                // whatever that fee holds, not the typed text.
-                juros = emensal.Juros;
-                multa = emensal.Multa;
-                hon = emensal.Honorarios;
+                else
+                {
+                    emensal.TOTAL = emensal.ValorInicial;
+                }
+                // These are overwritten on every overdue row, so the percentages passed to the
+                // agreement form are those of the last overdue row; a fee not yet due leaves them.
+                if (emensal.ValorCorrigido != null)
+                {
+                    juros = emensal.Juros;
+                    multa = emensal.Multa;
+                    hon = emensal.Honorarios;
+                }
 
                 emList.Add(emensal);
             }
@@ -344,10 +351,9 @@ namespace JalbeTix
             {
                 UTIL.exibirMensagemdeAlerta("Nenhum registro processado");                
                 grid.Visible = false;                
-                // Closing from inside the constructor's call path happens before the form is
-                // shown; an empty table therefore alerts and ends the screen without displaying
-                // it.
-                this.Close();
+                // The table is empty only from the constructor, before the form is shown: closing
+                // now would dispose it under the caller, so it closes as soon as it loads.
+                this.Load += (s, e) => this.Close();
                 
             }            
 
@@ -498,7 +504,14 @@ namespace JalbeTix
         {
             // Percentages typed in the boxes take effect only on this button; the grid is rebuilt
             // from the original table each time, so repeated clicks do not stack charges.
-            carregarGrid();
+            try
+            {
+                carregarGrid();
+            }
+            catch (FormatException)
+            {
+                UTIL.exibirMensagemdeErro("Informe somente valores numéricos válidos");
+            }
         }
         #endregion
         //configurar o grid

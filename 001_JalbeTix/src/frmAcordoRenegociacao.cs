@@ -498,6 +498,8 @@ namespace JalbeTix
                 this.txtPercentualJuros.Visible = false;
                 txtPercentualJuros.Text = string.Empty;
                 atualizarValores();
+                if (ListaPagas.Count > 0)
+                    atualizarValoresPagas();
             }
         }
 
@@ -514,6 +516,8 @@ namespace JalbeTix
                 this.txtPercentualMulta.Visible = false;
                 txtPercentualMulta.Text = string.Empty;
                 atualizarValores();
+                if (ListaPagas.Count > 0)
+                    atualizarValoresPagas();
             }
         }
 
@@ -530,6 +534,8 @@ namespace JalbeTix
                 this.txtValorHonorarios.Visible = false;
                 txtValorHonorarios.Text = string.Empty;
                 atualizarValores();
+                if (ListaPagas.Count > 0)
+                    atualizarValoresPagas();
             }
         }
 
@@ -652,13 +658,16 @@ namespace JalbeTix
                     }
                 }
 
-                // juros, multa and hon end up holding the values of the last entry processed.
-                // Since every entry reads the same text boxes, they all carry the same values
-                // anyway.
+                // juros, multa and hon end up holding the values of the last overdue entry
+                // processed. Since every such entry reads the same text boxes, they all carry the
+                // same values anyway; an entry not yet due carries none and leaves them as they are.
                 debito.TOTAL = calcularTotal(debito);
-                this.juros = debito.Juros;
-                this.multa = debito.Multa;
-                this.hon = debito.Honorarios;
+                if (debito.ValorCorrigido != null)
+                {
+                    this.juros = debito.Juros;
+                    this.multa = debito.Multa;
+                    this.hon = debito.Honorarios;
+                }
                 lista.Add(debito);
             }
 
@@ -675,8 +684,8 @@ namespace JalbeTix
                 ocultarCalculos();
             }
             }
-            catch {
-                UTIL.exibirMensagemdeErro("Informe somente valores numéricos válidos");
+            catch (Exception ex) {
+                UTIL.exibirMensagemdeErro(ex is FormatException ? "Informe somente valores numéricos válidos" : ex.Message);
             }
             Cursor.Current = Cursors.Default;
         }
@@ -884,6 +893,8 @@ namespace JalbeTix
                 {
                     parcela = new eParcela();
 
+                    parcela.ParcelaID = m.ParcelaID;
+                    parcela.AcordoID = m.AcordoID;
                     parcela.DataVencimento = m.DataVencimento;
                     parcela.DataPagamento = m.DataPagamento;
                     parcela.ParcelaNumero = m.ParcelaNumero;
@@ -965,9 +976,9 @@ namespace JalbeTix
                     ocultarCalculos();
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                UTIL.exibirMensagemdeErro("Informe somente valores numéricos válidos");
+                UTIL.exibirMensagemdeErro(ex is FormatException ? "Informe somente valores numéricos válidos" : ex.Message);
             }
             Cursor.Current = Cursors.Default;
         }
