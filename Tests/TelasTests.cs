@@ -191,6 +191,20 @@ namespace JalbeTix.Tests
             Assert.Contains("(Relat\u00f3rio de mensalidades recebidas )", Dados.TextoPdf(pdf));
             Assert.DoesNotContain("Nenhum resultado encontrado", Mensagens);
         }
+
+        [Fact]
+        public void PeriodoDigitadoInvalidoEAvisadoSemErro()
+        {
+            var form = new frmMensalidadesRecebidas();
+            form.Show();
+            Campo<ComboBox>(form, "cbxPeriodoInicial").Text = "01/2024";
+            foreach (string periodo in new[] { "fev/2024", "13/2024" })
+            {
+                Campo<ComboBox>(form, "cbxPeriodoFinal").Text = periodo;
+                Clicar(form, "btnGerarPorPeriodo");
+            }
+            Assert.Equal(2, Mensagens.Count(m => m.Contains("mês/ano")));
+        }
     }
 
     public class MensalidadesReceberTests : TelasBase
@@ -245,6 +259,45 @@ namespace JalbeTix.Tests
             Clicar(form, "btnGerarPorPeriodo");
             Assert.Equal(new[] { "29/02/2024 00:00:00", "01/02/2024 00:00:00", "31/01/2024 00:00:00" }, Coluna(form.grid, 2));
             Assert.Empty(Mensagens);
+        }
+
+        [Fact]
+        public void PeriodoDigitadoInvalidoEAvisadoSemErro()
+        {
+            var form = new frmMensalidadesReceber();
+            form.Show();
+            Campo<ComboBox>(form, "cbxPeriodoFinal").Text = "02/2024";
+            foreach (string periodo in new[] { "2024", "13/2024" })
+            {
+                Campo<ComboBox>(form, "cbxPeriodoInicial").Text = periodo;
+                Clicar(form, "btnGerarPorPeriodo");
+            }
+            Assert.Equal(2, Mensagens.Count(m => m.Contains("mês/ano")));
+        }
+
+        [Fact]
+        public void AcordoDeUmLoteBaixaAsMensalidadesDaGrade()
+        {
+            int a = Mensalidade(10, DateTime.Today.AddDays(-40), 200);
+            int b = Mensalidade(10, DateTime.Today.AddDays(-70), 200);
+            var form = new frmMensalidadesReceber();
+            AoAbrir.Enqueue(g =>
+            {
+                Campo<Button>(g, "btnAcordo").Visible = true; // the designer hides it
+                Clicar(g, "btnAcordo");
+                g.Close();
+            });
+            AoAbrir.Enqueue(c =>
+            {
+                Campo<TextBox>(c, "txtValorAcordo").Text = "400";
+                Clicar(c, "btnSalvar");
+                Campo<Panel>(c, "panelParcelas").Controls["txtDataParcela1"].Text = DateTime.Today.AddDays(30).ToString("dd/MM/yyyy");
+                Clicar(c, "btnFinalizar");
+            });
+            Campo<TextBox>(form, "txtLote").Text = "10";
+            Clicar(form, "btnGerar");
+            Clicar(form, "btnImprimir");
+            Assert.Equal(new object[] { (long)a, (long)b }, Consultar("SELECT MensalidadeCondominioID FROM T_MENSALIDADE_CONDOMINIO WHERE Renegociada = 'SIM' ORDER BY 1").Rows.Cast<System.Data.DataRow>().Select(r => r[0]));
         }
     }
 

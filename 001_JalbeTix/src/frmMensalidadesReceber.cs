@@ -345,8 +345,8 @@ namespace JalbeTix
         private void btnGerarPorPeriodo_Click(object sender, EventArgs e)
         {
 
-            // Only emptiness is checked; typed text that is not "MM/yyyy" makes int.Parse or the
-            // [1] index throw below.
+            // Typed text that is not a valid "MM/yyyy" is reported below instead of reaching the
+            // query.
             if (String.IsNullOrEmpty(cbxPeriodoInicial.Text) || String.IsNullOrEmpty(cbxPeriodoFinal.Text))
             {
                 UTIL.exibirMensagemdeAlerta("Por favor! Informe os períodos");
@@ -362,11 +362,22 @@ namespace JalbeTix
                 int MesFinal = 0;
                 int AnoFinal = 0;
 
-                MesInicial = int.Parse(dateInicial[0].ToString());
-                AnoInicial = int.Parse(dateInicial[1].ToString());
+                try
+                {
+                    MesInicial = int.Parse(dateInicial[0].ToString());
+                    AnoInicial = int.Parse(dateInicial[1].ToString());
 
-                MesFinal = int.Parse(dateFinal[0].ToString());
-                AnoFinal = int.Parse(dateFinal[1].ToString());
+                    MesFinal = int.Parse(dateFinal[0].ToString());
+                    AnoFinal = int.Parse(dateFinal[1].ToString());
+                    // A month or year out of range, e.g. "13/2024", fails here too.
+                    new DateTime(AnoInicial, MesInicial, 1);
+                    new DateTime(AnoFinal, MesFinal, 1);
+                }
+                catch
+                {
+                    UTIL.exibirMensagemdeAlerta("Informe os períodos no formato mês/ano (MM/AAAA)");
+                    return;
+                }
              
                 // Months are compared only within the same year, so 12/2023 to 01/2024 is accepted
                 // as a forward range.

@@ -187,9 +187,13 @@ namespace JalbeTix
                     this.Close();
                 }
             }
-            catch
+            catch (FormatException)
             {
                 UTIL.exibirMensagemdeErro("Informe somente valores numéricos válidos");
+            }
+            catch (Exception ex)
+            {
+                UTIL.exibirMensagemdeErro(ex.Message);
             }
             Cursor.Current = Cursors.Default;
         }
@@ -503,8 +507,8 @@ namespace JalbeTix
         }
 
         /// <summary>
-        /// This joins the text of the first cell of each grid row into a single string, with no
-        /// separator. The other three values are passed on empty.
+        /// This joins the fee ids (column 0 of the table behind the grid) as "id,id,", the list the
+        /// agreement settles. The other three values are passed on empty.
         /// </summary>
         private void btnAcordo_Click(object sender, EventArgs e)
         {
@@ -513,9 +517,9 @@ namespace JalbeTix
             string endereco = string.Empty;
             string condomino = string.Empty;
 
-            foreach (DataRow r in this.grid.Rows)
+            foreach (DataRow r in this.dt.Rows)
             {
-                lotes = lotes + r.ItemArray[0].ToString();
+                lotes = lotes + r.ItemArray[0].ToString() + ",";
             }
 
             frmAcordoCadastro form = new frmAcordoCadastro(this.grid, lotes, avalista, endereco, condomino);

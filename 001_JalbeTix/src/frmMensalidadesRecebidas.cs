@@ -306,8 +306,8 @@ namespace JalbeTix
 
         /// <summary>
         /// The combo text is split on '/', so an item such as "07/2014" gives month 7 and year
-        /// 2014. Typed text without a '/' or with non-numeric parts makes Int32.Parse or the index
-        /// throw, since the combos accept free text.
+        /// 2014. The combos accept free text, so typed text that is not a valid month/year is
+        /// reported instead of reaching the query.
         /// </summary>
         private void btnGerarPorPeriodo_Click(object sender, EventArgs e)
         {
@@ -320,10 +320,22 @@ namespace JalbeTix
                 String[] periodoIni = cbxPeriodoInicial.Text.Split('/');
                 String[] periodoFim = cbxPeriodoFinal.Text.Split('/');
 
-                Int32 mesInicial = Int32.Parse(periodoIni[0].ToString());
-                Int32 anoInicial = Int32.Parse(periodoIni[1].ToString());
-                Int32 mesFinal = Int32.Parse(periodoFim[0].ToString());
-                Int32 anoFinal = Int32.Parse(periodoFim[1].ToString());
+                Int32 mesInicial, anoInicial, mesFinal, anoFinal;
+                try
+                {
+                    mesInicial = Int32.Parse(periodoIni[0].ToString());
+                    anoInicial = Int32.Parse(periodoIni[1].ToString());
+                    mesFinal = Int32.Parse(periodoFim[0].ToString());
+                    anoFinal = Int32.Parse(periodoFim[1].ToString());
+                    // A month or year out of range, e.g. "13/2014", fails here too.
+                    new DateTime(anoInicial, mesInicial, 1);
+                    new DateTime(anoFinal, mesFinal, 1);
+                }
+                catch
+                {
+                    UTIL.exibirMensagemdeAlerta("Informe os períodos no formato mês/ano (MM/AAAA)");
+                    return;
+                }
 
                 // The range check compares years first and months only when the years match, so
                 // 12/2013 to 01/2014 passes while 05/2014 to 03/2014 is rejected.
