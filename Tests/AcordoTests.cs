@@ -351,7 +351,7 @@ namespace JalbeTix.Tests
                 Campo<ComboBox>(novo, "cbxPeriodoFinal").Text = periodo;
                 Clicar(novo, "btnGerarPorPeriodo");
             }
-            Assert.Equal(Enumerable.Repeat("Informe o período no formato mês/ano", 3), Mensagens);
+            Assert.Equal(Enumerable.Repeat("Informe os períodos no formato mês/ano (MM/AAAA)", 3), Mensagens);
         }
     }
 }

@@ -289,7 +289,7 @@ namespace JalbeTix.Tests
         public void AcordoDeUmLoteBaixaAsMensalidadesDaGrade()
         {
             int a = Mensalidade(10, DateTime.Today.AddDays(-40), 200);
-            int b = Mensalidade(10, DateTime.Today.AddDays(-70), 200);
+            int b = Mensalidade(10, DateTime.Today.AddDays(20), 200);
             var form = new frmMensalidadesReceber();
             AoAbrir.Enqueue(g =>
             {
@@ -304,8 +304,10 @@ namespace JalbeTix.Tests
                 Campo<Panel>(c, "panelParcelas").Controls["txtDataParcela1"].Text = DateTime.Today.AddDays(30).ToString("dd/MM/yyyy");
                 Clicar(c, "btnFinalizar");
             });
+            Campo<ComboBox>(form, "cbxPeriodoInicial").Text = DateTime.Today.AddDays(-40).ToString("MM/yyyy");
+            Campo<ComboBox>(form, "cbxPeriodoFinal").Text = DateTime.Today.AddDays(20).ToString("MM/yyyy");
             Campo<TextBox>(form, "txtLote").Text = "10";
-            Clicar(form, "btnGerar");
+            Clicar(form, "btnGerarPorPeriodo");
             Clicar(form, "btnImprimir");
             Assert.Equal(new object[] { (long)a, (long)b }, Consultar("SELECT MensalidadeCondominioID FROM T_MENSALIDADE_CONDOMINIO WHERE Renegociada = 'SIM' ORDER BY 1").Rows.Cast<System.Data.DataRow>().Select(r => r[0]));
         }

@@ -44,7 +44,7 @@ namespace JalbeTix
                     if (mesAnoInicial.Length != 2 || mesAnoFinal.Length != 2 || !Int32.TryParse(mesAnoInicial[0], out mesInicial) || !Int32.TryParse(mesAnoInicial[1], out anoInicial)
                         || !Int32.TryParse(mesAnoFinal[0], out mesFinal) || !Int32.TryParse(mesAnoFinal[1], out anoFinal) || mesInicial < 1 || mesInicial > 12 || mesFinal < 1 || mesFinal > 12)
                     {
-                        UTIL.exibirMensagemdeErro("Informe o período no formato mês/ano");
+                        UTIL.exibirMensagemdeAlerta("Informe os períodos no formato mês/ano (MM/AAAA)");
                     }
                     // The range is checked by year first and then by month, so 12/2014 to 1/2015
                     // is allowed and 5/2015 to 3/2015 is rejected.

@@ -67,9 +67,10 @@ namespace JalbeTix
                     mensal.ValorInicial = r.ItemArray[4].ToString();
 
 
-                    // Only installments past due today get an index, interest, penalty, fee and
-                    // total. A row that falls due today or later is still added to the list, with
-                    // those fields left as the entity sets them.
+                    // Only installments past due today get an index, interest, penalty, fee and a
+                    // corrected total. A row that falls due today or later is still added to the
+                    // list, with its initial value as total and the other fields left as the
+                    // entity sets them.
                     if (DateTime.Now.Date > mensal.DataVencimento)
                     {
                         mesSelecionado = mensal.DataVencimento.Month.ToString();
@@ -134,6 +135,10 @@ namespace JalbeTix
 
                         // ATUALIZAR TOTAL
                         mensal.TOTAL = this.calcularTotal(mensal);
+                    }
+                    else
+                    {
+                        mensal.TOTAL = mensal.ValorInicial;
                     }
 
                     // These fields keep only the percentages of the last row processed. A row that
