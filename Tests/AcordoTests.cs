@@ -130,6 +130,71 @@ namespace JalbeTix.Tests
         }
 
         [Fact]
+        public void CadastroSemQuantidadeDeParcelasAvisaEAceitaParcelasCalculadasQueNaoDividemExato()
+        {
+            Mensalidade(-10);
+            var geracao = new frmAcordoReceberGeracao(bdMensalidadeCondominio.retornarMensalidadeCondominioPorLoteNaoPagas("12"), "1,");
+            bool preto = true;
+            AoAbrir.Enqueue(f =>
+            {
+                Campo<TextBox>(f, "txtValorAcordo").Text = "100";
+                Campo<TextBox>(f, "txtValorParcelaCalculada").Text = "50";
+                Campo<TextBox>(f, "txtParcela").Text = "";
+                Clicar(f, "btnSalvar");
+                preto = f.BackColor == System.Drawing.Color.Black;
+                Campo<TextBox>(f, "txtValorParcelaCalculada").Text = "";
+                Campo<TextBox>(f, "txtParcela").Text = "3";
+                Clicar(f, "btnSalvar");
+                for (int i = 1; i <= 3; i++)
+                    Campo<Panel>(f, "panelParcelas").Controls["txtDataParcela" + i].Text = Dia(30 * i);
+                Clicar(f, "btnFinalizar");
+                Assert.Equal(3, Consultar("SELECT * FROM T_PARCELA_ACORDO").Rows.Count);
+            });
+            Clicar(geracao, "btnAcordo");
+            Assert.False(preto);
+            Assert.Equal(new[] { "Por favor! Informe o número da(s) parcela(s). Se for pagamento a vista, informe uma parcela", "Acordo cadastrado com sucesso" }, Mensagens);
+        }
+
+        [Fact]
+        public void RenegociacaoComDadosInvalidosAvisaSemGravarNemFecharEReabreAsParcelas()
+        {
+            Mensalidade(-61);
+            var reneg = Buscar(new frmAcordoRenegociacao(), "12");
+            var preto = new List<bool>();
+            var gravados = new List<int>();
+            AoAbrir.Enqueue(f =>
+            {
+                var painel = Campo<Panel>(f, "panelParcelas").Controls;
+                bool fechado = false;
+                f.FormClosing += (s, e) => fechado = true;
+                Action<string, string> finalizar = (data1, data2) =>
+                {
+                    Clicar(f, "btnSalvar");
+                    painel["txtDataParcela1"].Text = data1;
+                    painel["txtDataParcela2"].Text = data2;
+                    Clicar(f, "btnFinalizar");
+                    gravados.Add(Consultar("SELECT * FROM T_ACORDO").Rows.Count + (fechado ? 10 : 0));
+                };
+                Campo<TextBox>(f, "txtParcela").Text = "x";
+                Clicar(f, "btnSalvar");
+                preto.Add(f.BackColor == System.Drawing.Color.Black);
+                Campo<TextBox>(f, "txtParcela").Text = "2";
+                Clicar(f, "btnSalvar");
+                Clicar(f, "btnSairParcelas");
+                finalizar(Dia(30), "31/02/2027");
+                Campo<TextBox>(f, "txtDataAcordo").Text = "ontem";
+                finalizar(Dia(30), Dia(60));
+                Campo<TextBox>(f, "txtDataAcordo").Text = Dia(0);
+                finalizar(Dia(30), Dia(60));
+                Assert.Equal(new[] { 0, 0, 11 }, gravados);
+            });
+            Clicar(reneg, "btnImprimir");
+            Assert.Equal(new[] { false }, preto);
+            Assert.Equal(new[] { "Por favor! Verifique e valide os dados informados.", "Por favor! Reveja se os valores e as datas de todas as parcelas são válidos.", "Por favor! Informe uma data do acordo válida." }, Mensagens);
+            Assert.Equal(2, Consultar("SELECT * FROM T_PARCELA_ACORDO").Rows.Count);
+        }
+
+        [Fact]
         public void AlterarImprimirEExcluirPelaLista()
         {
             int id = Acordo(12, -5, "300", "150;" + Dia(10), "150;" + Dia(40));
@@ -224,7 +289,7 @@ namespace JalbeTix.Tests
 
             var novo = Consultar("SELECT AcordoID, ValorTotal, ValorAcordo, NumeroParcelas FROM T_ACORDO WHERE AcordoID <> " + antigo).Rows[0].ItemArray;
             Assert.Equal(new object[] { 461.26m, 288.67m, 2L }, novo.Skip(1));
-            Assert.Equal(new object[] { 144.335m, 144.335m }, Consultar("SELECT Valor FROM T_PARCELA_ACORDO WHERE AcordoID = " + novo[0]).Rows.Cast<System.Data.DataRow>().Select(r => r[0]));
+            Assert.Equal(new object[] { 144.34m, 144.33m }, Consultar("SELECT Valor FROM T_PARCELA_ACORDO WHERE AcordoID = " + novo[0]).Rows.Cast<System.Data.DataRow>().Select(r => r[0]));
             Assert.Equal("SIM", Consultar("SELECT Renegociada FROM T_MENSALIDADE_CONDOMINIO").Rows[0][0]);
         }
 

@@ -153,11 +153,12 @@ namespace JalbeTix
                     }
                 }
 
-                int quantidadeParcelas = int.Parse(txtParcela.Text);
+                int quantidadeParcelas;
 
                 // Fewer than three installments need an explicit confirmation. If the user
-                // declines, the panel is not opened and focus returns to the count.
-                if (quantidadeParcelas < 3)
+                // declines, the panel is not opened and focus returns to the count. An empty or
+                // non-numeric count goes on to exibirPanelParcelas, which shows its message.
+                if (int.TryParse(txtParcela.Text, out quantidadeParcelas) && quantidadeParcelas < 3)
                 {
                     Boolean retorno = UTIL.confirmarQuantidadeParcelas("Confirma a quantidade de parcelas menor que 3?");
 
@@ -178,9 +179,10 @@ namespace JalbeTix
             this.BackColor = Color.Black;
             int parcelas = 0;
 
-            // In edit mode the agreement header is updated and the grid is reloaded before any
-            // installment handling. Closing then happens below, only when visualizacao is false.
-            if (alteracao)
+            // In edit mode Save updates the agreement header and reloads the grid before any
+            // installment handling, and closes the form below. Viewing the installments writes
+            // nothing.
+            if (alteracao && !visualizacao)
             {
                 // The label reads "Lote: " plus the code, and only five characters are removed.
                 // "Lote: 12" becomes " 12", and Int32.Parse accepts the leading space.
@@ -207,6 +209,7 @@ namespace JalbeTix
                 if (String.IsNullOrEmpty(txtParcela.Text))
                 {
                     UTIL.exibirMensagemdeErro("Por favor! Informe o número da(s) parcela(s). Se for pagamento a vista, informe uma parcela");
+                    this.BackColor = corPadrao;
                 }
                 else 
                 {
@@ -229,6 +232,7 @@ namespace JalbeTix
                     catch (Exception)
                     {
                         UTIL.exibirMensagemdeErro("Por favor! Verifique e valide os dados informados.");
+                        this.BackColor = corPadrao;
                         habilitarControlesFormulario();
                     }
 
@@ -324,13 +328,13 @@ namespace JalbeTix
         /// </summary>
         private void montarPanelParcelas(int parcelas, Boolean visualizacao)
         {           
-            // Blanks text boxes left from an earlier display of the panel before new rows are
-            // added.
-            foreach (Control control in panelParcelas.Controls)
+            // Removes the boxes and labels left from an earlier display of the panel before new
+            // rows are added.
+            foreach (Control control in panelParcelas.Controls.Cast<Control>().ToList())
             {
-                if (control is TextBox)
+                if (control is TextBox || (control is Label && control != lblParcelasdoAcordo))
                 {
-                    control.Text = String.Empty;
+                    panelParcelas.Controls.Remove(control);
                 }
             }
 
@@ -380,8 +384,7 @@ namespace JalbeTix
                 txtDatas.Location = new Point(localizacaoX + 420, localizacaoY + localizacaoYAux);
 
                 // New agreements pre-fill every installment with the calculated even value. Edits
-                // fill the value from the stored installment with the same number, and the date
-                // boxes start empty.
+                // fill the value and the due date from the stored installment with the same number.
                 if (!alteracao)
                 {
                     txt.Text = txtValorParcelaCalculada.Text;                 
@@ -390,6 +393,7 @@ namespace JalbeTix
                     foreach (eParcelaAcordo p in parcelasAcordo) {
                         if (p.ParcelaNumero == i.ToString()) {
                             txt.Text = p.Valor;
+                            txtDatas.Text = p.DataVencimento;
                         }
                     }
                 }
@@ -527,9 +531,11 @@ namespace JalbeTix
                     valorTotalAcordo = Convert.ToDouble(txtValorAcordo.Text);
                 }
 
-                // The sum of the installments must equal the agreement value exactly, as doubles
-                // with no tolerance. For example, 3 × 400 against 1200 passes, while 399 + 400 +
-                // 400 against 1200 is rejected as smaller.
+                // The sum of the installments must equal the agreement value in cents. For example,
+                // 3 × 400 or 3 × 33,3333333333333 against 1200 or 100 pass, while 399 + 400 + 400
+                // against 1200 is rejected as smaller.
+                valorTotal = Math.Round(valorTotal, 2);
+                valorTotalAcordo = Math.Round(valorTotalAcordo, 2);
                 if (valorTotal > valorTotalAcordo)
                 {
                     UTIL.exibirMensagemdeErro("Por favor! A soma das parcelas é maior que o valor do acordo. Verifique os valores das parcelas. O total do acordo é R$ " + txtValorAcordo.Text + " e a soma das parcelas é R$ " + valorTotal);
@@ -601,6 +607,9 @@ namespace JalbeTix
                             p.AcordoID = acordo.AcordoID;
                             p.Valor = valorParcela;
                             p.ParcelaNumero = parcela;
+                            // An edit keeps the stored payment date, which alterarParcela writes back.
+                            if (alteracao)
+                                p.DataPagamento = bdParcela.retornarParcelasdoAcordo(new List<eParcelaAcordo>(), acordo.AcordoID).First(s => s.ParcelaNumero == parcela).DataPagamento;
                             try
                             {
                                 foreach (Control c in panelParcelas.Controls)
@@ -689,8 +698,10 @@ namespace JalbeTix
 
                 double valorTotal = Convert.ToDouble(txtValorAcordo.Text);
                 int parcelas = Int32.Parse(txtParcela.Text);
-                // Example: 1200 over 3 installments gives "400". With 0 installments, the double
-                // division gives infinity instead of throwing, so no error message is shown.
+                // Example: 1200 over 3 installments gives "400". A count below one has no
+                // installment value and ends in the message below.
+                if (parcelas < 1)
+                    throw new DivideByZeroException();
                 txtValorParcelaCalculada.Text = (valorTotal / parcelas).ToString();
             }           
             catch

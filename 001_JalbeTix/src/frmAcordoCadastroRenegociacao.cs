@@ -170,8 +170,8 @@ namespace JalbeTix
             this.BackColor = Color.Black;
             int parcelas = 0;
 
-            //FORMULARIO EM ALTERAÇÂO
-            if (alteracao)
+            //FORMULARIO EM ALTERAÇÂO (só ao salvar; a visualização das parcelas não grava nada)
+            if (alteracao && !visualizacao)
             {
                 // The label text is "Lote: " plus the ID, so removing five characters leaves "
                 // 12", and Int32.Parse accepts the leading space.
@@ -190,6 +190,7 @@ namespace JalbeTix
                 if (string.IsNullOrEmpty(txtParcela.Text))
                 {
                     UTIL.exibirMensagemdeErro("Por favor! Informe o número da(s) parcela(s). Se for pagamento a vista, informe uma parcela");
+                    this.BackColor = corPadrao;
                 }
                 else
                 {
@@ -212,6 +213,7 @@ namespace JalbeTix
                     catch(Exception)
                     {
                         UTIL.exibirMensagemdeErro("Por favor! Verifique e valide os dados informados.");
+                        this.BackColor = corPadrao;
                         habilitarControlesFormulario();
                     }
                 }
@@ -319,12 +321,12 @@ namespace JalbeTix
         /// <param name="visualizacao">quando true, não permite alterações nos valores das parcelas.</param>
         private void montarPanelParcelas(int parcelas, bool visualizacao)
         {
-            //limpar o panel
-            foreach (Control c in panelParcelas.Controls)
+            //limpar o panel: remove as caixas e rótulos de uma exibição anterior
+            foreach (Control c in panelParcelas.Controls.Cast<Control>().ToList())
             {
-                if (c is TextBox)
+                if (c is TextBox || (c is Label && c != lblParcelasdoAcordo))
                 {
-                    c.Text = string.Empty;
+                    panelParcelas.Controls.Remove(c);
                 }
             }
             panelParcelas.Visible = true;
@@ -341,12 +343,12 @@ namespace JalbeTix
                  valorAcordo = valorAcordo.Remove(0, 3);
             double valor = Convert.ToDouble(valorAcordo);
 
-            //calcular o valor de cada parcela
-            double valorCadaParcela = valor / parcelas;
+            //calcular o valor de cada parcela em centavos; a última leva a diferença do arredondamento
+            double valorCadaParcela = Math.Round(valor / parcelas, 2);
 
             List<eParcelaAcordo> parcelasAcordo = new List<eParcelaAcordo>();
-            // In edit mode the stored installments are loaded so their values can fill the boxes
-            // by installment number.
+            // In edit mode the stored installments are loaded so their values and due dates can
+            // fill the boxes by installment number.
             if (alteracao)
             {
                 parcelasAcordo = bdParcela.retornarParcelasdoAcordo(parcelasAcordo, acordo.AcordoID);
@@ -374,7 +376,7 @@ namespace JalbeTix
                 txtData.Location = new Point(x + 330, y + aux);
                 if (!alteracao)
                 {
-                    txtValor.Text = valorCadaParcela.ToString();
+                    txtValor.Text = (i < parcelas ? valorCadaParcela : Math.Round(valor - valorCadaParcela * (parcelas - 1), 2)).ToString();
                 }
                 else
                 {
@@ -385,6 +387,7 @@ namespace JalbeTix
                         if (p.ParcelaNumero == i.ToString())
                         {
                             txtValor.Text = p.Valor;
+                            txtData.Text = p.DataVencimento;
                         }
                     }
                 }
@@ -450,8 +453,9 @@ namespace JalbeTix
             string parcelaNum = string.Empty;
             //verificar se existe algum campo sem preenchimento
             DateTime dt;
-            // Both value boxes and date boxes are checked here, so one empty box of either kind
-            // stops the whole save.
+            double valorDigitado;
+            // Both value boxes and date boxes are checked here, so one empty or invalid box of
+            // either kind stops the whole save before anything is written.
             foreach (Control c in panelParcelas.Controls)
             {
                 if (c is TextBox)
@@ -459,6 +463,12 @@ namespace JalbeTix
                     if (c.Text == string.Empty)
                     {
                         UTIL.exibirMensagemdeErro("Por favor! Informe o valor de todas as parcelas");
+                        validar = true;
+                        break;
+                    }
+                    if (c.Name.Length <= 3 ? !Double.TryParse(c.Text, out valorDigitado) : !DateTime.TryParse(c.Text, out dt))
+                    {
+                        UTIL.exibirMensagemdeErro("Por favor! Reveja se os valores e as datas de todas as parcelas são válidos.");
                         validar = true;
                         break;
                     }
@@ -474,13 +484,15 @@ namespace JalbeTix
                 catch
                 {
                     validar = true;
+                    UTIL.exibirMensagemdeErro("Por favor! Informe uma data do acordo válida.");
                 }
             }
             else
             {
                 validar = true;
+                UTIL.exibirMensagemdeErro("Por favor! Informe uma data do acordo válida.");
             }
-            // When any check fails, nothing is written and the form still closes.
+            // When any check fails, nothing is written and the form stays open to be corrected.
             if (!validar)
             {
                //incluir o acordo no banco de dados
@@ -547,6 +559,9 @@ namespace JalbeTix
                             parcela.AcordoID = acordo.AcordoID;
                             parcela.Valor = valorParcela;
                             parcela.ParcelaNumero = parcelaNum;
+                            // An edit keeps the stored payment date, which alterarParcela writes back.
+                            if (alteracao)
+                                parcela.DataPagamento = bdParcela.retornarParcelasdoAcordo(new List<eParcelaAcordo>(), acordo.AcordoID).First(p => p.ParcelaNumero == parcelaNum).DataPagamento;
 
                             //recuperar a data de vencimento da parcela se data for valida
                             try
@@ -573,8 +588,7 @@ namespace JalbeTix
                                 parcelaValidar = true;
                                 UTIL.exibirMensagemdeErro("Por favor! Verifique as datas informadas se são datas válidas");
                             }
-                            // An installment with an invalid date is skipped, while the others are
-                            // still saved.
+                            // The dates were checked above, so no installment is skipped here.
                             if (!parcelaValidar)
                             {
                                 if (!alteracao)
@@ -586,8 +600,8 @@ namespace JalbeTix
                     }
                 }
                 
+                Close();
             }
-            Close();
         }
 
         /// <summary>
