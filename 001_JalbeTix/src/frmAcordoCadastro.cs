@@ -195,6 +195,7 @@ namespace JalbeTix
                     LoteID = Int32.Parse(lote),
                     ValorTotal = txtValorTotal.Text,
                     ValorAcordo = txtValorAcordo.Text,
+                    Desconto = txtDescontos.Text,
                     AcordoID = acordo.AcordoID
                 });
 

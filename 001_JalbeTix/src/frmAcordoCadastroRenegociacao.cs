@@ -176,7 +176,7 @@ namespace JalbeTix
                 // The label text is "Lote: " plus the ID, so removing five characters leaves "
                 // 12", and Int32.Parse accepts the leading space.
                 string loteID = lblLote.Text.Remove(0, 5);
-                bdAcordo.alterarAcordo(new eAcordo() { DataAcordo = txtDataAcordo.Text,DescricaoDivida = txtDescricaoDivida.Text,FormaPagamentoAcordo = txtFormaPagamento.Text,LoteID = Int32.Parse(loteID),ValorTotal = txtValorTotal.Text,ValorAcordo = txtValorAcordo.Text,AcordoID = acordo.AcordoID });
+                bdAcordo.alterarAcordo(new eAcordo() { DataAcordo = txtDataAcordo.Text,DescricaoDivida = txtDescricaoDivida.Text,FormaPagamentoAcordo = txtFormaPagamento.Text,LoteID = Int32.Parse(loteID),ValorTotal = txtValorTotal.Text,ValorAcordo = txtValorAcordo.Text,Desconto = acordo.Desconto,AcordoID = acordo.AcordoID });
                 List<eAcordo> acordos = new List<eAcordo>();
                 acordos = bdAcordo.retornarAcordos(acordos);
                 // The columns are rebuilt before the data is bound, because the caller's grid may
@@ -466,7 +466,7 @@ namespace JalbeTix
                         validar = true;
                         break;
                     }
-                    if (c.Name.Length <= 3 ? !Double.TryParse(c.Text, out valorDigitado) : !DateTime.TryParse(c.Text, out dt))
+                    if (c.Name.StartsWith("txtDataParcela") ? !DateTime.TryParse(c.Text, out dt) : !Double.TryParse(c.Text, out valorDigitado))
                     {
                         UTIL.exibirMensagemdeErro("Por favor! Reveja se os valores e as datas de todas as parcelas são válidos.");
                         validar = true;

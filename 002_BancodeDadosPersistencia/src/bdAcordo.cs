@@ -28,8 +28,8 @@ namespace BancodeDados.Persistencia
 
         public static void alterarAcordo(Classes.Entidades.eAcordo _Acordo)
         {
-            // Only date, description, payment form, lot and the two amounts change here; discount,
-            // interest, fine, fees, instalments and settled status keep their stored values.
+            // Only date, description, payment form, lot, the two amounts and the discount change
+            // here; interest, fine, fees, instalments and settled status keep their stored values.
             string SQL = "UPDATE T_ACORDO SET " +
                 " DataAcordo = ?" +
                 ", DescricaoDivida = ?" +
@@ -37,10 +37,11 @@ namespace BancodeDados.Persistencia
                 ", LoteID = " + _Acordo.LoteID +
                 ", ValorTotal = ?" +
                 ", ValorAcordo = ?" +
+                ", Desconto = ?" +
                 " WHERE AcordoID = " + _Acordo.AcordoID;
 
             // Values must follow the "?" order above: ValorTotal before ValorAcordo.
-            Execute.alterar(SQL, _Acordo.DataAcordo, _Acordo.DescricaoDivida, _Acordo.FormaPagamentoAcordo, _Acordo.ValorTotal, _Acordo.ValorAcordo);
+            Execute.alterar(SQL, _Acordo.DataAcordo, _Acordo.DescricaoDivida, _Acordo.FormaPagamentoAcordo, _Acordo.ValorTotal, _Acordo.ValorAcordo, _Acordo.Desconto);
         }
 
         /// <summary>
