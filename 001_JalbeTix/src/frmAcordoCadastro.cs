@@ -595,6 +595,8 @@ namespace JalbeTix
                 eParcelaAcordo p = null;
                 DateTime dataVencimento = new DateTime();
                 Boolean possuiErro = false;
+                // An edit keeps the stored payment dates, which alterarParcela writes back.
+                List<eParcelaAcordo> parcelasGravadas = alteracao ? bdParcela.retornarParcelasdoAcordo(new List<eParcelaAcordo>(), acordo.AcordoID) : null;
                 foreach (Control control in panelParcelas.Controls)
                 {
                     possuiErro = false;
@@ -608,9 +610,8 @@ namespace JalbeTix
                             p.AcordoID = acordo.AcordoID;
                             p.Valor = valorParcela;
                             p.ParcelaNumero = parcela;
-                            // An edit keeps the stored payment date, which alterarParcela writes back.
                             if (alteracao)
-                                p.DataPagamento = bdParcela.retornarParcelasdoAcordo(new List<eParcelaAcordo>(), acordo.AcordoID).First(s => s.ParcelaNumero == parcela).DataPagamento;
+                                p.DataPagamento = parcelasGravadas.First(s => s.ParcelaNumero == parcela).DataPagamento;
                             try
                             {
                                 foreach (Control c in panelParcelas.Controls)

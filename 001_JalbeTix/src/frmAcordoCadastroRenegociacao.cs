@@ -541,6 +541,8 @@ namespace JalbeTix
                 eParcelaAcordo parcela = null;
                 DateTime data = new DateTime();
                 bool parcelaValidar = false;
+                // An edit keeps the stored payment dates, which alterarParcela writes back.
+                List<eParcelaAcordo> parcelasGravadas = alteracao ? bdParcela.retornarParcelasdoAcordo(new List<eParcelaAcordo>(), acordo.AcordoID) : null;
                 foreach (Control c in panelParcelas.Controls)
                 {
                     parcelaValidar = false;
@@ -559,9 +561,8 @@ namespace JalbeTix
                             parcela.AcordoID = acordo.AcordoID;
                             parcela.Valor = valorParcela;
                             parcela.ParcelaNumero = parcelaNum;
-                            // An edit keeps the stored payment date, which alterarParcela writes back.
                             if (alteracao)
-                                parcela.DataPagamento = bdParcela.retornarParcelasdoAcordo(new List<eParcelaAcordo>(), acordo.AcordoID).First(p => p.ParcelaNumero == parcelaNum).DataPagamento;
+                                parcela.DataPagamento = parcelasGravadas.First(p => p.ParcelaNumero == parcelaNum).DataPagamento;
 
                             //recuperar a data de vencimento da parcela se data for valida
                             try
