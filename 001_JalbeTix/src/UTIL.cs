@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace JalbeTix
@@ -45,6 +46,35 @@ namespace JalbeTix
             coluna.ReadOnly = true;
             grid.Columns.Add(coluna);
             coluna.Visible = !titulo.Equals("Código");
+        }
+
+        /// <summary>
+        /// Lotes (coluna 1) e vencimentos (coluna 2) das linhas selecionadas do grid, separados por
+        /// vírgula, para a confirmação de um pagamento em grupo.
+        /// </summary>
+        public static void listarSelecionados(DataGridView grid, out string lotes, out string vencimentos)
+        {
+            lotes = vencimentos = string.Empty;
+            foreach (DataGridViewRow linha in grid.Rows)
+            {
+                if (linha.Selected && linha.Cells[0].Value != null)
+                {
+                    lotes += (lotes == string.Empty ? "" : ", ") + linha.Cells[1].Value.ToString();
+                    vencimentos += (vencimentos == string.Empty ? "" : ", ") + Convert.ToDateTime(linha.Cells[2].Value).ToString("dd/MM/yyyy");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Lê um período digitado como "mês/ano", por exemplo "03/2024"; false quando o texto não é
+        /// um mês de um ano válido.
+        /// </summary>
+        public static bool lerPeriodo(string periodo, out int mes, out int ano)
+        {
+            string[] partes = periodo.Split('/');
+            mes = ano = 0;
+            return partes.Length == 2 && int.TryParse(partes[0], out mes) && int.TryParse(partes[1], out ano)
+                && mes >= 1 && mes <= 12 && ano >= 1 && ano <= 9999;
         }
 
         private static bool confirmar(string texto)

@@ -41,8 +41,7 @@ namespace JalbeTix
                     String[] mesAnoInicial = cbxPeriodoInicial.Text.Split('/');
                     String[] mesAnoFinal = cbxPeriodoFinal.Text.Split('/');
                     Int32 mesInicial, anoInicial, mesFinal, anoFinal;
-                    if (mesAnoInicial.Length != 2 || mesAnoFinal.Length != 2 || !Int32.TryParse(mesAnoInicial[0], out mesInicial) || !Int32.TryParse(mesAnoInicial[1], out anoInicial)
-                        || !Int32.TryParse(mesAnoFinal[0], out mesFinal) || !Int32.TryParse(mesAnoFinal[1], out anoFinal) || mesInicial < 1 || mesInicial > 12 || mesFinal < 1 || mesFinal > 12)
+                    if (!UTIL.lerPeriodo(cbxPeriodoInicial.Text, out mesInicial, out anoInicial) || !UTIL.lerPeriodo(cbxPeriodoFinal.Text, out mesFinal, out anoFinal))
                     {
                         UTIL.exibirMensagemdeAlerta("Informe os períodos no formato mês/ano (MM/AAAA)");
                     }

@@ -239,16 +239,8 @@ namespace JalbeTix
         private void pagarMensalidades(string textoConfirmacao)
         {
             // The prompt names the lots and due dates of the selected fees.
-            string lotes = string.Empty;
-            string vencimentos = string.Empty;
-            foreach (DataGridViewRow r in grid.Rows)
-            {
-                if (r.Selected == true && r.Cells[0].Value != null)
-                {
-                    lotes += (lotes == string.Empty ? "" : ", ") + r.Cells[1].Value.ToString();
-                    vencimentos += (vencimentos == string.Empty ? "" : ", ") + Convert.ToDateTime(r.Cells[2].Value).ToString("dd/MM/yyyy");
-                }
-            }
+            string lotes, vencimentos;
+            UTIL.listarSelecionados(grid, out lotes, out vencimentos);
             bool confirmado = UTIL.confirmarPagamentoMensalidade(vencimentos, textoConfirmacao, lotes);
 
             if (confirmado == true)

@@ -362,18 +362,7 @@ namespace JalbeTix
                 int MesFinal = 0;
                 int AnoFinal = 0;
 
-                try
-                {
-                    MesInicial = int.Parse(dateInicial[0].ToString());
-                    AnoInicial = int.Parse(dateInicial[1].ToString());
-
-                    MesFinal = int.Parse(dateFinal[0].ToString());
-                    AnoFinal = int.Parse(dateFinal[1].ToString());
-                    // A month or year out of range, e.g. "13/2024", fails here too.
-                    new DateTime(AnoInicial, MesInicial, 1);
-                    new DateTime(AnoFinal, MesFinal, 1);
-                }
-                catch
+                if (!UTIL.lerPeriodo(cbxPeriodoInicial.Text, out MesInicial, out AnoInicial) || !UTIL.lerPeriodo(cbxPeriodoFinal.Text, out MesFinal, out AnoFinal))
                 {
                     UTIL.exibirMensagemdeAlerta("Informe os períodos no formato mês/ano (MM/AAAA)");
                     return;

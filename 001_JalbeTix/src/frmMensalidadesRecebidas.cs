@@ -321,17 +321,7 @@ namespace JalbeTix
                 String[] periodoFim = cbxPeriodoFinal.Text.Split('/');
 
                 Int32 mesInicial, anoInicial, mesFinal, anoFinal;
-                try
-                {
-                    mesInicial = Int32.Parse(periodoIni[0].ToString());
-                    anoInicial = Int32.Parse(periodoIni[1].ToString());
-                    mesFinal = Int32.Parse(periodoFim[0].ToString());
-                    anoFinal = Int32.Parse(periodoFim[1].ToString());
-                    // A month or year out of range, e.g. "13/2014", fails here too.
-                    new DateTime(anoInicial, mesInicial, 1);
-                    new DateTime(anoFinal, mesFinal, 1);
-                }
-                catch
+                if (!UTIL.lerPeriodo(cbxPeriodoInicial.Text, out mesInicial, out anoInicial) || !UTIL.lerPeriodo(cbxPeriodoFinal.Text, out mesFinal, out anoFinal))
                 {
                     UTIL.exibirMensagemdeAlerta("Informe os períodos no formato mês/ano (MM/AAAA)");
                     return;

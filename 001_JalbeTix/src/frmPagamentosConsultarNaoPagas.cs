@@ -217,16 +217,8 @@ namespace JalbeTix
         private void pagar(string textoConfirmacao)
         {
             // The prompt names the lots and due dates of the selected charges.
-            string lotes = string.Empty;
-            string vencimentos = string.Empty;
-            foreach (DataGridViewRow linha in grid.Rows)
-            {
-                if (linha.Selected == true && linha.Cells[0].Value != null)
-                {
-                    lotes += (lotes == string.Empty ? "" : ", ") + linha.Cells[1].Value.ToString();
-                    vencimentos += (vencimentos == string.Empty ? "" : ", ") + Convert.ToDateTime(linha.Cells[2].Value).ToString("dd/MM/yyyy");
-                }
-            }
+            string lotes, vencimentos;
+            UTIL.listarSelecionados(grid, out lotes, out vencimentos);
             bool result = UTIL.confirmarPagamentoConta(vencimentos, textoConfirmacao, lotes);
 
             if (result)
