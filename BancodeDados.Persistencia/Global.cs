@@ -17,7 +17,7 @@ namespace BancodeDados.Persistencia
         public static string formatarNumero(String s)
         {
 
-            int i = s.ToString().IndexOf(",");
+            int i = s.IndexOf(",");
 
             if (i == -1)
             {
@@ -26,7 +26,7 @@ namespace BancodeDados.Persistencia
             else
             {
 
-                int lenDecimais = s.ToString().Length - i - 1;
+                int lenDecimais = s.Length - i - 1;
 
                 if (lenDecimais == 1)
                 {

@@ -213,14 +213,14 @@ namespace BancodeDados.Persistencia
         }
  
         /// <summary>
-        /// Each item must be a full SQL statement run without parameters; a failing one is
-        /// swallowed and the loop goes on.
+        /// Each item must be a full SQL statement run without parameters; a failing one stops the
+        /// load.
         /// </summary>
         public static void cargaInsert(ArrayList lista)
         {
-            foreach (string string_ in lista)
+            foreach (string linha in lista)
             {
-                Execute.inserir(string_);
+                Execute.inserir(linha);
             }
 
         }

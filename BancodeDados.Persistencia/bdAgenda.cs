@@ -90,13 +90,13 @@ namespace BancodeDados.Persistencia
         }
 
         /// <summary>
-        /// Each item must be a complete SQL statement; failures are swallowed one by one.
+        /// Each item must be a complete SQL statement; a failing one stops the load.
         /// </summary>
         public static void cargaInsert(ArrayList lista)
         {
-            foreach (string string_ in lista)
+            foreach (string linha in lista)
             {
-                Execute.inserir(string_);
+                Execute.inserir(linha);
             }
 
         }

@@ -96,24 +96,24 @@ namespace BancodeDados.Persistencia
             DataTable dt = new DataTable();
             dt = Execute.selecionarDataTable(sql);
 
-            eFuncionarios Clientes = new eFuncionarios();
+            eFuncionarios funcionario = new eFuncionarios();
             foreach (DataRow dr in dt.Rows)
             {
                 // A fresh object per row is required; reusing one instance would fill the list
                 // with references to the last row.
-                Clientes = new eFuncionarios();
-                Clientes.FuncionarioID = int.Parse(dr.ItemArray[0].ToString());
-                Clientes.NomeFuncionario = dr.ItemArray[1].ToString();
-                Clientes.Cargo = dr.ItemArray[2].ToString();
-                Clientes.DataAdmissao = dr.ItemArray[3].ToString();
-                Clientes.DataDemissao = dr.ItemArray[4].ToString();
-                Clientes.RG = dr.ItemArray[5].ToString();
-                Clientes.CPF = dr.ItemArray[6].ToString();
-                Clientes.Agencia = dr.ItemArray[7].ToString();
-                Clientes.Conta = dr.ItemArray[8].ToString();
+                funcionario = new eFuncionarios();
+                funcionario.FuncionarioID = int.Parse(dr.ItemArray[0].ToString());
+                funcionario.NomeFuncionario = dr.ItemArray[1].ToString();
+                funcionario.Cargo = dr.ItemArray[2].ToString();
+                funcionario.DataAdmissao = dr.ItemArray[3].ToString();
+                funcionario.DataDemissao = dr.ItemArray[4].ToString();
+                funcionario.RG = dr.ItemArray[5].ToString();
+                funcionario.CPF = dr.ItemArray[6].ToString();
+                funcionario.Agencia = dr.ItemArray[7].ToString();
+                funcionario.Conta = dr.ItemArray[8].ToString();
                 // Rows are appended to the caller's list, so any items already in it are kept
                 // ahead of them.
-                Lista.Add(Clientes);
+                Lista.Add(funcionario);
             }
             return Lista;
         }
@@ -126,20 +126,20 @@ namespace BancodeDados.Persistencia
             DataTable dt = new DataTable();
             dt = Execute.selecionarDataTable(sql);
 
-            eFuncionarios Clientes = new eFuncionarios();
+            eFuncionarios funcionario = new eFuncionarios();
             foreach (DataRow dr in dt.Rows)
             {
-                Clientes = new eFuncionarios();
-                Clientes.FuncionarioID = int.Parse(dr.ItemArray[0].ToString());
-                Clientes.NomeFuncionario = dr.ItemArray[1].ToString();
-                Clientes.Cargo = dr.ItemArray[2].ToString();
-                Clientes.DataAdmissao = dr.ItemArray[3].ToString();
-                Clientes.DataDemissao = dr.ItemArray[4].ToString();
-                Clientes.RG = dr.ItemArray[5].ToString();
-                Clientes.CPF = dr.ItemArray[6].ToString();
-                Clientes.Agencia = dr.ItemArray[7].ToString();
-                Clientes.Conta = dr.ItemArray[8].ToString();
-                Lista.Add(Clientes);
+                funcionario = new eFuncionarios();
+                funcionario.FuncionarioID = int.Parse(dr.ItemArray[0].ToString());
+                funcionario.NomeFuncionario = dr.ItemArray[1].ToString();
+                funcionario.Cargo = dr.ItemArray[2].ToString();
+                funcionario.DataAdmissao = dr.ItemArray[3].ToString();
+                funcionario.DataDemissao = dr.ItemArray[4].ToString();
+                funcionario.RG = dr.ItemArray[5].ToString();
+                funcionario.CPF = dr.ItemArray[6].ToString();
+                funcionario.Agencia = dr.ItemArray[7].ToString();
+                funcionario.Conta = dr.ItemArray[8].ToString();
+                Lista.Add(funcionario);
             }
             return Lista;
         }

@@ -75,11 +75,11 @@ namespace BancodeDados.Persistencia
         public static List<eIndiceTJRJ> retornarIndices(List<eIndiceTJRJ> Lista )
         {
             // Newest dates first; rows are appended to the caller's list.
-            string _insertSql =
+            string _selectSql =
             "SELECT IndiceID, Data, IndiceTJRJ FROM T_INDICE_TJRJ order by Data desc";
 
             System.Data.DataTable tabela = new System.Data.DataTable();
-            tabela = Execute.selecionarDataTable(_insertSql);
+            tabela = Execute.selecionarDataTable(_selectSql);
             eIndiceTJRJ _ind = new eIndiceTJRJ();
             foreach (System.Data.DataRow dr in tabela.Rows)
             {

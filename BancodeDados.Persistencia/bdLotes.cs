@@ -133,7 +133,6 @@ namespace BancodeDados.Persistencia
 
             DataTable dt = new DataTable();
             dt = Execute.selecionarDataTable(strSQL);
-            eLotes _Lotes = new eLotes();
             foreach (DataRow dr in dt.Rows)
             {
                 // Builds "3,5,8" ordered by LoteID. It returns an empty string when the owner has

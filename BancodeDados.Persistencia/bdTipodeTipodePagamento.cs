@@ -75,13 +75,13 @@ namespace BancodeDados.Persistencia
         }
 
         /// <summary>
-        /// Runs each string as its own statement; a failing one is skipped silently.
+        /// Runs each string as its own statement; a failing one stops the load.
         /// </summary>
         public static void cargaInsert(ArrayList lista)
         {
-            foreach (string string_ in lista)
+            foreach (string linha in lista)
             {
-                Execute.inserir(string_);
+                Execute.inserir(linha);
             }
 
         }
