@@ -8,7 +8,7 @@ using Xunit;
 
 namespace JalbeTix.Tests
 {
-    /// <summary>Job 21: the calls no screen makes.</summary>
+    /// <summary>The persistence library called directly, as callers with no screen do.</summary>
     public class BancoTests : TestBase
     {
         [Fact]
