@@ -53,7 +53,7 @@ namespace JalbeTix
             }
             catch (Exception ex)
             {
-                UTIL.exibirMensagemdeErro(ex.Message.ToString());
+                UTIL.exibirMensagemdeErro(ex.Message);
             }
         }
     }

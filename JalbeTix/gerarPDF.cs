@@ -26,9 +26,9 @@ namespace JalbeTix
         /// Shared by every report method. The renegotiation report sets them to 14 pt while it runs
         /// and puts these sizes back when it ends.
         /// </summary>
-        private static iTextSharp.text.Font fontTinyBold = iTextSharp.text.FontFactory.GetFont("Arial", 16, iTextSharp.text.Font.BOLD);
-        private static iTextSharp.text.Font fontTinyNormal = iTextSharp.text.FontFactory.GetFont("Arial", 16, iTextSharp.text.Font.NORMAL);
-        private static iTextSharp.text.Font fontTinyTotal = iTextSharp.text.FontFactory.GetFont("Arial", 12, iTextSharp.text.Font.NORMAL);
+        private static iTextSharp.text.Font fontNegrito = iTextSharp.text.FontFactory.GetFont("Arial", 16, iTextSharp.text.Font.BOLD);
+        private static iTextSharp.text.Font fontNormal = iTextSharp.text.FontFactory.GetFont("Arial", 16, iTextSharp.text.Font.NORMAL);
+        private static iTextSharp.text.Font fontTotal = iTextSharp.text.FontFactory.GetFont("Arial", 12, iTextSharp.text.Font.NORMAL);
 
         /// <summary>
         /// Exports an owner-history grid. The table has exactly 5 columns, and the grid's column 0
@@ -38,12 +38,12 @@ namespace JalbeTix
         {
             try
             {
-                Paragraph Title = new Paragraph("Residencial Monte Claro", fontTinyBold);
-                Paragraph TitleRelatorio = new Paragraph(nomeRelatorio, fontTinyBold);
+                Paragraph Title = new Paragraph("Residencial Monte Claro", fontNegrito);
+                Paragraph TitleRelatorio = new Paragraph(nomeRelatorio, fontNegrito);
                 Paragraph VAZIO = new Paragraph("   ");
                 // Replaces the bold font given in the constructor, so the condominium name prints
                 // at 12 pt.
-                Title.Font = new iTextSharp.text.Font(1, 12);
+                Title.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 12);
                 Paragraph _temp;
 
                 // Fixed at 5 columns. The visible headers plus the data cells from columns 1
@@ -63,7 +63,7 @@ namespace JalbeTix
                 {
                     if (coluna.Visible)
                     {
-                        cell = new PdfPCell(new Phrase(coluna.HeaderText, fontTinyBold));
+                        cell = new PdfPCell(new Phrase(coluna.HeaderText, fontNegrito));
                         cell.BackgroundColor = new iTextSharp.text.BaseColor(240, 240, 240);
                         dataTable.AddCell(cell);
                     }
@@ -87,19 +87,19 @@ namespace JalbeTix
                                 {
                                     linhaPDF = cell2.Value.ToString();
                                     linhaPDF = linhaPDF.Remove(10, 9);
-                                    _temp = new iTextSharp.text.Paragraph(linhaPDF, fontTinyNormal);
+                                    _temp = new iTextSharp.text.Paragraph(linhaPDF, fontNormal);
 
                                     dataTable.AddCell(_temp);
                                 }
                                 else
                                 {
-                                    _temp = new iTextSharp.text.Paragraph(cell2.Value.ToString(), fontTinyNormal);
+                                    _temp = new iTextSharp.text.Paragraph(cell2.Value.ToString(), fontNormal);
                                     dataTable.AddCell(_temp);
                                 }
                             }
                             else if (!row.IsNewRow)
                             {
-                                _temp = new iTextSharp.text.Paragraph("", fontTinyNormal);
+                                _temp = new iTextSharp.text.Paragraph("", fontNormal);
                                 dataTable.AddCell(_temp);
                             }
                         }
@@ -109,12 +109,7 @@ namespace JalbeTix
                 }
 
 
-                // Only the folder assigned below is actually used to save the report.
-                String reportpath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-                String charttempfilepath = Path.Combine(reportpath, "PDFs\\");
-
-                string pdfPath = charttempfilepath;
-                pdfPath = "C:\\Relatorios\\";
+                string pdfPath = "C:\\Relatorios\\";
 
               
                 if (!Directory.Exists(pdfPath))
@@ -146,7 +141,7 @@ namespace JalbeTix
             }
             catch (Exception ex)
             {
-                UTIL.exibirMensagemdeErro(ex.Message.ToString());
+                UTIL.exibirMensagemdeErro(ex.Message);
             }
 
         }
@@ -159,10 +154,10 @@ namespace JalbeTix
         {
             try
             {
-                Paragraph Title = new Paragraph("Residencial Monte Claro", fontTinyBold);
-                Paragraph TitleRelatorio = new Paragraph(nomeRelatorio, fontTinyBold);
+                Paragraph Title = new Paragraph("Residencial Monte Claro", fontNegrito);
+                Paragraph TitleRelatorio = new Paragraph(nomeRelatorio, fontNegrito);
                 Paragraph VAZIO = new Paragraph("   ");
-                Title.Font = new iTextSharp.text.Font(1, 12);
+                Title.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 12);
                 Paragraph _temp;
 
                 PdfPTable dataTable = new PdfPTable(grid.Columns.Cast<DataGridViewColumn>().Count(c => c.Visible));
@@ -179,7 +174,7 @@ namespace JalbeTix
                 {
                     if (coluna.Visible)
                     {
-                        cell = new PdfPCell(new Phrase(coluna.HeaderText, fontTinyBold));
+                        cell = new PdfPCell(new Phrase(coluna.HeaderText, fontNegrito));
                         cell.BackgroundColor = new iTextSharp.text.BaseColor(240, 240, 240);
                         dataTable.AddCell(cell);
                     }
@@ -197,19 +192,19 @@ namespace JalbeTix
                             {
                                 linhaPDF = cell2.Value.ToString();
                                 linhaPDF = linhaPDF.Remove(10, 9);
-                                _temp = new iTextSharp.text.Paragraph(linhaPDF, fontTinyNormal);
+                                _temp = new iTextSharp.text.Paragraph(linhaPDF, fontNormal);
 
                                 dataTable.AddCell(_temp);
                             }
                             else
                             {
-                                _temp = new iTextSharp.text.Paragraph(cell2.Value.ToString(), fontTinyNormal);
+                                _temp = new iTextSharp.text.Paragraph(cell2.Value.ToString(), fontNormal);
                                 dataTable.AddCell(_temp);
                             }
                         }
                         else if (cell2.Visible && !row.IsNewRow)
                         {
-                            _temp = new iTextSharp.text.Paragraph("", fontTinyNormal);
+                            _temp = new iTextSharp.text.Paragraph("", fontNormal);
                             dataTable.AddCell(_temp);
                         }
                     }
@@ -217,11 +212,7 @@ namespace JalbeTix
                 }
 
 
-                String reportpath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-                String charttempfilepath = Path.Combine(reportpath, "PDFs\\");
-
-                string pdfPath = charttempfilepath;
-                pdfPath = "C:\\Relatorios\\";
+                string pdfPath = "C:\\Relatorios\\";
 
 
                 if (!Directory.Exists(pdfPath))
@@ -251,7 +242,7 @@ namespace JalbeTix
             }
             catch (Exception ex)
             {
-                UTIL.exibirMensagemdeErro(ex.Message.ToString());
+                UTIL.exibirMensagemdeErro(ex.Message);
             }
 
         }
@@ -267,13 +258,12 @@ namespace JalbeTix
                 // The paid grid has its own column layout: value columns 4, 7, 9, 11, 13 and 14,
                 // and rate columns 8, 10 and 12. These are one position off from the owed grid,
                 // and the totals are read by index.
-                DataGridView dgView = dgPagas;
 
 
-                Paragraph Title = new Paragraph("Residencial Monte Claro", fontTinyBold);
-                Paragraph TitleRelatorio = new Paragraph(nomeRelatorio, fontTinyBold);
+                Paragraph Title = new Paragraph("Residencial Monte Claro", fontNegrito);
+                Paragraph TitleRelatorio = new Paragraph(nomeRelatorio, fontNegrito);
                 Paragraph VAZIO = new Paragraph("   ");
-                Title.Font = new iTextSharp.text.Font(1, 12);
+                Title.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 12);
                 Paragraph _temp;
 
                 // Fixed column counts. The owed grid must show 13 visible columns and the paid
@@ -294,9 +284,9 @@ namespace JalbeTix
 
                 // These assignments replace the shared static fonts, not local copies. The finally
                 // block below puts back the 16/16/12 of the field initialisers for later reports.
-                fontTinyBold = iTextSharp.text.FontFactory.GetFont("Arial", 14, iTextSharp.text.Font.BOLD);
-                fontTinyNormal = iTextSharp.text.FontFactory.GetFont("Arial", 14, iTextSharp.text.Font.NORMAL);
-                fontTinyTotal = iTextSharp.text.FontFactory.GetFont("Arial", 14, iTextSharp.text.Font.NORMAL);
+                fontNegrito = iTextSharp.text.FontFactory.GetFont("Arial", 14, iTextSharp.text.Font.BOLD);
+                fontNormal = iTextSharp.text.FontFactory.GetFont("Arial", 14, iTextSharp.text.Font.NORMAL);
+                fontTotal = iTextSharp.text.FontFactory.GetFont("Arial", 14, iTextSharp.text.Font.NORMAL);
 
 
 
@@ -304,7 +294,7 @@ namespace JalbeTix
                 {
                     if (coluna.Visible)
                     {
-                        PdfPCell cell = new PdfPCell(new Phrase(coluna.HeaderText, fontTinyBold));
+                        PdfPCell cell = new PdfPCell(new Phrase(coluna.HeaderText, fontNegrito));
                         cell.BackgroundColor = new iTextSharp.text.BaseColor(240, 240, 240);
                         dataTable.AddCell(cell);
                     }
@@ -316,7 +306,7 @@ namespace JalbeTix
                 String linhaPDF = string.Empty;
 
                 double valor = 0;
-                double valorCorrigido = 0;
+                double valorInicialTotal = 0;
                 double valorCorrigidoTotal = 0;
                 double total_Devido = 0;
                 String Jurostxt = "";
@@ -359,7 +349,7 @@ namespace JalbeTix
                                     // above lets a second export parse the same cell again.
                                     cell.Value = linhaPDF;
 
-                                    valorCorrigido = valorCorrigido + valor;
+                                    valorInicialTotal = valorInicialTotal + valor;
                                 }
                                 else if (cell.ColumnIndex == 8)
                                 {
@@ -447,13 +437,13 @@ namespace JalbeTix
                                 {
                                     linhaPDF = cell.Value.ToString();
                                     linhaPDF = linhaPDF.Remove(10, 9);
-                                    _temp = new iTextSharp.text.Paragraph(linhaPDF, fontTinyNormal);
+                                    _temp = new iTextSharp.text.Paragraph(linhaPDF, fontNormal);
 
                                     dataTable.AddCell(_temp);
                                 }
                                 else
                                 {
-                                    _temp = new iTextSharp.text.Paragraph(cell.Value.ToString(), fontTinyNormal);
+                                    _temp = new iTextSharp.text.Paragraph(cell.Value.ToString(), fontNormal);
                                     dataTable.AddCell(_temp);
                                 }
                             }
@@ -468,7 +458,7 @@ namespace JalbeTix
                  
                 lblTotais.Text = "Totais: "+
                                  "\r\n"+
-                                 "Valor Inicial: " + valorCorrigido.ToString("c") + " - Valor corrigido: " + valorCorrigidoTotal.ToString("c") + "\r\n";
+                                 "Valor Inicial: " + valorInicialTotal.ToString("c") + " - Valor corrigido: " + valorCorrigidoTotal.ToString("c") + "\r\n";
 
                 // A rate written exactly "0" hides its line in the totals. An empty string, as
                 // when no row had the column, still prints the line with an empty rate.
@@ -491,17 +481,17 @@ namespace JalbeTix
                 lblTotais.Text = lblTotais.Text +
                                   "Total devido: " + total_Devido.ToString("c");
 
-                Paragraph _tempTotal = new iTextSharp.text.Paragraph(lblTotais.Text, fontTinyTotal);
+                Paragraph _tempTotal = new iTextSharp.text.Paragraph(lblTotais.Text, fontTotal);
 
                
 
                
                
-                foreach (DataGridViewColumn coluna in dgView.Columns)
+                foreach (DataGridViewColumn coluna in dgPagas.Columns)
                 {
                     if (coluna.Visible)
                     {
-                        PdfPCell cell = new PdfPCell(new Phrase(coluna.HeaderText, fontTinyBold));
+                        PdfPCell cell = new PdfPCell(new Phrase(coluna.HeaderText, fontNegrito));
                         cell.BackgroundColor = new iTextSharp.text.BaseColor(240, 240, 240);
                         dataTableP.AddCell(cell);
                     }
@@ -510,7 +500,7 @@ namespace JalbeTix
                 String linhaPDFP = string.Empty;
 
                 double valorP = 0;
-                double valorCorrigidoP = 0;
+                double valorInicialTotalP = 0;
                 double valorCorrigidoTotalP = 0;
                 double total_DevidoP = 0;
                 String JurostxtP = "";
@@ -520,7 +510,7 @@ namespace JalbeTix
                 double multaTotalP = 0;
                 double honorarioTotalP = 0;
 
-                foreach (DataGridViewRow row in dgView.Rows)
+                foreach (DataGridViewRow row in dgPagas.Rows)
                 {
                     foreach (DataGridViewCell cell in row.Cells)
                     {
@@ -539,7 +529,7 @@ namespace JalbeTix
                                     linhaPDFP = valorP.ToString("c");
                                     cell.Value = linhaPDFP;
 
-                                    valorCorrigidoP = valorCorrigidoP + valorP;
+                                    valorInicialTotalP = valorInicialTotalP + valorP;
                                 }
                                 else if (cell.ColumnIndex == 7)
                                 {
@@ -621,13 +611,13 @@ namespace JalbeTix
                                 {
                                     linhaPDFP = cell.Value.ToString();
                                     linhaPDFP = linhaPDFP.Remove(10, 9);
-                                    _temp = new iTextSharp.text.Paragraph(linhaPDFP, fontTinyNormal);
+                                    _temp = new iTextSharp.text.Paragraph(linhaPDFP, fontNormal);
 
                                     dataTableP.AddCell(_temp);
                                 }
                                 else
                                 {
-                                    _temp = new iTextSharp.text.Paragraph(cell.Value.ToString(), fontTinyNormal);
+                                    _temp = new iTextSharp.text.Paragraph(cell.Value.ToString(), fontNormal);
                                     dataTableP.AddCell(_temp);
                                 }
                             }
@@ -639,7 +629,7 @@ namespace JalbeTix
                  
                 lblPaga.Text = "Totais Pagas: " +
                                  "\r\n" +
-                                 "Valor pago inicial: " + valorCorrigidoP.ToString("c") + " - Valor pago corrigido: " + valorCorrigidoTotalP.ToString("c") + "\r\n";
+                                 "Valor pago inicial: " + valorInicialTotalP.ToString("c") + " - Valor pago corrigido: " + valorCorrigidoTotalP.ToString("c") + "\r\n";
 
                 // The juros, multa and honor lines of the paid block are shown or hidden by the
                 // rates read from the paid grid, as the rates printed inside those lines.
@@ -667,14 +657,10 @@ namespace JalbeTix
                 lblPaga.Text = lblPaga.Text + "\r\n" + 
                                "Total(Devido - Pago) " + (total_Devido-total_DevidoP).ToString("c");
 
-                Paragraph _tempPaga = new iTextSharp.text.Paragraph(lblPaga.Text, fontTinyTotal);
+                Paragraph _tempPaga = new iTextSharp.text.Paragraph(lblPaga.Text, fontTotal);
 
 
-                String reportpath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-                String charttempfilepath = Path.Combine(reportpath, "PDFs\\");
-
-                string pdfPath = charttempfilepath;
-                pdfPath = "C:\\Relatorios\\";
+                string pdfPath = "C:\\Relatorios\\";
 
 
                 if (!Directory.Exists(pdfPath))
@@ -719,13 +705,13 @@ namespace JalbeTix
             }
             catch (Exception ex)
             {
-                UTIL.exibirMensagemdeErro(ex.Message.ToString());
+                UTIL.exibirMensagemdeErro(ex.Message);
             }
             finally
             {
-                fontTinyBold = iTextSharp.text.FontFactory.GetFont("Arial", 16, iTextSharp.text.Font.BOLD);
-                fontTinyNormal = iTextSharp.text.FontFactory.GetFont("Arial", 16, iTextSharp.text.Font.NORMAL);
-                fontTinyTotal = iTextSharp.text.FontFactory.GetFont("Arial", 12, iTextSharp.text.Font.NORMAL);
+                fontNegrito = iTextSharp.text.FontFactory.GetFont("Arial", 16, iTextSharp.text.Font.BOLD);
+                fontNormal = iTextSharp.text.FontFactory.GetFont("Arial", 16, iTextSharp.text.Font.NORMAL);
+                fontTotal = iTextSharp.text.FontFactory.GetFont("Arial", 12, iTextSharp.text.Font.NORMAL);
             }
 
         }
@@ -738,10 +724,10 @@ namespace JalbeTix
         {
             try
             {
-                Paragraph Title = new Paragraph("Residencial Monte Claro", fontTinyBold);
-                Paragraph TitleRelatorio = new Paragraph(nomeRelatorio, fontTinyBold);
+                Paragraph Title = new Paragraph("Residencial Monte Claro", fontNegrito);
+                Paragraph TitleRelatorio = new Paragraph(nomeRelatorio, fontNegrito);
                 Paragraph VAZIO = new Paragraph("   ");
-                Title.Font = new iTextSharp.text.Font(1, 12);
+                Title.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 12);
                 Paragraph _temp;
 
                 PdfPTable dataTable = new PdfPTable(grid.Columns.Cast<DataGridViewColumn>().Count(c => c.Visible));
@@ -758,7 +744,7 @@ namespace JalbeTix
                 {
                     if (coluna.Visible)
                     {
-                        cell = new PdfPCell(new Phrase(coluna.HeaderText, fontTinyBold));
+                        cell = new PdfPCell(new Phrase(coluna.HeaderText, fontNegrito));
                         cell.BackgroundColor = new iTextSharp.text.BaseColor(240, 240, 240);
                         dataTable.AddCell(cell);
                     }
@@ -793,19 +779,19 @@ namespace JalbeTix
                             {
                                 linhaPDF = cell2.Value.ToString();
                                 linhaPDF = linhaPDF.Remove(10, 9);
-                                _temp = new iTextSharp.text.Paragraph(linhaPDF, fontTinyNormal);
+                                _temp = new iTextSharp.text.Paragraph(linhaPDF, fontNormal);
 
                                 dataTable.AddCell(_temp);
                             }
                             else
                             {
-                                _temp = new iTextSharp.text.Paragraph(cell2.Value.ToString(), fontTinyNormal);
+                                _temp = new iTextSharp.text.Paragraph(cell2.Value.ToString(), fontNormal);
                                 dataTable.AddCell(_temp);
                             }
                         }
                         else if (cell2.Visible && !row.IsNewRow)
                         {
-                            _temp = new iTextSharp.text.Paragraph("", fontTinyNormal);
+                            _temp = new iTextSharp.text.Paragraph("", fontNormal);
                             dataTable.AddCell(_temp);
                         }
                     }
@@ -813,12 +799,8 @@ namespace JalbeTix
 
                 // Uses the label's current text as it is, so the caller must fill it in before
                 // calling.
-                Paragraph _t = new Paragraph(lblTotais.Text, fontTinyBold);
-                String reportpath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-                String charttempfilepath = Path.Combine(reportpath, "PDFs\\");
-
-                string pdfPath = charttempfilepath;
-                pdfPath = "C:\\Relatorios\\";
+                Paragraph _tempTotal = new Paragraph(lblTotais.Text, fontNegrito);
+                string pdfPath = "C:\\Relatorios\\";
 
 
                 if (!Directory.Exists(pdfPath))
@@ -840,7 +822,7 @@ namespace JalbeTix
                     pdfDoc.Add(TitleRelatorio);
                     pdfDoc.Add(VAZIO);
                     pdfDoc.Add(dataTable);
-                    pdfDoc.Add(_t);
+                    pdfDoc.Add(_tempTotal);
                     pdfDoc.Close();
                     stream.Close();
                 }
@@ -849,7 +831,7 @@ namespace JalbeTix
             }
             catch (Exception ex)
             {
-                UTIL.exibirMensagemdeErro(ex.Message.ToString());
+                UTIL.exibirMensagemdeErro(ex.Message);
             }
 
         }
@@ -862,14 +844,14 @@ namespace JalbeTix
         {
             try
             {
-                Paragraph Title = new Paragraph("Residencial Monte Claro", fontTinyBold);
-                Paragraph TitleRelatorio = new Paragraph(nomeRelatorio, fontTinyBold);
-                Paragraph TitleLote = new Paragraph("Lote: " + acordo.LoteID, fontTinyBold);
+                Paragraph Title = new Paragraph("Residencial Monte Claro", fontNegrito);
+                Paragraph TitleRelatorio = new Paragraph(nomeRelatorio, fontNegrito);
+                Paragraph TitleLote = new Paragraph("Lote: " + acordo.LoteID, fontNegrito);
                 // DataAcordo is joined through its default ToString, so the time part may appear
                 // next to the date.
-                Paragraph TitleData = new Paragraph("Data do acordo: " + acordo.DataAcordo, fontTinyBold);
+                Paragraph TitleData = new Paragraph("Data do acordo: " + acordo.DataAcordo, fontNegrito);
                 Paragraph VAZIO = new Paragraph("   ");
-                Title.Font = new iTextSharp.text.Font(1, 12);
+                Title.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 12);
                 Paragraph _temp;
 
                 PdfPTable dataTable = new PdfPTable(grid.ColumnCount);
@@ -885,7 +867,7 @@ namespace JalbeTix
                 foreach (DataGridViewColumn coluna in grid.Columns)
                 {
                    
-                        cell = new PdfPCell(new Phrase(coluna.HeaderText, fontTinyBold));
+                        cell = new PdfPCell(new Phrase(coluna.HeaderText, fontNegrito));
                         cell.BackgroundColor = new iTextSharp.text.BaseColor(240, 240, 240);
                         dataTable.AddCell(cell);
                     
@@ -903,19 +885,19 @@ namespace JalbeTix
                             {
                                 linhaPDF = cell2.Value.ToString();
                                 linhaPDF = linhaPDF.Remove(10, 9);
-                                _temp = new iTextSharp.text.Paragraph(linhaPDF, fontTinyNormal);
+                                _temp = new iTextSharp.text.Paragraph(linhaPDF, fontNormal);
 
                                 dataTable.AddCell(_temp);
                             }
                             else
                             {
-                                _temp = new iTextSharp.text.Paragraph(cell2.Value.ToString(), fontTinyNormal);
+                                _temp = new iTextSharp.text.Paragraph(cell2.Value.ToString(), fontNormal);
                                 dataTable.AddCell(_temp);
                             }
                         }
                         else if (!row.IsNewRow)
                         {
-                            _temp = new iTextSharp.text.Paragraph("", fontTinyNormal);
+                            _temp = new iTextSharp.text.Paragraph("", fontNormal);
                             dataTable.AddCell(_temp);
                         }
                     }
@@ -923,11 +905,7 @@ namespace JalbeTix
                 }
 
 
-                String reportpath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-                String charttempfilepath = Path.Combine(reportpath, "PDFs\\");
-
-                string pdfPath = charttempfilepath;
-                pdfPath = "C:\\Relatorios\\";
+                string pdfPath = "C:\\Relatorios\\";
 
 
                 if (!Directory.Exists(pdfPath))
@@ -959,7 +937,7 @@ namespace JalbeTix
             }
             catch (Exception ex)
             {
-                UTIL.exibirMensagemdeErro(ex.Message.ToString());
+                UTIL.exibirMensagemdeErro(ex.Message);
             }
 
         }
@@ -973,18 +951,14 @@ namespace JalbeTix
         {
             try
             {
-                Paragraph Title = new Paragraph("Residencial Monte Claro", fontTinyBold);
-                Paragraph TitleRelatorio = new Paragraph(nomeRelatorio, fontTinyBold);
+                Paragraph Title = new Paragraph("Residencial Monte Claro", fontNegrito);
+                Paragraph TitleRelatorio = new Paragraph(nomeRelatorio, fontNegrito);
                 Paragraph VAZIO = new Paragraph("   ");
-                Title.Font = new iTextSharp.text.Font(1, 12);
+                Title.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 12);
                 Paragraph _temp;
 
-                String reportpath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-                String charttempfilepath = Path.Combine(reportpath, "PDFs\\");
-
-                string pdfPath = charttempfilepath;
                 // Saved under C:\PDFs, not the C:\Relatorios folder used by the grid reports.
-                pdfPath = "C:\\PDFs\\";
+                string pdfPath = "C:\\PDFs\\";
                
                 if (!Directory.Exists(pdfPath))
                 {
@@ -1022,7 +996,7 @@ namespace JalbeTix
             }
             catch (Exception ex)
             {
-                UTIL.exibirMensagemdeErro(ex.Message.ToString());
+                UTIL.exibirMensagemdeErro(ex.Message);
             }
         }
 
@@ -1035,11 +1009,7 @@ namespace JalbeTix
         {
             try
             {
-                String reportpath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-                String charttempfilepath = Path.Combine(reportpath, "PDFs\\");
-
-                string pdfPath = charttempfilepath;
-                pdfPath = "C:\\PDFs\\";
+                string pdfPath = "C:\\PDFs\\";
                 if (!Directory.Exists(pdfPath))
                 {
                     Directory.CreateDirectory(pdfPath);
@@ -1057,14 +1027,14 @@ namespace JalbeTix
                     PdfWriter.GetInstance(pdfDoc, stream);
                     pdfDoc.Open();
                     Paragraph temp;
-                    Paragraph autorizacao;
+                    Paragraph espaco;
                     foreach (String s in lista)
                     {
-                        temp = new Paragraph(s.ToString(), new iTextSharp.text.Font(1, 20));
+                        temp = new Paragraph(s, new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 20));
                         pdfDoc.Add(temp);
 
-                        autorizacao = new Paragraph("\r\n", new iTextSharp.text.Font(1, 32));
-                        pdfDoc.Add(autorizacao);
+                        espaco = new Paragraph("\r\n", new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 32));
+                        pdfDoc.Add(espaco);
                     }
 
                     pdfDoc.Close();
@@ -1075,7 +1045,7 @@ namespace JalbeTix
             }
             catch (Exception ex)
             {
-                UTIL.exibirMensagemdeErro(ex.Message.ToString());
+                UTIL.exibirMensagemdeErro(ex.Message);
             }
         }
 
@@ -1087,17 +1057,13 @@ namespace JalbeTix
         {
             try
             {
-                Paragraph Title = new Paragraph("Residencial Monte Claro", fontTinyBold);
-                Paragraph TitleRelatorio = new Paragraph(nomeRelatorio, fontTinyBold);
+                Paragraph Title = new Paragraph("Residencial Monte Claro", fontNegrito);
+                Paragraph TitleRelatorio = new Paragraph(nomeRelatorio, fontNegrito);
                 Paragraph VAZIO = new Paragraph("   ");
-                Title.Font = new iTextSharp.text.Font(1, 12);
+                Title.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 12);
                 Paragraph _temp;
 
-                String reportpath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-                String charttempfilepath = Path.Combine(reportpath, "PDFs\\");
-
-                string pdfPath = charttempfilepath;
-                pdfPath = "C:\\PDFs\\";
+                string pdfPath = "C:\\PDFs\\";
                
                 if (!Directory.Exists(pdfPath))
                 {
@@ -1147,7 +1113,7 @@ namespace JalbeTix
             }
             catch (Exception ex)
             {
-                UTIL.exibirMensagemdeErro(ex.Message.ToString());
+                UTIL.exibirMensagemdeErro(ex.Message);
             }
         }
 
@@ -1176,13 +1142,12 @@ namespace JalbeTix
             try
             {
                 Label lblTotais = new Label();
-                Label lblTotaisn = new Label();
 
 
-                Paragraph Title = new Paragraph("Residencial Monte Claro", fontTinyBold);
-                Paragraph TitleRelatorio = new Paragraph(nomeRelatorio, fontTinyBold);
+                Paragraph Title = new Paragraph("Residencial Monte Claro", fontNegrito);
+                Paragraph TitleRelatorio = new Paragraph(nomeRelatorio, fontNegrito);
                 Paragraph VAZIO = new Paragraph("   ");
-                Title.Font = new iTextSharp.text.Font(1, 12);
+                Title.Font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 12);
                 Paragraph _temp;
 
                 // One table column per visible grid column, with its header and the visible cells
@@ -1201,7 +1166,7 @@ namespace JalbeTix
                 {
                     if (coluna.Visible)
                     {
-                        cell = new PdfPCell(new Phrase(coluna.HeaderText, fontTinyBold));
+                        cell = new PdfPCell(new Phrase(coluna.HeaderText, fontNegrito));
                         cell.BackgroundColor = new iTextSharp.text.BaseColor(240, 240, 240);
                         dataTable.AddCell(cell);
                     }
@@ -1209,7 +1174,7 @@ namespace JalbeTix
                 String linhaPDF = String.Empty;
 
                 double valor = 0;
-                double valorCorrigido = 0;
+                double valorInicialTotal = 0;
                 double valorCorrigidoTotal = 0;
                 double total_Devido = 0;
                 String Jurostxt = "";
@@ -1236,7 +1201,7 @@ namespace JalbeTix
                                 linhaPDF = valor.ToString("c");
                                 cell2.Value = linhaPDF;
 
-                                valorCorrigido = valorCorrigido + valor;
+                                valorInicialTotal = valorInicialTotal + valor;
                             }
                             else if (cell2.ColumnIndex == 4)
                             {
@@ -1318,19 +1283,19 @@ namespace JalbeTix
                             {
                                 linhaPDF = cell2.Value.ToString();
                                 linhaPDF = linhaPDF.Remove(10, 9);
-                                _temp = new iTextSharp.text.Paragraph(linhaPDF, fontTinyNormal);
+                                _temp = new iTextSharp.text.Paragraph(linhaPDF, fontNormal);
 
                                 dataTable.AddCell(_temp);
                             }
                             else
                             {
-                                _temp = new iTextSharp.text.Paragraph(cell2.Value.ToString(), fontTinyNormal);
+                                _temp = new iTextSharp.text.Paragraph(cell2.Value.ToString(), fontNormal);
                                 dataTable.AddCell(_temp);
                             }
                         }else if (cell2.Visible){
                             // A null cell still gets an empty paragraph here. This keeps each grid
                             // row lined up with the table columns.
-                            _temp = new iTextSharp.text.Paragraph("", fontTinyNormal);
+                            _temp = new iTextSharp.text.Paragraph("", fontNormal);
                             dataTable.AddCell(_temp);
                         
                         }
@@ -1339,7 +1304,7 @@ namespace JalbeTix
 
                 lblTotais.Text = "Totais: " +
                                  "\r\n" +
-                                 "Valor Inicial: " + valorCorrigido.ToString("c") + " - Valor corrigido: " + valorCorrigidoTotal.ToString("c") + "\r\n";
+                                 "Valor Inicial: " + valorInicialTotal.ToString("c") + " - Valor corrigido: " + valorCorrigidoTotal.ToString("c") + "\r\n";
 
                 // As in the renegotiation report, a rate written exactly "0" hides that line. Each
                 // rate comes from the last row with a value in its column.
@@ -1363,13 +1328,9 @@ namespace JalbeTix
                 lblTotais.Text = lblTotais.Text +
                                   "Total: " + total_Devido.ToString("c");
 
-                Paragraph _tempTotal = new iTextSharp.text.Paragraph(lblTotais.Text, fontTinyTotal);
+                Paragraph _tempTotal = new iTextSharp.text.Paragraph(lblTotais.Text, fontTotal);
 
-                String reportpath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-                String charttempfilepath = Path.Combine(reportpath, "PDFs\\");
-
-                string pdfPath = charttempfilepath;
-                pdfPath = "C:\\Relatorios\\";
+                string pdfPath = "C:\\Relatorios\\";
 
 
                 if (!Directory.Exists(pdfPath))
@@ -1400,7 +1361,7 @@ namespace JalbeTix
             }
             catch (Exception ex)
             {
-                UTIL.exibirMensagemdeErro(ex.Message.ToString());
+                UTIL.exibirMensagemdeErro(ex.Message);
             }
 
         }
