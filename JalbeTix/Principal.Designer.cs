@@ -40,7 +40,7 @@ namespace JalbeTix
             this.cadastroDeHistóricoDeProprietáriosDoLoteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.financeiroToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.receberCondomínioToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.cadastroDeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.gerarMensalidadesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.índiceTJRJToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.lançamentoDeContasEPagamentosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.contasEPagamentosAReceberToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -136,7 +136,7 @@ namespace JalbeTix
             // 
             this.financeiroToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.receberCondomínioToolStripMenuItem,
-            this.cadastroDeToolStripMenuItem,
+            this.gerarMensalidadesToolStripMenuItem,
             this.índiceTJRJToolStripMenuItem,
             this.lançamentoDeContasEPagamentosToolStripMenuItem,
             this.contasEPagamentosAReceberToolStripMenuItem,
@@ -153,12 +153,12 @@ namespace JalbeTix
             this.receberCondomínioToolStripMenuItem.Text = "Receber condomínio";
             this.receberCondomínioToolStripMenuItem.Click += new System.EventHandler(this.receberCondomínioToolStripMenuItem_Click);
             // 
-            // cadastroDeToolStripMenuItem
+            // gerarMensalidadesToolStripMenuItem
             // 
-            this.cadastroDeToolStripMenuItem.Name = "cadastroDeToolStripMenuItem";
-            this.cadastroDeToolStripMenuItem.Size = new System.Drawing.Size(176, 22);
-            this.cadastroDeToolStripMenuItem.Text = "Gerar mensalidades";
-            this.cadastroDeToolStripMenuItem.Click += new System.EventHandler(this.cadastroDeToolStripMenuItem_Click_1);
+            this.gerarMensalidadesToolStripMenuItem.Name = "gerarMensalidadesToolStripMenuItem";
+            this.gerarMensalidadesToolStripMenuItem.Size = new System.Drawing.Size(176, 22);
+            this.gerarMensalidadesToolStripMenuItem.Text = "Gerar mensalidades";
+            this.gerarMensalidadesToolStripMenuItem.Click += new System.EventHandler(this.gerarMensalidadesToolStripMenuItem_Click);
             // 
             // índiceTJRJToolStripMenuItem
             // 
@@ -289,7 +289,7 @@ namespace JalbeTix
         private System.Windows.Forms.ToolStripMenuItem cadastroDeHistóricoDeProprietáriosDoLoteToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem financeiroToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem receberCondomínioToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem cadastroDeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem gerarMensalidadesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem relatóriosToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem mensalidadesRecebidasToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem mensalidadesAReceberToolStripMenuItem;

@@ -80,11 +80,7 @@ namespace JalbeTix
             frmMensalidadeCondominio.Dispose();
         }
 
-        /// <summary>
-        /// The designer labels this item "Gerar mensalidades" under Financeiro, so the handler name
-        /// does not describe what it opens.
-        /// </summary>
-        private void cadastroDeToolStripMenuItem_Click_1(object sender, EventArgs e)
+        private void gerarMensalidadesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             frmCondominioCadastro frmCondominioCadastro = new frmCondominioCadastro();
             frmCondominioCadastro.ShowDialog();
