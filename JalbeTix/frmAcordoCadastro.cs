@@ -696,7 +696,7 @@ namespace JalbeTix
                 // A blank agreement value defaults to the total without its "R$ " prefix, meaning
                 // no discount.
                 if (String.IsNullOrEmpty(txtValorAcordo.Text))
-                    txtValorAcordo.Text = txtValorTotal.Text.Remove(0, 3).ToString();
+                    txtValorAcordo.Text = txtValorTotal.Text.Remove(0, 3);
 
                 double valorTotal = Convert.ToDouble(txtValorAcordo.Text);
                 int parcelas = Int32.Parse(txtParcela.Text);

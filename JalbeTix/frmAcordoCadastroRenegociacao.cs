@@ -23,7 +23,7 @@ namespace JalbeTix
         DataGridView gridDebitos = new DataGridView();
         Button btnAlterarGlobal = new Button();
         Button btnExcluir = new Button();
-        string listaParcelasIDpendentes = string.Empty; //string contendo os ids do acordo anterior, quitado ao finalizar a renegociação
+        string listaAcordosIDsAnteriores = string.Empty; //string contendo os ids do acordo anterior, quitado ao finalizar a renegociação
         string listaMensalidadesID = string.Empty; //string contendo os ids das mensalidades que constam no acordo para a devida atualização do status da divida para 'Acordo'
         string juros = string.Empty, multa = string.Empty, honorarios = string.Empty;
         #endregion
@@ -59,7 +59,7 @@ namespace JalbeTix
         /// The interest, fine and fees strings are kept only to be copied into the new agreement
         /// when it is saved.
         /// </summary>
-        public frmAcordoCadastroRenegociacao(DataGridView dgDebitosReceber, DataGridView dgPagas, string debitos, string parcelasIDs, string MensalIDs, string _juros, string _multa, string _honorarios)
+        public frmAcordoCadastroRenegociacao(DataGridView dgDebitosReceber, DataGridView dgPagas, string debitos, string acordosIDs, string MensalIDs, string _juros, string _multa, string _honorarios)
         {
             InitializeComponent();
             this.AutoScroll = true;
@@ -84,7 +84,7 @@ namespace JalbeTix
 
             double pagas = 0;
             string pago = string.Empty;
-            listaParcelasIDpendentes = parcelasIDs;
+            listaAcordosIDsAnteriores = acordosIDs;
             listaMensalidadesID = MensalIDs;
             foreach (DataGridViewRow dr in dgPagas.Rows)
             {
@@ -288,11 +288,11 @@ namespace JalbeTix
             vlrTotal.Width = 100;
             grid.Columns.Add(vlrTotal);
 
-            DataGridViewTextBoxColumn agenda = new DataGridViewTextBoxColumn();
-            agenda.HeaderText = "Forma de Pgto";
-            agenda.DataPropertyName = "FormaPagamentoAcordo";
-            agenda.Width = 200;
-            grid.Columns.Add(agenda);
+            DataGridViewTextBoxColumn formaPagamento = new DataGridViewTextBoxColumn();
+            formaPagamento.HeaderText = "Forma de Pgto";
+            formaPagamento.DataPropertyName = "FormaPagamentoAcordo";
+            formaPagamento.Width = 200;
+            grid.Columns.Add(formaPagamento);
 
             DataGridViewTextBoxColumn descricao = new DataGridViewTextBoxColumn();
             descricao.HeaderText = "Descrição da Divida";
@@ -449,7 +449,7 @@ namespace JalbeTix
 
             int parcelas = Int32.Parse(txtParcela.Text);
             string valorParcela = string.Empty;
-            bool validar = false;
+            bool existeErro = false;
             string parcelaNum = string.Empty;
             //verificar se existe algum campo sem preenchimento
             DateTime dt;
@@ -463,13 +463,13 @@ namespace JalbeTix
                     if (c.Text == string.Empty)
                     {
                         UTIL.exibirMensagemdeErro("Por favor! Informe o valor de todas as parcelas");
-                        validar = true;
+                        existeErro = true;
                         break;
                     }
                     if (c.Name.StartsWith("txtDataParcela") ? !DateTime.TryParse(c.Text, out dt) : !Double.TryParse(c.Text, out valorDigitado))
                     {
                         UTIL.exibirMensagemdeErro("Por favor! Reveja se os valores e as datas de todas as parcelas são válidos.");
-                        validar = true;
+                        existeErro = true;
                         break;
                     }
                 }
@@ -483,17 +483,17 @@ namespace JalbeTix
                 }
                 catch
                 {
-                    validar = true;
+                    existeErro = true;
                     UTIL.exibirMensagemdeErro("Por favor! Informe uma data do acordo válida.");
                 }
             }
             else
             {
-                validar = true;
+                existeErro = true;
                 UTIL.exibirMensagemdeErro("Por favor! Informe uma data do acordo válida.");
             }
             // When any check fails, nothing is written and the form stays open to be corrected.
-            if (!validar)
+            if (!existeErro)
             {
                //incluir o acordo no banco de dados
                     if (!alteracao)
@@ -531,7 +531,7 @@ namespace JalbeTix
                         //alterar o status da parcela de 'DEVEDOR' para 'ACORDO' nas mensalidades e debitos relacionados
                         bdMensalidadeCondominio.darBaixaMensalidadeAcordo(listaMensalidadesID, txtDataAcordo.Text);
                         //quitar o acordo anterior, renegociado por este
-                        foreach (string acordoAnterior in listaParcelasIDpendentes.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                        foreach (string acordoAnterior in listaAcordosIDsAnteriores.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
                             bdAcordo.QuitarAcordo(Int32.Parse(acordoAnterior));
                     }
 
@@ -540,12 +540,12 @@ namespace JalbeTix
                 //Recuperar valores dos campos de parcela e a data de vencimento da mesma
                 eParcelaAcordo parcela = null;
                 DateTime data = new DateTime();
-                bool parcelaValidar = false;
+                bool possuiErro = false;
                 // An edit keeps the stored payment dates, which alterarParcela writes back.
                 List<eParcelaAcordo> parcelasGravadas = alteracao ? bdParcela.retornarParcelasdoAcordo(new List<eParcelaAcordo>(), acordo.AcordoID) : null;
                 foreach (Control c in panelParcelas.Controls)
                 {
-                    parcelaValidar = false;
+                    possuiErro = false;
                     if (c is TextBox)
                     {
                         // Installment value boxes are named only by their number ("1", "2", …),
@@ -586,11 +586,11 @@ namespace JalbeTix
                             }
                             catch
                             {
-                                parcelaValidar = true;
+                                possuiErro = true;
                                 UTIL.exibirMensagemdeErro("Por favor! Verifique as datas informadas se são datas válidas");
                             }
                             // The dates were checked above, so no installment is skipped here.
-                            if (!parcelaValidar)
+                            if (!possuiErro)
                             {
                                 if (!alteracao)
                                     bdParcela.incluirParcela(parcela);

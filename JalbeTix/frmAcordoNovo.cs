@@ -56,7 +56,7 @@ namespace JalbeTix
                         UTIL.exibirMensagemdeAlerta("O Período final é maior que o período inicial");
                     }
                     else
-                        carregarGridporPeriodo(mesAnoInicial[0].ToString(), mesAnoInicial[1].ToString(), mesAnoFinal[0].ToString(), mesAnoFinal[1].ToString());
+                        carregarGridporPeriodo(mesAnoInicial[0], mesAnoInicial[1], mesAnoFinal[0], mesAnoFinal[1]);
                 }
                 else
                     carregarGridporLote();
@@ -241,10 +241,10 @@ namespace JalbeTix
             foreach (DataRow row in dtGlobal.Rows)
             {
                 foundRow = false;
-                foreach (string lista in arrayIDs)
+                foreach (string id in arrayIDs)
                 {
-                    if (!String.IsNullOrEmpty(lista))
-                        if (row.ItemArray[0].ToString().Equals(lista.Trim()))
+                    if (!String.IsNullOrEmpty(id))
+                        if (row.ItemArray[0].ToString().Equals(id.Trim()))
                         {
                             foundRow = true;
                             break;

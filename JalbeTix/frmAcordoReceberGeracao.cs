@@ -394,12 +394,12 @@ namespace JalbeTix
             
             if (!string.IsNullOrEmpty(txtPercentualJuros.Text))
             {                
-                double dblIndice = double.Parse(txtPercentualJuros.Text);
+                double dblPercentual = double.Parse(txtPercentualJuros.Text);
                 double dblValor = double.Parse(mensal.ValorCorrigido);
                 // Interest is simple, not compounded: the monthly rate is multiplied by the number
                 // of months and applied once to the corrected value.
-                dblIndice = dblIndice * meses;
-                retorno = ((dblValor * dblIndice) / 100).ToString();
+                dblPercentual = dblPercentual * meses;
+                retorno = ((dblValor * dblPercentual) / 100).ToString();
             }
             return retorno;
         }
@@ -410,9 +410,9 @@ namespace JalbeTix
             {                
                 // The fine is a single percentage on the corrected value, regardless of how long
                 // the fee is overdue; 2% on 102.5 gives 2.05.
-                double dblIndice = double.Parse(txtPercentualMulta.Text);
+                double dblPercentual = double.Parse(txtPercentualMulta.Text);
                 double dblValor = double.Parse(mensal.ValorCorrigido);
-                retorno = ((dblValor * dblIndice) / 100).ToString();
+                retorno = ((dblValor * dblPercentual) / 100).ToString();
             }
             return retorno;
         }
@@ -421,11 +421,11 @@ namespace JalbeTix
             string retorno = "0";
             if (!string.IsNullOrEmpty(txtValorHonorarios.Text))
             {                
-                double dblIndice = double.Parse(txtValorHonorarios.Text);
+                double dblPercentual = double.Parse(txtValorHonorarios.Text);
                 // The lawyer's percentage is taken on the initial value, not the corrected one;
                 // 10% on 100 gives 10 whatever the index.
                 double dblValor = double.Parse(mensal.ValorInicial);
-                retorno = ((dblValor * dblIndice) / 100).ToString();
+                retorno = ((dblValor * dblPercentual) / 100).ToString();
             }
             return retorno;
         }

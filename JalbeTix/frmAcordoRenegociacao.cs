@@ -37,7 +37,7 @@ namespace JalbeTix
         /// every recalculation and handed to the registration form; with no overdue fee the fee
         /// list is empty (not null), which bdMensalidadeCondominio.darBaixaMensalidadeAcordo takes.
         /// </summary>
-        string listaParcelasIDs;
+        string listaAcordosIDs;
         string listaMensalidadesIDs = string.Empty;
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace JalbeTix
         /// </summary>
         private void btnImprimir_Click(object sender, EventArgs e)
         {
-            frmAcordoCadastroRenegociacao frm = new frmAcordoCadastroRenegociacao(grid, gridPagas, "debitos", listaParcelasIDs,listaMensalidadesIDs,juros,multa,hon);
+            frmAcordoCadastroRenegociacao frm = new frmAcordoCadastroRenegociacao(grid, gridPagas, "debitos", listaAcordosIDs,listaMensalidadesIDs,juros,multa,hon);
             frm.ShowDialog();
             frm.Dispose();
         }
@@ -132,11 +132,11 @@ namespace JalbeTix
             dgCodigo.Visible = false;
             this.grid.Columns.Add(dgCodigo);
 
-            DataGridViewTextBoxColumn dgMensalidadeID = new DataGridViewTextBoxColumn();
-            dgMensalidadeID.HeaderText = "Lote";
-            dgMensalidadeID.DataPropertyName = "LoteID";
-            dgMensalidadeID.Width = 50;
-            this.grid.Columns.Add(dgMensalidadeID);
+            DataGridViewTextBoxColumn dgLote = new DataGridViewTextBoxColumn();
+            dgLote.HeaderText = "Lote";
+            dgLote.DataPropertyName = "LoteID";
+            dgLote.Width = 50;
+            this.grid.Columns.Add(dgLote);
 
             DataGridViewTextBoxColumn dgDataVencimento = new DataGridViewTextBoxColumn();
             dgDataVencimento.HeaderText = "Data do vencimento";
@@ -252,12 +252,12 @@ namespace JalbeTix
             dgCodigo.Visible = false;
             this.gridPagas.Columns.Add(dgCodigo);
 
-            DataGridViewTextBoxColumn dgMensalidadeID = new DataGridViewTextBoxColumn();
-            dgMensalidadeID.HeaderText = "AcordoID";
-            dgMensalidadeID.DataPropertyName = "AcordoID";
-            dgMensalidadeID.Width = 50;
-            dgMensalidadeID.Visible = false;
-            this.gridPagas.Columns.Add(dgMensalidadeID);
+            DataGridViewTextBoxColumn dgAcordoID = new DataGridViewTextBoxColumn();
+            dgAcordoID.HeaderText = "AcordoID";
+            dgAcordoID.DataPropertyName = "AcordoID";
+            dgAcordoID.Width = 50;
+            dgAcordoID.Visible = false;
+            this.gridPagas.Columns.Add(dgAcordoID);
 
             DataGridViewTextBoxColumn dgDataPagamento = new DataGridViewTextBoxColumn();
             dgDataPagamento.HeaderText = "Data do pagamento";
@@ -372,7 +372,7 @@ namespace JalbeTix
 
             DataTable dtMensalidades = bdMensalidadeCondominio.retornarMensalidadeCondominioPorLoteNaoPagas(txtLote.Text);
             DataTable dtParcelas = bdParcela.retornarParcelasNaoPagasLote(txtLote.Text);
-            DataTable dtAcordoFinalizado;
+            DataTable dtAcordoQuebrado;
 
             // Installments not yet due are dropped, so only overdue ones count as broken. Column 4
             // (P.DataVencimento) is the due date; column 3 is the empty DataPagamento.
@@ -391,10 +391,10 @@ namespace JalbeTix
             {
                 // The agreement is looked up from the AcordoID column of the first overdue
                 // installment. This means only one agreement per lot is listed.
-                dtAcordoFinalizado = bdAcordo.selecionarAcordoQuebrado(dtParcelas.Rows[0].ItemArray[1].ToString());
+                dtAcordoQuebrado = bdAcordo.selecionarAcordoQuebrado(dtParcelas.Rows[0].ItemArray[1].ToString());
 
                 Lista = new List<eDebito>();
-                foreach (DataRow dr in dtAcordoFinalizado.Rows)
+                foreach (DataRow dr in dtAcordoQuebrado.Rows)
                 {
                     debito = new eDebito();
                     debito.Indice = int.Parse(dr.ItemArray[0].ToString());
@@ -556,7 +556,7 @@ namespace JalbeTix
         private void atualizarValores()
         {
             configurarEstiloDataGrid();
-            this.listaParcelasIDs = this.listaMensalidadesIDs = string.Empty;
+            this.listaAcordosIDs = this.listaMensalidadesIDs = string.Empty;
             List<eDebito> lista = new List<eDebito>();
             eDebito debito = new eDebito();
             string mesCorrigir = string.Empty;
@@ -584,7 +584,7 @@ namespace JalbeTix
                 {
                     data = debito.DataAcordo;
                     debito.DataVencimento = debito.DataAcordo;
-                    this.listaParcelasIDs = this.listaParcelasIDs + debito.Indice.ToString() + ",";
+                    this.listaAcordosIDs = this.listaAcordosIDs + debito.Indice.ToString() + ",";
                 }
                 else {
                     data = debito.DataVencimento;
@@ -694,25 +694,25 @@ namespace JalbeTix
         /// Applies the court index as a percentage. For example, a value of 100 with an index of 5
         /// gives 100 + 100*5/100 = 105. With no index, the value is returned unchanged.
         /// </summary>
-        private string retornarValorCorrigido(eDebito mensal)
+        private string retornarValorCorrigido(eDebito debito)
         {
             
             string total = "0";
             // Strips a leading "R$ " currency prefix so that double.Parse accepts the value. The
             // stripped value is written back into the entry.
-            if (mensal.Valor.Contains("R$ "))
+            if (debito.Valor.Contains("R$ "))
             {
-                mensal.Valor = mensal.Valor.Remove(0, 3);
+                debito.Valor = debito.Valor.Remove(0, 3);
             }
-            if(mensal.IndiceTJRJ != null)
+            if(debito.IndiceTJRJ != null)
             {
-                double indTJRJ = double.Parse(mensal.IndiceTJRJ);
-                double valor = double.Parse(mensal.Valor);
+                double indTJRJ = double.Parse(debito.IndiceTJRJ);
+                double valor = double.Parse(debito.Valor);
                 total = (valor + ((valor * indTJRJ) / 100)).ToString();
             }
             else
             {
-                total = mensal.Valor;
+                total = debito.Valor;
             }
 
             return total;
@@ -724,7 +724,7 @@ namespace JalbeTix
         /// date, applied to the corrected value. For example, 2% over 75 days gives 75/30 = 2
         /// months, so 4% of 105 = 4.2.
         /// </summary>
-        private string calcularJuros(eDebito mensal)
+        private string calcularJuros(eDebito debito)
         {
             string total = "0";
        
@@ -736,7 +736,7 @@ namespace JalbeTix
             DateTime dataTime = DateTime.Now;
             dataTime = dataTime.Date;
 
-            ts = dataTime.Subtract(Convert.ToDateTime(mensal.DataVencimento));
+            ts = dataTime.Subtract(Convert.ToDateTime(debito.DataVencimento));
 
             meses = 0;
 
@@ -752,7 +752,7 @@ namespace JalbeTix
             if (!string.IsNullOrEmpty(this.txtPercentualJuros.Text))
             {
                 percentual = double.Parse(this.txtPercentualJuros.Text);
-                valor =  double.Parse(mensal.ValorCorrigido);
+                valor =  double.Parse(debito.ValorCorrigido);
                 percentual = percentual * meses;
                 total = ((valor * percentual) / 100).ToString();
             }
@@ -764,13 +764,13 @@ namespace JalbeTix
         /// A one-time percentage on the corrected value. For example, 2% of 105 = 2.1, however late
         /// the debt is.
         /// </summary>
-        private string calcularMulta(eDebito mensal)
+        private string calcularMulta(eDebito debito)
         {
             string total = "0";
             if (!string.IsNullOrEmpty(this.txtPercentualMulta.Text))
             {
                 double percentual = double.Parse(this.txtPercentualMulta.Text);
-                double valor = double.Parse(mensal.ValorCorrigido);
+                double valor = double.Parse(debito.ValorCorrigido);
                
                 total = ((valor * percentual) / 100).ToString();
             }
@@ -782,13 +782,13 @@ namespace JalbeTix
         /// The fee percentage is applied to the original value, not the corrected one. For example,
         /// 10% of 100 = 10.
         /// </summary>
-        private string calcularHonorarios(eDebito mensal)
+        private string calcularHonorarios(eDebito debito)
         {
             string total = "0";
             if (!string.IsNullOrEmpty(this.txtValorHonorarios.Text))
             {
                 double percentual = double.Parse(this.txtValorHonorarios.Text);
-                double valor = double.Parse(mensal.Valor);
+                double valor = double.Parse(debito.Valor);
                 
                 total = ((valor * percentual) / 100).ToString();
             }
@@ -800,27 +800,27 @@ namespace JalbeTix
         /// When no correction was applied (not yet overdue), the total is the plain value.
         /// Otherwise it is corrected + fees + interest + fine, e.g. 105 + 10 + 4.2 + 2.1 = 121.3.
         /// </summary>
-        private string calcularTotal(eDebito mensal)
+        private string calcularTotal(eDebito debito)
         {
             double valorFinal;
                
-                valorFinal = double.Parse(mensal.Valor);
+                valorFinal = double.Parse(debito.Valor);
           
-            if (mensal.ValorCorrigido != null)
+            if (debito.ValorCorrigido != null)
             {
-                valorFinal = double.Parse(mensal.ValorCorrigido);              
+                valorFinal = double.Parse(debito.ValorCorrigido);              
 
-                if(!string.IsNullOrEmpty(mensal.Honorarios))
+                if(!string.IsNullOrEmpty(debito.Honorarios))
                 {
-                    valorFinal = valorFinal + double.Parse(mensal.HonorariosMonetario);
+                    valorFinal = valorFinal + double.Parse(debito.HonorariosMonetario);
                 }
-                if (!string.IsNullOrEmpty(mensal.Juros))
+                if (!string.IsNullOrEmpty(debito.Juros))
                 {
-                    valorFinal = valorFinal+ double.Parse(mensal.JurosMonetarios);
+                    valorFinal = valorFinal+ double.Parse(debito.JurosMonetarios);
                 }
-                if (!string.IsNullOrEmpty(mensal.Multa))
+                if (!string.IsNullOrEmpty(debito.Multa))
                 {
-                    valorFinal = valorFinal + double.Parse(mensal.MultaMonetaria);
+                    valorFinal = valorFinal + double.Parse(debito.MultaMonetaria);
                 }
             }
 
@@ -983,19 +983,19 @@ namespace JalbeTix
             Cursor.Current = Cursors.Default;
         }
 
-        private string retornarValorCorrigidodasPagas(eParcela mensal)
+        private string retornarValorCorrigidodasPagas(eParcela parcela)
         {
 
             string total = "0";
-            if (mensal.IndiceTJRJ != null)
+            if (parcela.IndiceTJRJ != null)
             {
-                double indTJRJ = double.Parse(mensal.IndiceTJRJ);
-                double valor = double.Parse(mensal.Valor);
+                double indTJRJ = double.Parse(parcela.IndiceTJRJ);
+                double valor = double.Parse(parcela.Valor);
                 total = (valor + ((valor * indTJRJ) / 100)).ToString();
             }
             else
             {
-                total = mensal.Valor;
+                total = parcela.Valor;
             }
 
             return total;
@@ -1006,7 +1006,7 @@ namespace JalbeTix
         /// Same rule as calcularJuros: whole 30-day periods with a minimum of one, but counted from
         /// DataPagamento.
         /// </summary>
-        private string calcularJurosdasPagas(eParcela mensal)
+        private string calcularJurosdasPagas(eParcela parcela)
         {
             string total = "0";
          
@@ -1018,7 +1018,7 @@ namespace JalbeTix
             DateTime dataTime = DateTime.Now;
             dataTime = dataTime.Date;
 
-            ts = dataTime.Subtract(Convert.ToDateTime(mensal.DataPagamento));
+            ts = dataTime.Subtract(Convert.ToDateTime(parcela.DataPagamento));
 
             meses = 0;
 
@@ -1032,7 +1032,7 @@ namespace JalbeTix
             if (!string.IsNullOrEmpty(this.txtPercentualJuros.Text))
             {
                 percentual = double.Parse(this.txtPercentualJuros.Text);
-                valor = double.Parse(mensal.ValorCorrigido);
+                valor = double.Parse(parcela.ValorCorrigido);
                 percentual = percentual * meses;
                 total = ((valor * percentual) / 100).ToString();
             }
@@ -1040,13 +1040,13 @@ namespace JalbeTix
             return total;
         }
 
-        private string calcularMultadasPagas(eParcela mensal)
+        private string calcularMultadasPagas(eParcela parcela)
         {
             string total = "0";
             if (!string.IsNullOrEmpty(this.txtPercentualMulta.Text))
             {
                 double percentual = double.Parse(this.txtPercentualMulta.Text);
-                double valor = double.Parse(mensal.ValorCorrigido);
+                double valor = double.Parse(parcela.ValorCorrigido);
 
                 total = ((valor * percentual) / 100).ToString();
             }
@@ -1054,13 +1054,13 @@ namespace JalbeTix
             return total;
         }
 
-        private string calcularHonorariosdasPagas(eParcela mensal)
+        private string calcularHonorariosdasPagas(eParcela parcela)
         {
             string total = "0";
             if (!string.IsNullOrEmpty(this.txtValorHonorarios.Text))
             {
                 double percentual = double.Parse(this.txtValorHonorarios.Text);
-                double valor = double.Parse(mensal.Valor);
+                double valor = double.Parse(parcela.Valor);
 
                 total = ((valor * percentual) / 100).ToString();
             }
@@ -1071,27 +1071,27 @@ namespace JalbeTix
         /// <summary>
         /// Same rule as calcularTotal. Rows that are not overdue keep their plain value.
         /// </summary>
-        private string calcularTotaldasPagas(eParcela mensal)
+        private string calcularTotaldasPagas(eParcela parcela)
         {
             double valorFinal;
 
-            valorFinal = double.Parse(mensal.Valor);
+            valorFinal = double.Parse(parcela.Valor);
 
-            if (mensal.ValorCorrigido != null)
+            if (parcela.ValorCorrigido != null)
             {
-                valorFinal = double.Parse(mensal.ValorCorrigido);
+                valorFinal = double.Parse(parcela.ValorCorrigido);
 
-                if (!string.IsNullOrEmpty(mensal.Honorarios))
+                if (!string.IsNullOrEmpty(parcela.Honorarios))
                 {
-                    valorFinal = valorFinal + double.Parse(mensal.HonorariosMonetario);
+                    valorFinal = valorFinal + double.Parse(parcela.HonorariosMonetario);
                 }
-                if (!string.IsNullOrEmpty(mensal.Juros))
+                if (!string.IsNullOrEmpty(parcela.Juros))
                 {
-                    valorFinal = valorFinal + double.Parse(mensal.JurosMonetarios);
+                    valorFinal = valorFinal + double.Parse(parcela.JurosMonetarios);
                 }
-                if (!string.IsNullOrEmpty(mensal.Multa))
+                if (!string.IsNullOrEmpty(parcela.Multa))
                 {
-                    valorFinal = valorFinal + double.Parse(mensal.MultaMonetaria);
+                    valorFinal = valorFinal + double.Parse(parcela.MultaMonetaria);
                 }
             }
 
