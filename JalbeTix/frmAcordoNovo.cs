@@ -21,14 +21,14 @@ namespace JalbeTix
         private Label label2;
         public DataGridView grid;
         private Button btnSair;
-        private Button btnImprimir;
+        private Button btnProximo;
         private IContainer components = null;
         public frmAcordoNovo()
         {
             InitializeComponent();
             this.AutoScroll = true;
             // "Próximo" stays disabled until a search returns rows.
-            btnImprimir.Enabled = false;
+            btnProximo.Enabled = false;
         }
         private void btnGerarPorPeriodo_Click(object sender, EventArgs e)
         {
@@ -91,7 +91,7 @@ namespace JalbeTix
             {
                 grid.DataSource = dt;
                 grid.Visible = true;
-                btnImprimir.Enabled = true;
+                btnProximo.Enabled = true;
                 // dtGlobal is replaced only when rows were found. After an empty search it still
                 // holds the earlier result, but "Próximo" is disabled then.
                 dtGlobal = dt;
@@ -99,7 +99,7 @@ namespace JalbeTix
             else
             {
                 grid.Visible = false;
-                btnImprimir.Enabled = false;
+                btnProximo.Enabled = false;
                 UTIL.exibirMensagemdeAlerta("Nenhum resultado encontrado");
                 txtLote.Text = String.Empty;
             }
@@ -112,13 +112,13 @@ namespace JalbeTix
             {
                 grid.DataSource = dt;
                 grid.Visible = true;
-                btnImprimir.Enabled = true;
+                btnProximo.Enabled = true;
                 dtGlobal = dt;
             }
             else
             {
                 grid.Visible = false;
-                btnImprimir.Enabled = false;
+                btnProximo.Enabled = false;
                 UTIL.exibirMensagemdeAlerta("Nenhum resultado encontrado");
                 txtLote.Text = String.Empty;
             }
@@ -281,7 +281,7 @@ namespace JalbeTix
             this.label2 = new Label();
             this.grid = new DataGridView();
             this.btnSair = new Button();
-            this.btnImprimir = new Button();
+            this.btnProximo = new Button();
             ((ISupportInitialize)(this.grid)).BeginInit();
             this.SuspendLayout();
             // 
@@ -366,15 +366,15 @@ namespace JalbeTix
             this.btnSair.UseVisualStyleBackColor = true;
             this.btnSair.Click += new EventHandler(this.btnSair_Click);
             // 
-            // btnImprimir
+            // btnProximo
             // 
-            this.btnImprimir.Location = new Point(409, 662);
-            this.btnImprimir.Name = "btnImprimir";
-            this.btnImprimir.Size = new Size(75, 23);
-            this.btnImprimir.TabIndex = 78;
-            this.btnImprimir.Text = "Próximo";
-            this.btnImprimir.UseVisualStyleBackColor = true;
-            this.btnImprimir.Click += new EventHandler(this.btnImprimir_Click);
+            this.btnProximo.Location = new Point(409, 662);
+            this.btnProximo.Name = "btnProximo";
+            this.btnProximo.Size = new Size(75, 23);
+            this.btnProximo.TabIndex = 78;
+            this.btnProximo.Text = "Próximo";
+            this.btnProximo.UseVisualStyleBackColor = true;
+            this.btnProximo.Click += new EventHandler(this.btnImprimir_Click);
             // 
             // frmAcordoNovo
             // 
@@ -384,7 +384,7 @@ namespace JalbeTix
             this.BackColor = SystemColors.ScrollBar;
             this.ClientSize = new Size(1008, 730);
             this.Controls.Add(this.btnSair);
-            this.Controls.Add(this.btnImprimir);
+            this.Controls.Add(this.btnProximo);
             this.Controls.Add(this.grid);
             this.Controls.Add(this.btnGerarPorPeriodo);
             this.Controls.Add(this.cbxPeriodoFinal);

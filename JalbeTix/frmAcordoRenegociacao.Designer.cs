@@ -30,9 +30,9 @@ namespace JalbeTix
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmAcordoRenegociacao));
             this.btnSair = new System.Windows.Forms.Button();
-            this.btnImprimir = new System.Windows.Forms.Button();
+            this.btnProximo = new System.Windows.Forms.Button();
             this.grid = new System.Windows.Forms.DataGridView();
-            this.btnGerarPorPeriodo = new System.Windows.Forms.Button();
+            this.btnBuscarDebitos = new System.Windows.Forms.Button();
             this.txtLote = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.btnAtualizar = new System.Windows.Forms.Button();
@@ -62,15 +62,15 @@ namespace JalbeTix
             this.btnSair.UseVisualStyleBackColor = true;
             this.btnSair.Click += new System.EventHandler(this.btnSair_Click);
             // 
-            // btnImprimir
+            // btnProximo
             // 
-            this.btnImprimir.Location = new System.Drawing.Point(364, 670);
-            this.btnImprimir.Name = "btnImprimir";
-            this.btnImprimir.Size = new System.Drawing.Size(75, 23);
-            this.btnImprimir.TabIndex = 88;
-            this.btnImprimir.Text = "Próximo";
-            this.btnImprimir.UseVisualStyleBackColor = true;
-            this.btnImprimir.Click += new System.EventHandler(this.btnImprimir_Click);
+            this.btnProximo.Location = new System.Drawing.Point(364, 670);
+            this.btnProximo.Name = "btnProximo";
+            this.btnProximo.Size = new System.Drawing.Size(75, 23);
+            this.btnProximo.TabIndex = 88;
+            this.btnProximo.Text = "Próximo";
+            this.btnProximo.UseVisualStyleBackColor = true;
+            this.btnProximo.Click += new System.EventHandler(this.btnImprimir_Click);
             // 
             // grid
             // 
@@ -82,15 +82,15 @@ namespace JalbeTix
             this.grid.TabIndex = 87;
             this.grid.Visible = false;
             // 
-            // btnGerarPorPeriodo
+            // btnBuscarDebitos
             // 
-            this.btnGerarPorPeriodo.Location = new System.Drawing.Point(112, 27);
-            this.btnGerarPorPeriodo.Name = "btnGerarPorPeriodo";
-            this.btnGerarPorPeriodo.Size = new System.Drawing.Size(134, 23);
-            this.btnGerarPorPeriodo.TabIndex = 86;
-            this.btnGerarPorPeriodo.Text = "Buscar débitos";
-            this.btnGerarPorPeriodo.UseVisualStyleBackColor = true;
-            this.btnGerarPorPeriodo.Click += new System.EventHandler(this.btnGerarPorPeriodo_Click);
+            this.btnBuscarDebitos.Location = new System.Drawing.Point(112, 27);
+            this.btnBuscarDebitos.Name = "btnBuscarDebitos";
+            this.btnBuscarDebitos.Size = new System.Drawing.Size(134, 23);
+            this.btnBuscarDebitos.TabIndex = 86;
+            this.btnBuscarDebitos.Text = "Buscar débitos";
+            this.btnBuscarDebitos.UseVisualStyleBackColor = true;
+            this.btnBuscarDebitos.Click += new System.EventHandler(this.btnGerarPorPeriodo_Click);
             // 
             // txtLote
             // 
@@ -243,7 +243,7 @@ namespace JalbeTix
             // 
             // frmAcordoRenegociacao
             // 
-            this.AcceptButton = this.btnGerarPorPeriodo;
+            this.AcceptButton = this.btnBuscarDebitos;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
@@ -263,9 +263,9 @@ namespace JalbeTix
             this.Controls.Add(this.lblPercentualJuros);
             this.Controls.Add(this.ckbJuros);
             this.Controls.Add(this.btnSair);
-            this.Controls.Add(this.btnImprimir);
+            this.Controls.Add(this.btnProximo);
             this.Controls.Add(this.grid);
-            this.Controls.Add(this.btnGerarPorPeriodo);
+            this.Controls.Add(this.btnBuscarDebitos);
             this.Controls.Add(this.txtLote);
             this.Controls.Add(this.label2);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -282,9 +282,9 @@ namespace JalbeTix
         #endregion
 
         private System.Windows.Forms.Button btnSair;
-        private System.Windows.Forms.Button btnImprimir;
+        private System.Windows.Forms.Button btnProximo;
         public System.Windows.Forms.DataGridView grid;
-        private System.Windows.Forms.Button btnGerarPorPeriodo;
+        private System.Windows.Forms.Button btnBuscarDebitos;
         private System.Windows.Forms.TextBox txtLote;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Button btnAtualizar;

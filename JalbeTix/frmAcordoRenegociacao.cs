@@ -49,7 +49,7 @@ namespace JalbeTix
             InitializeComponent();
             this.AutoScroll = true;
             ocultarCalculos();
-            btnImprimir.Enabled = false;
+            btnProximo.Enabled = false;
             btnRelatorio.Enabled = false;
         }
 
@@ -430,7 +430,7 @@ namespace JalbeTix
                 this.grid.DataSource = Lista;
                 this.grid.Size = new Size(990, 318);
                 this.grid.Visible = true;
-                btnImprimir.Enabled = true;
+                btnProximo.Enabled = true;
                 btnRelatorio.Enabled = true;
                 this.dtGlobal = dtMensalidades;
                 exibirCalculos();
@@ -458,7 +458,7 @@ namespace JalbeTix
                     exibirCalculos();
                     this.grid.Visible = true;
                     this.grid.Size = new Size(990, 318);
-                    btnImprimir.Enabled = true;
+                    btnProximo.Enabled = true;
                     btnRelatorio.Enabled = true;
                     this.dtGlobal = dtMensalidades;
                 }
@@ -471,7 +471,7 @@ namespace JalbeTix
                     Lista = new List<eDebito>();
                     this.grid.Visible = false;
                     ocultarCalculos();
-                    btnImprimir.Enabled = false;
+                    btnProximo.Enabled = false;
                     btnRelatorio.Enabled = false;
                     UTIL.exibirMensagemdeAlerta("Nenhum resultado encontrado");
                     this.txtLote.Text = string.Empty;

@@ -59,7 +59,7 @@ namespace JalbeTix.Tests
         private static frmAcordoRenegociacao Buscar(frmAcordoRenegociacao reneg, string lote)
         {
             Campo<TextBox>(reneg, "txtLote").Text = lote;
-            Clicar(reneg, "btnGerarPorPeriodo");
+            Clicar(reneg, "btnBuscarDebitos");
             return reneg;
         }
 
@@ -72,7 +72,7 @@ namespace JalbeTix.Tests
                 Campo<Panel>(f, "panelParcelas").Controls["txtDataParcela1"].Text = Dia(30);
                 Clicar(f, "btnFinalizar");
             });
-            Clicar(reneg, "btnImprimir");
+            Clicar(reneg, "btnProximo");
         }
 
         [Fact]
@@ -89,7 +89,7 @@ namespace JalbeTix.Tests
                 Clicar(novo, "btnGerarPorPeriodo");
                 var grid = ((frmAcordoNovo)novo).grid;
                 grid.Rows[0].Selected = grid.Rows[1].Selected = true;
-                Clicar(novo, "btnImprimir");
+                Clicar(novo, "btnProximo");
                 novo.Close();
             });
             AoAbrir.Enqueue(geracao =>
@@ -188,7 +188,7 @@ namespace JalbeTix.Tests
                 finalizar(Dia(30), Dia(60));
                 Assert.Equal(new[] { 0, 0, 11 }, gravados);
             });
-            Clicar(reneg, "btnImprimir");
+            Clicar(reneg, "btnProximo");
             Assert.Equal(new[] { false }, preto);
             Assert.Equal(new[] { "Por favor! Verifique e valide os dados informados.", "Por favor! Reveja se os valores e as datas de todas as parcelas são válidos.", "Por favor! Informe uma data do acordo válida." }, Mensagens);
             Assert.Equal(2, Consultar("SELECT * FROM T_PARCELA_ACORDO").Rows.Count);
@@ -261,7 +261,7 @@ namespace JalbeTix.Tests
             Execute.alterar("UPDATE T_PARCELA_ACORDO SET DataPagamento = '" + Dia(-35) + "' WHERE ParcelaNumero = 1");
             var reneg = new frmAcordoRenegociacao();
             Campo<TextBox>(reneg, "txtLote").Text = "12";
-            Clicar(reneg, "btnGerarPorPeriodo");
+            Clicar(reneg, "btnBuscarDebitos");
             Taxas(reneg);
             // Acordo (data do acordo há 45 dias): 306 + 3,06 + 6,12 + 30; mensalidade: 116,08; parcela paga (juros desde o pagamento): 153 + 1,53 + 3,06 + 15.
             Assert.Equal(new[] { "345,18", "116,08" }, reneg.grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[15].Value.ToString()));
@@ -284,7 +284,7 @@ namespace JalbeTix.Tests
                 painel["txtDataParcela2"].Text = Dia(60);
                 Clicar(f, "btnFinalizar");
             });
-            Clicar(reneg, "btnImprimir");
+            Clicar(reneg, "btnProximo");
             Assert.Equal("R$ 461,26", total);
 
             var novo = Consultar("SELECT AcordoID, ValorTotal, ValorAcordo, NumeroParcelas FROM T_ACORDO WHERE AcordoID <> " + antigo).Rows[0].ItemArray;
@@ -356,7 +356,7 @@ namespace JalbeTix.Tests
             Buscar(reneg, "30");
             Assert.Equal(new[] { "Nenhum resultado encontrado" }, Mensagens);
             Assert.False(reneg.grid.Visible || Campo<CheckBox>(reneg, "ckbJuros").Visible);
-            Assert.False(Campo<Button>(reneg, "btnImprimir").Enabled);
+            Assert.False(Campo<Button>(reneg, "btnProximo").Enabled);
         }
 
         [Fact]
