@@ -29,7 +29,7 @@ namespace JalbeTix
         /// <summary>
         /// Alterar: dados comes from the database; its owner and dates from the list's table.
         /// </summary>
-        public frmHistoricoCadastro(bool alterar, eHistoricoProprietarioLote dados, DataGridView grid, Button btnAlterar, string codigoProp, string codigoLote, DataTable dt)
+        public frmHistoricoCadastro(bool alterar, eHistoricoProprietarioLote dados, DataGridView grid, Button btnAlterar, string nomeProprietario, string codigoLote, DataTable dt)
             : this(grid, btnAlterar)
         {
             txtLote.ReadOnly = alterar;

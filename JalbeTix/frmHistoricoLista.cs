@@ -64,13 +64,13 @@ namespace JalbeTix
             // matching the column order in configurarEstiloDataGridLista.
             int codigo = int.Parse(grid.CurrentRow.Cells[0].Value.ToString());
             string codigoLote = grid.CurrentRow.Cells[1].Value.ToString();
-            string codigoProp = grid.CurrentRow.Cells[2].Value.ToString();
+            string nomeProprietario = grid.CurrentRow.Cells[2].Value.ToString();
 
             //Chama o construtor para alterar passando o valor do cpf e o código
             Classes.Entidades.eHistoricoProprietarioLote dados = new Classes.Entidades.eHistoricoProprietarioLote();
             // The record is loaded again by its id rather than taken from the grid row.
             dados = BancodeDados.Persistencia.bdHistoricoProprietarioLote.selecionarHistoricoProprietario(codigo);
-            frmHistoricoCadastro form = new frmHistoricoCadastro(true, dados, grid, btnAlterar,codigoProp, codigoLote, dt);
+            frmHistoricoCadastro form = new frmHistoricoCadastro(true, dados, grid, btnAlterar,nomeProprietario, codigoLote, dt);
 
             form.ShowDialog();
             form.Dispose();

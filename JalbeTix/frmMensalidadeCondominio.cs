@@ -96,20 +96,20 @@ namespace JalbeTix
                         eMensalidadeCondominio mensalidade = new eMensalidadeCondominio();
                         mensalidade.LoteID = int.Parse(r.Cells[1].Value.ToString());
 
-                        string dataValidar = r.Cells[2].Value.ToString();
+                        string vencimento = r.Cells[2].Value.ToString();
                         try
                         {
                             // Only the due date is shown (e.g. "05/03/2024 00:00:00" becomes
                             // "05/03/2024"), whatever the culture's date and time layout.
-                            dataValidar = Convert.ToDateTime(r.Cells[2].Value).ToString("dd/MM/yyyy");
+                            vencimento = Convert.ToDateTime(r.Cells[2].Value).ToString("dd/MM/yyyy");
                         }
                         catch
                         {
                             // A due-date cell that is not a date is shown as it is.
-                            dataValidar = r.Cells[2].Value.ToString();
+                            vencimento = r.Cells[2].Value.ToString();
                         }
 
-                        confirmado = UTIL.confirmarPagamentoMensalidade(dataValidar, textoConfirmacao, mensalidade.LoteID.ToString());
+                        confirmado = UTIL.confirmarPagamentoMensalidade(vencimento, textoConfirmacao, mensalidade.LoteID.ToString());
 
                         if (confirmado == true)
                         {

@@ -383,7 +383,7 @@ namespace JalbeTix
 
                     // The original split strings are passed, keeping the leading zero, e.g. "03"
                     // and "2024", rather than the parsed numbers.
-                    carregarGridporPeriodo(dateInicial[0].ToString(), dateInicial[1].ToString(), dateFinal[0].ToString(), dateFinal[1].ToString()); 
+                    carregarGridporPeriodo(dateInicial[0], dateInicial[1], dateFinal[0], dateFinal[1]); 
                 
                 }
             

@@ -237,7 +237,7 @@ namespace JalbeTix
         /// </summary>
         private string calcularJuros(eMensalidadeReceber mensal)
         {
-            string jurosCalculator = "0";
+            string jurosCalculado = "0";
             TimeSpan dif;
             int mesesAtraso;
 
@@ -258,14 +258,14 @@ namespace JalbeTix
             if (!string.IsNullOrEmpty(this.txtPercentualJuros.Text))
             {
                 double percentual = double.Parse(this.txtPercentualJuros.Text);
-                double porDataVencimento = double.Parse(mensal.ValorCorrigido);
+                double valorCorrigido = double.Parse(mensal.ValorCorrigido);
 
                 percentual = percentual * mesesAtraso;
 
-                jurosCalculator = ((porDataVencimento * percentual) / 100).ToString();
+                jurosCalculado = ((valorCorrigido * percentual) / 100).ToString();
             }
 
-            return jurosCalculator;
+            return jurosCalculado;
         }
 
         private string calcularMulta(eMensalidadeReceber mensal)
@@ -275,9 +275,9 @@ namespace JalbeTix
             if (!string.IsNullOrEmpty(this.txtPercentualMulta.Text))
             {
                 double percentual = double.Parse(this.txtPercentualMulta.Text);
-                double porDataVencimento = double.Parse(mensal.ValorCorrigido);
+                double valorCorrigido = double.Parse(mensal.ValorCorrigido);
 
-                multaCalulada = ((porDataVencimento * percentual) / 100).ToString();
+                multaCalulada = ((valorCorrigido * percentual) / 100).ToString();
             }
 
             return multaCalulada;
@@ -294,9 +294,9 @@ namespace JalbeTix
             if (!string.IsNullOrEmpty(this.txtValorHonorarios.Text))
             {
                 double hon = double.Parse(this.txtValorHonorarios.Text);
-                double porDataVencimento = double.Parse(mensal.ValorInicial);
+                double valorInicial = double.Parse(mensal.ValorInicial);
 
-                honorariosCalculado = (((porDataVencimento * hon) / 100)).ToString();
+                honorariosCalculado = (((valorInicial * hon) / 100)).ToString();
             }
 
             return honorariosCalculado;
@@ -517,17 +517,14 @@ namespace JalbeTix
         /// </summary>
         private void btnAcordo_Click(object sender, EventArgs e)
         {
-            string lotes = string.Empty;
-            string avalista = string.Empty;
-            string endereco = string.Empty;
-            string condomino = string.Empty;
+            string listaMensalidadesID = string.Empty;
 
             foreach (DataRow r in this.dt.Rows)
             {
-                lotes = lotes + r.ItemArray[0].ToString() + ",";
+                listaMensalidadesID = listaMensalidadesID + r.ItemArray[0].ToString() + ",";
             }
 
-            frmAcordoCadastro form = new frmAcordoCadastro(this.grid, lotes, avalista, endereco, condomino);
+            frmAcordoCadastro form = new frmAcordoCadastro(this.grid, listaMensalidadesID, string.Empty, string.Empty, string.Empty);
             form.ShowDialog();
             form.Dispose();
         }

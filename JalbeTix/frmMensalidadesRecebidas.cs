@@ -341,12 +341,12 @@ namespace JalbeTix
                     }
                     else
                     {
-                        carregarGridporPeriodo(periodoIni[0].ToString(), periodoIni[1].ToString(), periodoFim[0].ToString(), periodoFim[1].ToString());
+                        carregarGridporPeriodo(periodoIni[0], periodoIni[1], periodoFim[0], periodoFim[1]);
                     }
                 }
                 else
                 {
-                    carregarGridporPeriodo(periodoIni[0].ToString(), periodoIni[1].ToString(), periodoFim[0].ToString(), periodoFim[1].ToString());
+                    carregarGridporPeriodo(periodoIni[0], periodoIni[1], periodoFim[0], periodoFim[1]);
                 }
 
             }

@@ -193,20 +193,6 @@ namespace JalbeTix
         {
             try
             {
-                string diretorio;
-                string extendedName;
-
-                if (!string.IsNullOrEmpty(this.txtLote.Text))
-                {
-                    diretorio = "RelatorioReceitasLote" + this.txtLote.Text;
-                    extendedName = "Relatorio de Receitas do Lote" + this.txtLote.Text;
-                }
-                else
-                {
-                    diretorio = "RelatorioReceitas";
-                    extendedName = "Relatorio de Receitas";
-                }                
-
                 gerarExcel.gerarRelatorio(this.grid, "ReceitasDebitosePgtos.xls");
             }
             catch (Exception ex)
@@ -322,11 +308,11 @@ namespace JalbeTix
                     return;
                 }
 
-                mesInicial = int.Parse(dataInicial[0].ToString());
-                AnoInicial = int.Parse(dataInicial[1].ToString());
+                mesInicial = int.Parse(dataInicial[0]);
+                AnoInicial = int.Parse(dataInicial[1]);
 
-                mesFinal = int.Parse(dataFinal[0].ToString());
-                AnoFinal = int.Parse(dataFinal[1].ToString());
+                mesFinal = int.Parse(dataFinal[0]);
+                AnoFinal = int.Parse(dataFinal[1]);
             }
 
             // The order check compares years first and months only when the years are equal. For
